@@ -1,0 +1,119 @@
+using Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using Teltarex.WhiteLabel.Android.Base.UI.Elements;
+using Teltarex.WhiteLabel.Core.BL.Api.Costs;
+using Teltarex.WhiteLabel.Core.BL.Helpers.Costs;
+using Teltarex.WhiteLabel.Core.UI;
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Views;
+using Android.Widget;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Android.Lists.Mvx;
+using Zaldenia.Android.UI;
+using Zaldenia.Android.Utils;
+using Zaldenia.Core.BL.List;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
+
+namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost;
+
+/// <summary>
+/// View holder for one care cost line: a divider, a header, a nested list of compensation rows and
+/// a footer, stacked vertically. The list and footer start hidden and are only shown once the bound
+/// line is expanded.
+/// </summary>
+public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
+{
+    private readonly ViewGroup _itemView;
+    
+    private readonly CareCostLineHeaderView _header;
+    
+    private readonly AppBaseRecyclerView _list;
+    
+    private readonly CareCostLineFooter _footer;
+    
+    private readonly AppHorizontalDivider _divider;
+    
+    /// <summary>
+    /// Kept so the IsCollapsed setter can decide whether the footer may appear; it must be set
+    /// before IsCollapsed takes effect.
+    /// </summary>
+    private bool _canCollapse;
+    
+    private bool _isCollapsed;
+    
+    public CareCostLineHelperItem(ViewGroup itemView, IMvxAndroidBindingContext context)
+        : base(itemView, context)
+    {
+        _itemView = itemView;
+        // itemView is cast to LinearLayout below, so the holder needs a LinearLayout (or subclass)
+        // as its root or construction throws.
+        var context2 = ((View)_itemView).Context;
+        ((LinearLayout)_itemView).Orientation = Orientation.Vertical;
+        _divider = ViewBuilder.CreateView<AppHorizontalDivider>(context2);
+        itemView.AddView((View)_divider);
+        _header = ViewBuilder.CreateView<CareCostLineHeaderView>(context2, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        _itemView.AddView((View)_header);
+        // Height 0 with weight 1 lets the nested list take the space left after the header and
+        // footer.
+        _list = ViewBuilder.CreateView<AppBaseRecyclerView>(context2, ViewBuilder.Match, 0, null);
+        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(BaseListItemViewNoDivider), typeof(BaseListItem));
+        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CareCostCompensationHeaderItem), typeof(CareCostCompensationHeader));
+        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CareCostCompensationHelperItem), typeof(CareCostCompensationHelper));
+        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CareCostCompensationSubHelperItem), typeof(CareCostCompensationSubHelper));
+        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CompensationInformationItem), typeof(CompensationInformation));
+        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).BindingContext = base.BindingContext;
+        // Children are added in order divider, header, list, footer; that order is the on-screen
+        // order.
+        _itemView.AddView((View)_list);
+        ((View)_list).SetWeight(1f);
+        ((View)_list).Visibility = ViewStates.Gone;
+        _footer = ViewBuilder.CreateView<CareCostLineFooter>(context2, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        ((View)_footer).Visibility = ViewStates.Gone;
+        _itemView.AddView((View)_footer);
+    }
+    
+    public bool IsCollapsed
+    {
+        // Expanded rows get the background colour and show the list; the footer shows only when
+        // expanded and collapsing is allowed.
+        set
+        {
+            ((View)_itemView).SetBackgroundColor(value ? Colors.White.ToColor() : Colors.Background.ToColor());
+            ((View)_list).Visibility = value ? ViewStates.Gone : ViewStates.Visible;
+            ((View)_footer).Visibility = (!value) ? (_canCollapse ? ViewStates.Visible : ViewStates.Gone) : ViewStates.Gone;
+        }
+    }
+    
+    public bool CanCollapse
+    {
+        set
+        {
+            // Only stores the flag; it does not refresh the footer, so the footer picks up a
+            // change only on the next IsCollapsed set.
+            _canCollapse = value;
+        }
+    }
+    
+    protected override void Bind()
+    {
+        var val = this.CreateBindingSet<CareCostLineHelperItem, CareCostLineHelper>();
+        val.Bind<CareCostLineHeaderView>(_header).For("Title").To((CareCostLineHelper x) => x.Title);
+        val.Bind<CareCostLineHeaderView>(_header).For("SubTitle").To((CareCostLineHelper x) => x.Status);
+        val.Bind<CareCostLineHeaderView>(_header).For("Value").To((CareCostLineHelper x) => x.Amount);
+        val.Bind<AppBaseRecyclerView>(_list).For("ItemsSource").To((CareCostLineHelper x) => x.InfoList);
+        // CanCollapse is bound after IsCollapsed, so on the first apply IsCollapsed may read a
+        // stale _canCollapse from a reused holder.
+        val.Bind<CareCostLineHelperItem>(this).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
+        val.Bind<CareCostLineHelperItem>(this).For("CanCollapse").To((CareCostLineHelper x) => x.CanToggleCollapse);
+        val.Bind<CareCostLineHeaderView>(_header).For("Collapsable").To((CareCostLineHelper x) => x.CanToggleCollapse);
+        val.Bind<CareCostLineHeaderView>(_header).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
+        val.Bind<CareCostLineFooter>(_footer).For("Title").To((CareCostLineHelper x) => x.T_HideDetails);
+        ((MvvmCross.Base.MvxApplicable)val).Apply();
+    }
+    
+    public override void Update(CareCostLineHelper data, int position, int total)
+    {
+        // The first row hides its top divider so the list does not start with a line.
+        _divider.Visibility = position == 0 ? ViewStates.Gone : ViewStates.Visible;
+    }
+}

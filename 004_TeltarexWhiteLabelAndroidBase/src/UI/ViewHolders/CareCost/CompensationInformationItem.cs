@@ -1,0 +1,56 @@
+using Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using Teltarex.WhiteLabel.Core.BL.Api.Costs;
+using Teltarex.WhiteLabel.Core.UI;
+using Android.Widget;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Android.Lists.Mvx;
+using Zaldenia.Android.UI;
+using Zaldenia.Android.Utils;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
+
+namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost;
+
+/// <summary>
+/// Row inside the expanded list showing a bold title and its explanation text.
+/// </summary>
+public class CompensationInformationItem : BaseViewHolder<CompensationInformation>
+{
+    private TextView _title;
+    
+    private TextView _text;
+    
+    public CompensationInformationItem(global::Android.Views.ViewGroup itemView, IMvxAndroidBindingContext context) : base(itemView, context)
+    {
+        // Texts are wrapped in an inner padded layout instead of the holder root, so the padding
+        // applies regardless of the root's own settings.
+        var val = ViewBuilder.CreateView<LinearLayout>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        val.Orientation = Orientation.Vertical;
+        
+        ((global::Android.Views.View)val).SetPadding(Dimensions.Padding);
+        _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        TextUtils.SetFont(_title, Fonts.Title);
+        _title.SetTextColor(Colors.Text.ToColor());
+        TextUtils.SetSize(_title, (float)Dimensions.TextSize);
+        // No line limit or ellipsizing here, so long descriptions wrap over as many lines as
+        // needed.
+        _text = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        TextUtils.SetFont(_text, Fonts.Regular);
+        _text.SetTextColor(Colors.Text.ToColor());
+        TextUtils.SetSize(_text, (float)Dimensions.TextSize);
+        ((global::Android.Views.ViewGroup)val).AddView(_title);
+        ((global::Android.Views.ViewGroup)val).AddView(_text);
+        itemView.AddView((global::Android.Views.View)val);
+    }
+    
+    /// <summary>
+    /// Both texts bind directly to the data; a null Title or Description leaves that view empty
+    /// rather than hiding it.
+    /// </summary>
+    protected override void Bind()
+    {
+        var val = this.CreateBindingSet<CompensationInformationItem, CompensationInformation>();
+        val.Bind<TextView>(_title).For("Text").To((CompensationInformation x) => x.Title);
+        val.Bind<TextView>(_text).For("Text").To((CompensationInformation x) => x.Description);
+        ((MvvmCross.Base.MvxApplicable)val).Apply();
+    }
+}

@@ -1,0 +1,49 @@
+using Zaldenia.Android.Lists.Mvx;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using Zaldenia.Android.UI;
+using Android.Widget;
+using Android.Graphics;
+using Android.Views;
+using Zaldenia.Shimmer.Android;
+using Teltarex.WhiteLabel.Core.BL;
+using Teltarex.WhiteLabel.Android.Base.UI.Elements;
+
+namespace Teltarex.WhiteLabel.Android.Common.UI.Elements.Skeleton
+{
+	/// <summary>
+	/// List row shown while financial details load; it holds no data, so Bind does nothing.
+	/// </summary>
+	public class SkeletonFinancialDetailItem : BaseViewHolder<SkeletonFinancialDetail>
+	{
+		private readonly LinearLayout _holder;
+		private readonly View _divider;
+
+		public SkeletonFinancialDetailItem(ViewGroup itemView, IMvxAndroidBindingContext context) : base(itemView, context)
+		{
+			var itemContext = itemView.Context!;
+
+			((LinearLayout)itemView).Orientation = Orientation.Vertical;
+
+			_holder = ViewBuilder.CreateView<LinearLayout>(itemContext, ViewBuilder.Match, 64.DpToPx());
+			itemView.AddView(_holder);
+
+			ShimmerFrameLayout shimmerFrame = ViewBuilder.CreateView<ShimmerFrameLayout>(itemContext, ViewBuilder.Match, ViewBuilder.Wrap);
+			_holder.AddView(shimmerFrame);
+
+			// Fixed 64dp height, because the shimmer frame only wraps its content.
+			SkeletonFinancialDetailView skeletonView = ViewBuilder.CreateView<SkeletonFinancialDetailView>(itemContext, ViewBuilder.Match, 64.DpToPx());
+			shimmerFrame.AddView(skeletonView);
+
+			shimmerFrame.Configuration = new ShimmerConfiguration() { Duration = 3000, Colored = true };
+
+			// The divider follows the holder, so the row is 64dp plus the divider height.
+			_divider = ViewBuilder.CreateView<AppHorizontalDivider>(itemContext, ViewBuilder.Match, Dimensions.DividerHeight);
+			itemView.AddView(_divider);
+		}
+
+		protected override void Bind()
+		{
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using Teltarex.WhiteLabel.Android.Base.UI.Elements;
+using Teltarex.WhiteLabel.Core.UI;
+using Teltarex.WhiteLabel.Core.ViewModels.Declarations;
+using Android.Text;
+using Zaldenia.Android.UI;
+using Zaldenia.Android.UI.Extensions;
+using Zaldenia.Android.Utils;
+using Zaldenia.Core;
+using Zaldenia.Core.BL.Extensions;
+using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+using System.Runtime.CompilerServices;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Teltarex.WhiteLabel.Android.Base;
+using Teltarex.WhiteLabel.Android.Base.Common;
+using Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using Teltarex.WhiteLabel.Android.Base.Contracts;
+using Teltarex.WhiteLabel.Android.Base.Contracts.Media;
+using Teltarex.WhiteLabel.Android.Base.Screens.Base;
+using Teltarex.WhiteLabel.Android.Base.UI;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
+using Teltarex.WhiteLabel.Core.Services.Events;
+using Teltarex.WhiteLabel.Core.ViewModels;
+using Teltarex.WhiteLabel.Core.ViewModels.Base;
+using Teltarex.WhiteLabel.Core.ViewModels.Dialogs;
+using Teltarex.WhiteLabel.Core.ViewModels.RestitutionDeclaration;
+using Teltarex.WhiteLabel.Core.ViewModels.Restitutions;
+using Zaldenia.Android.Base;
+using Zaldenia.Android.Lists.Mvx;
+using Zaldenia.Android.Lists.Mvx.Extensions;
+using Zaldenia.Android.Lists.Mvx.Helpers;
+using Zaldenia.Android.Utils.Exif;
+using Zaldenia.Android.Utils.Media;
+using Zaldenia.Core.BL.Contracts;
+using Zaldenia.Core.Contracts;
+using MvvmCross.Binding;
+using AndroidX.RecyclerView.Widget;
+using Zaldenia.Core.Extensions;
+using Teltarex.WhiteLabel.Android.Base.Common.ValueConverters;
+using Teltarex.WhiteLabel.Core.ViewModels.Restitutions.Detail;
+using Teltarex.WhiteLabel.Android.Base.UI.Elements.Declaration;
+using Zaldenia.Android.Utils.Listeners;
+using Teltarex.WhiteLabel.Core.BL.RestitutionDeclaration.Helpers;
+using Zaldenia.Android.Interfaces;
+using Zaldenia.Android.Base.Mvx;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using MvvmCross;
+using MvvmCross.Converters;
+using Teltarex.WhiteLabel.Core.BL.Contracts.Declarations;
+using Teltarex.WhiteLabel.Android.Base.Common.Presentation.Attributes;
+using Teltarex.WhiteLabel.Core.Contracts.RestitutionDeclaration;
+using Zaldenia.Core.Platform;
+using Zaldenia.Core.BL.Data;
+using Teltarex.WhiteLabel.Core.BL.RestitutionDeclaration.Helpers.Costs.Declaration;
+using MvvmCross.Platforms.Android.Presenters;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
+
+namespace Teltarex.WhiteLabel.Android.Declarations.Screens.Declarations
+{
+    /// <summary>
+    /// Portrait only; the page content comes from BaseHtmlActivity and is driven by
+    /// DateInfoViewModel.
+    /// </summary>
+    [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
+    public class DateInfoActivity : BaseHtmlActivity<DateInfoViewModel>
+    {
+        /// <summary>
+        /// Turns on the close control offered by BaseHtmlActivity for this info page.
+        /// </summary>
+        protected override bool ShowClose => true;
+    }
+}

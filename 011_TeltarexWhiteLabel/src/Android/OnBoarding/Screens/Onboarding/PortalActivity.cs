@@ -1,0 +1,39 @@
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Widget;
+using Android.Webkit;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using MvvmCross.Commands;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+using AndroidX.Core.Widget;
+using Teltarex.WhiteLabel.Core;
+using Teltarex.WhiteLabel.Android.Base;
+using Teltarex.WhiteLabel.Android.Base.Common;
+using Teltarex.WhiteLabel.Android.Base.UI.Elements;
+using AppImageHeader = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppImageHeader;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Dimensions = Teltarex.WhiteLabel.Android.Base.Common.Resources.Dimensions;
+using App = Teltarex.WhiteLabel.Android.Base.App;
+using Teltarex.WhiteLabel.Android.OnBoarding.Base;
+using ViewModel = Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalViewModel;
+
+namespace Teltarex.WhiteLabel.Android.Onboarding.Screens.Onboarding
+{
+	[Activity (ScreenOrientation = ScreenOrientation.Portrait)]
+	public class PortalActivity : OnboardingActivity<ViewModel>
+	{
+		/// <summary>
+		/// A null Image in the view model fails here, because the getter dereferences it every time
+		/// the header is read.
+		/// </summary>
+		protected override Drawable HeaderImage => ViewModel.Image.ToDrawable ();
+		/// <summary>
+		/// Has no setter and no initializer, so it is always null.
+		/// </summary>
+		protected override Drawable ContentImage { get; }
+		protected override AppImageHeader.Size HeaderSize => AppImageHeader.Size.Portal;
+	}
+}

@@ -1,0 +1,39 @@
+using Teltarex.WhiteLabel.Core.BL.Api;
+using Teltarex.WhiteLabel.Core.Common;
+using Teltarex.WhiteLabel.Core.ViewModels.AppChat;
+using System;
+
+
+namespace Teltarex.WhiteLabel.Core.Controllers
+{
+    public class AppChatUrlController : BaseAppUrlController
+    {
+        public override async void HandleAppUrlEvent(AppUrlEventArgs args)
+        {
+            if (args.Action != AppLinkAction.AppChat)
+                return;
+            // An empty or whitespace chatbot id takes the plain navigation path below.
+            var parameter = args.GetParameter(Constants.APP_LINK_ACTION_APPCHAT_CHATBOT_ID);
+            if (!string.IsNullOrWhiteSpace(parameter))
+            {
+                await Navigate(args, async () =>
+                {
+                    // When a chat screen already exists it is closed, and this link opens no new
+                    // one.
+                    if (NavigationService.GetViewModel<ChatViewModel>() != null)
+                    {
+                        await NavigationService.Close<ChatViewModel>();
+                        return;
+                    }
+                    // The chat view model receives the id as a single "key=value" string.
+                    await NavigationService.Navigate<ChatViewModel, string>(Constants.APP_LINK_ACTION_APPCHAT_CHATBOT_ID + "=" + parameter);
+                }, account => account.IsAppChatEnabled);
+            }
+            else
+            {
+                // Without a chatbot id the chat opens only for accounts with app chat enabled.
+                await Navigate<ChatViewModel>(args, account => account.IsAppChatEnabled, true);
+            }
+        }
+    }
+}

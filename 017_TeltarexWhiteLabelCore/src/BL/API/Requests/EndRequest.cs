@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace Teltarex.WhiteLabel.Core.BL.API.Requests
+{
+    /// <summary>
+    /// Model for ending a conversation.
+    /// </summary>
+    public class EndRequest : BaseConversationRequest
+    {
+    }
+}

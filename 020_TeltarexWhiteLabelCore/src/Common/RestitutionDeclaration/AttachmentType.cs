@@ -1,0 +1,12 @@
+namespace Teltarex.WhiteLabel.Core.Common.RestitutionDeclaration;
+
+public enum AttachmentType
+{
+    /// <summary>
+    /// The order differs from ProcessingType, so these values must not be cast across.
+    /// </summary>
+    NotInsightful,
+    NotYetInsightful,
+    Insightful,
+    TemporaryNotInsightful
+}

@@ -1,0 +1,11 @@
+namespace Teltarex.WhiteLabel.Core.Common;
+
+public enum UploadStatus
+{
+    /// <summary>
+    /// InProgress is zero, so a new or defaulted upload reads as running.
+    /// </summary>
+    InProgress,
+    Success,
+    Error,
+}

@@ -1,0 +1,79 @@
+using MvvmCross;
+using Net.openid.appauth;
+using Zaldenia.Core;
+using Zaldenia.Core.BL;
+using Zaldenia.Core.BL.Contracts;
+using Zaldenia.Core.BL.List;
+using Zaldenia.Core.Commands;
+using Zaldenia.Core.Connectivity;
+using Zaldenia.Core.Exceptions;
+using Zaldenia.Core.Exceptions.Oidc;
+using Zaldenia.Core.Language;
+using Zaldenia.Core.Logging;
+using Zaldenia.Core.Modules;
+using Zaldenia.Core.Routing;
+using Zaldenia.Core.Services;
+using Zaldenia.Generated;
+using Zaldenia.Core.UI;
+using Teltarex.WhiteLabel.Core.Attributes;
+using Zaldenia.Core.Permissions;
+using Teltarex.WhiteLabel.Core.Connectivity;
+using Zaldenia.Core.Contracts;
+using Teltarex.WhiteLabel.Core.Controllers.Oidc;
+using Teltarex.WhiteLabel.Core.Exceptions;
+using Teltarex.WhiteLabel.Core.Commands;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
+using Zaldenia.Core.Attributes;
+using Zaldenia.Core.Jobs;
+using Zaldenia.Core.Messaging;
+using Zaldenia.Core.BL.Exceptions;
+using Teltarex.WhiteLabel.Core.BL.Exceptions;
+using Teltarex.WhiteLabel.Core.Exceptions.API;
+using Teltarex.WhiteLabel.Core.Exceptions.Onboarding;
+using Teltarex.WhiteLabel.Core.ViewModels;
+using Teltarex.WhiteLabel.Core.ViewModels.Onboarding;
+using Teltarex.WhiteLabel.Core.UI;
+using Teltarex.WhiteLabel.Core.Controllers;
+using Microsoft.Maui.Graphics.Text;
+using Teltarex.WhiteLabel.Core.BL.Models;
+using Zaldenia.Core.Controllers;
+using Zaldenia.Core.Controllers.Oidc;
+using Zaldenia.Core.Jobs.Requests;
+using Zaldenia.Core.Mvx;
+using Zaldenia.Core.Mvx.Services;
+using Zaldenia.Core.Services.Oidc;
+using Xamarin.Mag;
+using Microsoft.Maui.Controls;
+using Zaldenia.Core.Duration;
+using Teltarex.WhiteLabel.Core.Controllers.Contracts;
+using Teltarex.WhiteLabel.Core.BL;
+
+namespace Teltarex.WhiteLabel.Core.ViewModels.Security
+{
+	[Teltarex.WhiteLabel.Core.Attributes.CodeViewModel(IsModal=true)]
+	[TranslateOn(typeof(CodeViewModel))]
+	[Teltarex.WhiteLabel.Core.Attributes.ExternalViewModelAttribute(Teltarex.WhiteLabel.Core.Attributes.ExternalViewModelType.ModalCode)]
+	public class ModalCodeViewModel : CodeViewModel
+	{
+		/// <summary>
+		/// Returning false lets the modal open without the data that the base code screen would
+		/// otherwise need.
+		/// </summary>
+		protected override bool RequireData
+		{
+			get { return false; }
+		}
+
+		/// <summary>
+		/// The base finish logic runs first, so its work is done before the modal is dismissed.
+		/// </summary>
+		protected override void OnFinish()
+		{
+			base.OnFinish();
+
+			// Closes this modal once the code is complete, returning to whichever screen opened
+			// it.
+			this.NavigationService.Close(this);
+		}
+	}
+}

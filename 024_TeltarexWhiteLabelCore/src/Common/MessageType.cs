@@ -1,0 +1,11 @@
+namespace Teltarex.WhiteLabel.Core.Common
+{
+    /// <summary>
+    /// Marks whether a message is a question or information.
+    /// </summary>
+    public enum MessageType
+    {
+        Question,
+        Information
+    }
+}

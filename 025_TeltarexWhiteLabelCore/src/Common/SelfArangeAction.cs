@@ -1,0 +1,10 @@
+namespace Teltarex.WhiteLabel.Core.Common;
+
+/// <summary>
+/// Action to take after self-arrangement.
+/// </summary>
+public enum SelfArangeAction
+{
+    None,
+    StartNewDeclaration
+}

@@ -1,0 +1,9 @@
+namespace Teltarex.WhiteLabel.Core.Common;
+
+public static class SelfArrangeConstants
+{
+    /// <summary>
+    /// Default character budget for button text.
+    /// </summary>
+    public const int DefaultButtonTextLength = 30;
+}
