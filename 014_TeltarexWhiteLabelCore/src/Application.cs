@@ -24,6 +24,7 @@ using System.Threading.Tasks;
 
 namespace Teltarex.WhiteLabel.Core
 {
+    [Attributes.AppConfiguration(Environment.Live, false)] // inherited by the host's Application; the host may set its own
     public abstract class Application : BaseApplication<SplashViewModel, Translation>
     {
         public override string TranslationFileName => "EmbeddedCms_Translate.json";

@@ -20,6 +20,11 @@ namespace Teltarex.WhiteLabel.Core
 
         protected LoginController LoginController => GetService<LoginController>();
 
+        /// <summary>
+        /// Syncs the local data with the CMS through the loaded CMS module, as the splash screen does.
+        /// </summary>
+        protected static Task SyncCms() => Zaldenia.Core.BaseCmsModule<Zaldenia.Core.Attributes.CmsConfigurationAttribute>.SyncCms();
+
         protected T GetService<T>() where T : class
             => Mvx.IoCProvider.Resolve<T>();
 

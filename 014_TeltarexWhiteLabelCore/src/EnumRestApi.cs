@@ -122,7 +122,12 @@ namespace Teltarex.WhiteLabel.Core
         /// <summary>
         /// The yearly type.
         /// </summary>
-        Year = 4
+        Year = 4,
+
+        /// <summary>
+        /// Name used by the display code for the not valid type.
+        /// </summary>
+        Unknown = Unspecified
     }
 
     #endregion

@@ -10,7 +10,17 @@ namespace Teltarex.WhiteLabel.Core
         Create,
         CreateValidate,
         Validate,
-        Finished
+        Finished,
+        // Confirm an action with the existing code (differs from Validate only in its title).
+        Enter,
+        // The code screen is locked and closes.
+        Lock,
+
+        // Names from another version of the code.
+        Repeat = CreateValidate,
+        Completed = Finished,
+        VerifyActionUser = Enter,
+        CONTROLE_SCHERM = Validate
     }
 
     public enum CustomDialogType
@@ -23,6 +33,7 @@ namespace Teltarex.WhiteLabel.Core
         Default,
         Success,
         Error,
-        Validating
+        Validating,
+        None = Default, Valid = Success, Invalid = Error, Processing = Validating
     }
 }

@@ -35,12 +35,22 @@ namespace Teltarex.WhiteLabel.Core
 
     public enum Environment
     {
-        Live, Accept, Test
+        Live, Accept, Test,
+        // Names from another version of the code, mapped onto the three environments above.
+        Prod = Live, Production = Live, Staging = Accept, Lab = Test, Debug = Test, Config = Test
     }
 
     public enum DemoMode
     {
-        Off, Debug, OneTime
+        Off, Debug, OneTime,
+        // Names from another version of the code. Debug is the persistent demo (environment
+        // chooser and debug screens); OneTime is the limited preview that ends at the next start.
+        NotActive = Off,
+        Frontoffice = Debug, Wizard = Debug, LandingPage = Debug, JustGetOut = Debug, Filled = Debug,
+        NoDataForSuccessAccounts = Debug, LoginUnavalable = Debug,
+        Preview = OneTime, Demo = OneTime, User = OneTime, Caretaker = OneTime, Credentials = OneTime,
+        PreLogin = OneTime, SelfArrange = OneTime, ActiveLimitedFeatures = OneTime, AppReview = OneTime,
+        Controle = OneTime, GuestUser = OneTime, InApp = OneTime, Owner = OneTime
     }
 
     /// <summary>
@@ -157,6 +167,34 @@ namespace Teltarex.WhiteLabel.Core
         NavigateScreenshotSetting = 35,
         NavigateInsuranceCheck = 36,
         NavigateProfile = 37,
+
+        // Names the feature modules' url controllers use for the actions above.
+        Contact = NavigateContact,
+        Faq = NavigateFaq,
+        Correspondence = NavigateCorrespondence,
+        ChangeLanguage = NavigateLanguageSetting,
+        Screenshot = NavigateScreenshotSetting,
+        AppChat = NavigateAppChat,
+        ChatBotOpen = NavigateChatBot,
+        FinancialOverview = NavigateFinancial,
+        FinancialOverviewNotPaid = NavigateFinancialNotPaid,
+        FinancialOverviewPaid = NavigateFinancialPaid,
+        OpenOverview = NavigateInsurance,
+        OpenPolicy = NavigatePolicyOverview,
+        OpenOwnRisk = NavigateOwnRisk,
+        OpenConditions = NavigateConditions,
+        OpenCareCard = NavigateCareCard,
+        OpenCheckFlow = NavigateInsuranceCheck,
+        PatientTransport = NavigatePatientTransport,
+        Approved = NavigatePatientTransportApproved,
+        Expired = NavigatePatientTransportExpired,
+        RequestTransportAuthorization = NavigatePatientTransportRequest,
+        Terms = NavigatePatientTransportTerms,
+        Application_LoadPdf = OpenPdf,
+        App_Restitution_List = NavigateDeclarations,
+        App_Declare_Wizard = NavigateDeclareWizard,
+        App_Declare_Intro = NavigateDeclare,
+        Accountgegevens_Wijzigen_Datum = NavigateDeclarationDateInfo,
     }
 
     public enum ModifierState
@@ -173,7 +211,15 @@ namespace Teltarex.WhiteLabel.Core
         Success,
         Warning,
         Error,
-        Info
+        Info,
+        // No notice at all, e.g. a file without upload problems.
+        None,
+
+        // Names from another version of the code, mapped onto the colours above.
+        Good = Success, Positive = Success, Accepted = Success, Normal = Success,
+        Bad = Error, Danger = Error, Failure = Error,
+        Disabled = Warning,
+        Information = Info, Neutral = Info, Large = Info, Unknown = Info, Plus = Info
     }
 
     public enum Alignment

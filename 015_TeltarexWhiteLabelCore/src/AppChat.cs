@@ -29,10 +29,9 @@ using Teltarex.WhiteLabel.Core.ViewModels.AppChat;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.Bayeux;
 using Zaldenia.Core.Controllers.Contracts;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Interactions;
-using Zaldenia.Core.Modules;
-using Zaldenia.Core.Modules.Contracts;
+using static Zaldenia.Core.Modules;
 using MvvmCross;
 using Newtonsoft.Json.Linq;
 

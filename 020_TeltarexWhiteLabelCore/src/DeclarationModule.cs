@@ -18,7 +18,7 @@ using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake;
 using Zaldenia.Core.Controllers.Contracts;
 using Zaldenia.Core.DL;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using MvvmCross;
 using Newtonsoft.Json;
 using static Zaldenia.Core.Extensions;

@@ -14,9 +14,8 @@ using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core;
 using Zaldenia.Core.Common;
 using Zaldenia.Core.Controllers.Contracts;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
-using Zaldenia.Core.UI.Contracts;
 
 using MvvmCross;
 using MvvmCross.ViewModels;

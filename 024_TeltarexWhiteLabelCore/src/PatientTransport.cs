@@ -12,7 +12,7 @@ using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport;
 using Zaldenia.Core;
-using MvvmCross.Mvx;
+using static MvvmCross.Mvx;
 
 namespace Teltarex.WhiteLabel.Core
 {

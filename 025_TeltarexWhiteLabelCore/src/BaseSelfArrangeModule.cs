@@ -1,5 +1,4 @@
 using System.Reflection;
-using Teltarex.WhiteLabel.Core.Modules;
 using Zaldenia.Core.Controllers.Contracts;
 
 namespace Teltarex.WhiteLabel.Core;

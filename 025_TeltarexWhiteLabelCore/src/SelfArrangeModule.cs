@@ -1,8 +1,6 @@
 using System.Reflection;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
-using Teltarex.WhiteLabel.Core.Modules;
-using Teltarex.WhiteLabel.Core.Modules.Contracts;
 using Zaldenia.Core.Controllers.Contracts;
 using MvvmCross;
 

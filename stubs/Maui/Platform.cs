@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): Platform (Android part).
-// Holds the application context and the activity in front, as handed over by the app's own lifecycle code (Init from OnCreate, OnResume),
-// over the Android host stand-in in stubs/Android.
+// Holds the application context and the activity in front, over the Android host stand-in in stubs/Android: Init(application) listens to the
+// activity lifecycle as Essentials does on Android; Init(activity) / OnResume(activity) hand an activity over directly.
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -14,18 +14,19 @@ namespace Microsoft.Maui.ApplicationModel
     {
         private static readonly object _gate = new object();
         private static Context _appContext;
+        private static Application _listenedApplication;
         private static Activity _currentActivity;
         private static TaskCompletionSource<Activity> _activityWaiter = NewWaiter();
 
         /// <summary>
-        /// The application's context; set by Init.
+        /// The application's context: the one given to Init, else the host's application context.
         /// </summary>
         public static Context AppContext
         {
             get
             {
                 lock (_gate)
-                    return _appContext ?? _currentActivity;
+                    return _appContext ?? Application.Context ?? _currentActivity;
             }
         }
 
@@ -43,8 +44,19 @@ namespace Microsoft.Maui.ApplicationModel
 
         public static void Init(Application application)
         {
+            if (application == null)
+                throw new ArgumentNullException(nameof(application));
+
             lock (_gate)
-                _appContext = application ?? throw new ArgumentNullException(nameof(application));
+            {
+                _appContext = application;
+                if (ReferenceEquals(_listenedApplication, application))
+                    return;
+
+                _listenedApplication = application;
+            }
+
+            application.RegisterActivityLifecycleCallbacks(new ActivityLifecycleListener());
         }
 
         public static void Init(Activity activity, Bundle bundle = null)
@@ -52,8 +64,8 @@ namespace Microsoft.Maui.ApplicationModel
             if (activity == null)
                 throw new ArgumentNullException(nameof(activity));
 
-            lock (_gate)
-                _appContext ??= activity.Application;
+            if (activity.Application != null)
+                Init(activity.Application);
 
             SetCurrentActivity(activity);
         }
@@ -62,21 +74,6 @@ namespace Microsoft.Maui.ApplicationModel
         {
             if (activity != null)
                 SetCurrentActivity(activity);
-        }
-
-        /// <summary>
-        /// Forgets the activity once it is finished, so CurrentActivity never hands out a dead one.
-        /// </summary>
-        public static void OnDestroy(Activity activity)
-        {
-            lock (_gate)
-            {
-                if (!ReferenceEquals(_currentActivity, activity))
-                    return;
-
-                _currentActivity = null;
-                _activityWaiter = NewWaiter();
-            }
         }
 
         /// <summary>
@@ -101,6 +98,9 @@ namespace Microsoft.Maui.ApplicationModel
             TaskCompletionSource<Activity> waiter;
             lock (_gate)
             {
+                if (ReferenceEquals(_currentActivity, activity))
+                    return;
+
                 _currentActivity = activity;
                 waiter = _activityWaiter;
                 _activityWaiter = NewWaiter();
@@ -109,6 +109,43 @@ namespace Microsoft.Maui.ApplicationModel
             waiter.TrySetResult(activity);
         }
 
+        /// <summary>
+        /// A finished activity is forgotten, so CurrentActivity never hands out a dead one.
+        /// </summary>
+        private static void ForgetActivity(Activity activity)
+        {
+            lock (_gate)
+            {
+                if (ReferenceEquals(_currentActivity, activity))
+                    _currentActivity = null;
+            }
+        }
+
         private static TaskCompletionSource<Activity> NewWaiter() => new TaskCompletionSource<Activity>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+        private sealed class ActivityLifecycleListener : Java.Lang.Object, IActivityLifecycleCallbacks
+        {
+            public void OnActivityCreated(Activity activity, Bundle savedInstanceState) => SetCurrentActivity(activity);
+
+            public void OnActivityStarted(Activity activity)
+            {
+            }
+
+            public void OnActivityResumed(Activity activity) => SetCurrentActivity(activity);
+
+            public void OnActivityPaused(Activity activity)
+            {
+            }
+
+            public void OnActivityStopped(Activity activity)
+            {
+            }
+
+            public void OnActivitySaveInstanceState(Activity activity, Bundle outState)
+            {
+            }
+
+            public void OnActivityDestroyed(Activity activity) => ForgetActivity(activity);
+        }
     }
 }

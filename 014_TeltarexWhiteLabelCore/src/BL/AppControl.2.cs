@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Newtonsoft.Json;
 using System;
-using Teltarex.WhiteLabel.Core.Common.JsonConverters;
 using Teltarex.Whitelabel.Core.Common;
 using Zaldenia.Core.BL.Contracts;
 

@@ -44,8 +44,13 @@ namespace Teltarex.WhiteLabel.Core.Commands
             set => trackThisCommand = value;
         }
 
-        public Command(Action<object?> execute, bool trackThisCommand, string? trackingKey = null) : base(execute) =>
-            SetupTracking(trackThisCommand, trackingKey);
+        public Command(Action<object?> execute, bool trackThisCommand, string? trackingKey = null, string? key = null) : base(execute) =>
+            SetupTracking(trackThisCommand, trackingKey ?? key);
+
+        // Shorter forms from another version; a given name or key turns tracking on.
+        public Command(Action<object?> execute, string? name = null, string? key = null) : this(execute, (name ?? key) != null, name ?? key) { }
+
+        public Command(Action<object?> execute, Func<object?, bool> canExecute) : this(canExecute, execute, false) { }
 
         public Command(Func<object?, bool> canExecute, Action<object?> execute, bool trackThisCommand,
             string? trackingKey = null) : base(canExecute, execute)

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.Contracts;
 using Zaldenia.Core.BL;
 
@@ -25,6 +26,46 @@ namespace Teltarex.WhiteLabel.Core.Commands
             : base(CanExecute, Execute, trackThisCommand, trackingKey)
         {
             
+        }
+
+        // Forms from another version: the loader shows while the (async) action runs; a given
+        // trackingKey, key or text turns tracking on.
+        public LoaderCommand(Func<object?, Task> execute, bool trackThisCommand = false, string? trackingKey = null, string? key = null, string? text = null)
+            : this(new Runner(execute), trackThisCommand, trackingKey ?? key ?? text)
+        {
+        }
+
+        public LoaderCommand(Action<object?> execute, bool trackThisCommand = false, string? trackingKey = null, string? key = null, string? text = null)
+            : this(o => { execute?.Invoke(o); return Task.CompletedTask; }, trackThisCommand, trackingKey, key, text)
+        {
+        }
+
+        private LoaderCommand(Runner runner, bool trackThisCommand, string? trackingKey)
+            : base(_ => true, runner.Run, trackThisCommand || trackingKey != null, trackingKey)
+        {
+            runner.Command = this;
+        }
+
+        private sealed class Runner
+        {
+            private readonly Func<object?, Task> _execute;
+
+            public Runner(Func<object?, Task> execute) => _execute = execute;
+
+            public LoaderCommand? Command { get; set; }
+
+            public async void Run(object? parameter)
+            {
+                if (Command != null) Command.IsLoading = true;
+                try
+                {
+                    if (_execute != null) await _execute(parameter);
+                }
+                finally
+                {
+                    if (Command != null) Command.IsLoading = false;
+                }
+            }
         }
     }
 }

@@ -10,6 +10,7 @@ namespace Teltarex.WhiteLabel.Core.Common
         ErrorMessage,
         InfoMessage,
         MandatoryUpdate,
-        VoluntaryUpdate
+        VoluntaryUpdate,
+        Offline
     }
 }

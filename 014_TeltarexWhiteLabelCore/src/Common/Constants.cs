@@ -34,6 +34,11 @@ namespace Teltarex.WhiteLabel.Core.Common
         public const string MagErrorCodeUppInvalid = "1020";
 
         public const string LanguageSetting = "LanguageSetting";
+
+        // Login / PIN
+        public const int MaxLoginAttempts = 5;
+        public const string APP_FINGERPRINTKEY = "APP_FINGERPRINTKEY";
+        public const string MasUserVaultName = "MASUserVault";
         public const string LanguageIdDutch = "nl";
         public const string LanguageIdEnglish = "en";
 

@@ -15,7 +15,7 @@ namespace Teltarex.WhiteLabel.Core.Common
     public static class Utils
     {
 
-        public static string HtmlReplaceOs(string html)
+        public static string HtmlReplaceOs(this string html)
         {
             string basePath = "";
             string ext = "";
@@ -64,7 +64,7 @@ namespace Teltarex.WhiteLabel.Core.Common
         /// </summary>
         public static string StripHtml(string html) => WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(html, "<[^>]+>|&nbsp;", string.Empty).Trim());
 
-        public static string CleanTags(string text)
+        public static string CleanTags(this string text)
         {
             // The greedy match removes everything from the first "[#" to the last "#]" on a line,
             // including text between two tags.

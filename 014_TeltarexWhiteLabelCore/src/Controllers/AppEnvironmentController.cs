@@ -1,6 +1,3 @@
-using Android.App;
-using Android.Content;
-using Android.Provider;
 using Zaldenia.Core;
 using Zaldenia.Core.Attributes;
 using MvvmCross;
@@ -15,7 +12,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.Domain.ConfigurationAttributes;
 using Teltarex.WhiteLabel.Core.EnvironmentService;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.Common;
@@ -89,6 +85,11 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         private static IDeviceInfo Device => Mvx.IoCProvider.Resolve<IDeviceInfo>();
 
         public string LabelId => _data?.LabelId;
+
+        /// <summary>
+        /// The label id under the name the CMS reads it by.
+        /// </summary>
+        public string ObjectId => LabelId;
 
         public string DeepLinkBase => _data?.DeepLinkBase;
 

@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Teltarex.WhiteLabel.Core.Controllers.AppUrl;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.Dialogs;
@@ -15,6 +14,7 @@ using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using SplashViewModel = Teltarex.WhiteLabel.Core.ViewModels.Common.SplashViewModel;
 
 namespace Teltarex.WhiteLabel.Core.Controllers
 {

@@ -65,6 +65,22 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             }
         }
 
+        /// <summary>
+        /// Opens TViewModel over the main screen when the account passes accountCheck. With
+        /// shouldBeVisible an instance that is already open is brought forward instead of a second one.
+        /// </summary>
+        protected Task Navigate<TViewModel>(AppUrlEventArgs args, Func<AccountData, bool> accountCheck = null, bool shouldBeVisible = false)
+            where TViewModel : MvvmCross.ViewModels.IMvxViewModel
+        {
+            return Navigate(args, async () =>
+            {
+                if (shouldBeVisible && NavigationService.GetViewModel(typeof(TViewModel)) != null)
+                    await NavigationService.ChangePresentation(new MvxPagePresentationHint(typeof(TViewModel)));
+                else
+                    await NavigationService.Navigate<TViewModel>();
+            }, accountCheck);
+        }
+
         protected async Task SwitchTab(Type viewModelType)
         {
             try

@@ -4,8 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Teltarex.WhiteLabel.Core.BL;
 using Zaldenia.Core.Common;
-using Zaldenia.Core.Contracts;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using MvvmCross;
 using Debug = Zaldenia.Core.Common.Debug;
 

@@ -1,5 +1,4 @@
 using Zaldenia.Core;
-using Zaldenia.Core.Contracts;
 using MvvmCross;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;

@@ -34,6 +34,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             return this.GetCareCostsInsured<CareCostsInsured>();
         }
 
+        public Task<List<T>> GetCareCostsInsured<T>() where T : CareCostsInsured => this.CareCostApiParser.GetCareCostsInsured<T>();
+
         public Task<CareCosts> GetCareCosts(string relationNumber, int? year = null)
         {
             if (string.IsNullOrWhiteSpace(relationNumber))

@@ -11,7 +11,6 @@ namespace Teltarex.WhiteLabel.Core.Controllers
     using Teltarex.WhiteLabel.Core.BL.Helpers;
 
     using Zaldenia.Core.Common;
-    using Zaldenia.Core.Common.Extensions;
 
     public static class CertificateController
     {

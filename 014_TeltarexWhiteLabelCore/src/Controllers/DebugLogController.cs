@@ -5,7 +5,6 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
     using Teltarex.WhiteLabel.Core.Common.Extensions;
 
-    using Zaldenia.Core.Common.Extensions;
 
     public class DebugLogController
     {

@@ -1,7 +1,7 @@
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.DL;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

@@ -79,5 +79,9 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         /// Warns that English is not available, then runs action when it is given.
         /// </summary>
         Task ShowNoEnglishWarning(Func<Task>? action);
+
+        Task DoNavigate(Type viewModelType);
+
+        Task NavigateToAppControl();
     }
 }

@@ -6,9 +6,8 @@ using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.BL;
 using Zaldenia.Core.Controllers;
 using Zaldenia.Core.Controllers.Contracts;
-using Zaldenia.Core.DiResolver;
+using static Zaldenia.Core.DiResolver;
 using Zaldenia.Core.Firebase.Analytics.Services;
-using Zaldenia.Core.Infrastructure.PL_SDK.Shared.Utilities;
 using MvvmCross;
 using Microsoft.AppCenter.Analytics;
 

@@ -174,13 +174,13 @@ public class MagController
         // Any environment other than Accept or Test, including Live, reads mag_config.json.
         switch (AppEnvironmentController.Environment)
         {
-            case BL.Environment.Live:
+            case Core.Environment.Live:
                 filename = "mag_config.json";
                 break;
-            case BL.Environment.Accept:
+            case Core.Environment.Accept:
                 filename = "mag_config_accept.json";
                 break;
-            case BL.Environment.Test:
+            case Core.Environment.Test:
                 filename = "mag_config_test.json";
                 break;
             default:

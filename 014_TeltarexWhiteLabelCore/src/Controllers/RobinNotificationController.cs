@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 
 namespace Teltarex.WhiteLabel.Core.Controllers
 {

@@ -1,4 +1,4 @@
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Cms;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.DAL;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using MoreLinq;
 
 namespace Teltarex.WhiteLabel.Core.Controllers

@@ -55,6 +55,37 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
         AuthenticatedCalls,
 
-        AppChatSelfArrange
+        AppChatSelfArrange,
+
+        EsbInvoicesDisallowed,
+
+        DIGOA,
+
+        Financial,
+
+        SelfArrangeDeclared,
+
+        SrofEnabled,
+
+        DeclarationsDisabled,
+
+        Correspondence,
+
+        IsBitwiseInsightfullEnabled,
+
+        // Names the feature modules use for the toggles above.
+        Ideal = IDeal,
+        DemoMode = Demo,
+        LorvovoActive = Lorvovo,
+        PolicyCheck = Ejc,
+        AppChatDisabled = AppChat,
+        AppChatWithSelfArrange = AppChatSelfArrange,
+        ChatBotOverviewNotification = ChatBotOverview,
+        ChatBotNotifyUser = ChatBot,
+        DisableConditions = ViewConditionsTile,
+        PatientTransport = ViewPatientTransport,
+        SelfArrangeRequestTransport = RequestPatientTransport,
+        SelfArrangeEditTransport = EditPatientTransport,
+        CORRESPONDENCE = Correspondence
     }
 }

@@ -6,9 +6,7 @@ using Teltarex.WhiteLabel.Core.BL.Cms;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.ViewModels;
 using Zaldenia.Core;
-using Zaldenia.Core.Contracts;
-using Zaldenia.Core.Modules;
-using Zaldenia.Core.Mvx;
+using static Zaldenia.Core.Modules;
 
 namespace Teltarex.WhiteLabel.Core.Controllers;
 

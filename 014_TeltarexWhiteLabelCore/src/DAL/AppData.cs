@@ -1,16 +1,12 @@
 using Teltarex.WhiteLabel.Core.Common;
-using Teltarex.WhiteLabel.Core.Common.Strings;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.BL.Exceptions;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.BL.Models;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core;
 using Zaldenia.Core.Common;
-using Zaldenia.Core.Contracts;
-using Zaldenia.Core.Contracts.Interfaces;
 using Zaldenia.Core.Services;
 using Zaldenia.Core.UI;
 
@@ -22,7 +18,6 @@ using MvvmCross;
 using MvvmCross.Presenters.Hints;
 
 using Xamarin.Mag;
-using Zaldenia.Core.Mvx;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -31,6 +26,8 @@ namespace Teltarex.WhiteLabel.Core.DAL;
 
 public static class AppData
 {
+    public static Assembly CoreAssembly => Zaldenia.Core.Modules.CoreAssembly;
+
     private static AppConfigurationAttribute m_AppConfiguration;
 
     private static string? m_CachedInfoImage;
@@ -227,7 +224,7 @@ public static class AppData
         return html;
     }
 
-    public static string GenerateChatHtml(object sender, string title, string body, bool padding = true, bool center = false, ZaldeniaColor backgroundColor = null, Dictionary<string, string> data = null)
+    public static string GenerateChatHtml(object sender, string title = null, string body = null, bool padding = true, bool center = false, ZaldeniaColor backgroundColor = null, Dictionary<string, string> data = null)
     {
         // A copy with case-insensitive keys, so caller values win over the defaults below whatever
         // their casing, and the caller's dictionary is never changed.
@@ -252,8 +249,8 @@ public static class AppData
 
     public static string GenerateHtml(object sender,
         string templateName,
-        string title,
-        string body,
+        string title = null,
+        string body = null,
         bool padding = true,
         bool center = false,
         ZaldeniaColor backgroundColor = null,

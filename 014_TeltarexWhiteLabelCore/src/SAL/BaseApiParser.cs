@@ -24,7 +24,7 @@ namespace Teltarex.WhiteLabel.Core.SAL
         /// Order matters: the timeout key is taken from the first path segment before the stub
         /// prefix is added, so stubbed calls keep their real timeout.
         /// </summary>
-        private async Task<T> InvokeRaw<T>(MagHttpRequest request)
+        public async Task<T> InvokeRaw<T>(MagHttpRequest request)
             where T : MagHttpResponse, new()
         {
             try

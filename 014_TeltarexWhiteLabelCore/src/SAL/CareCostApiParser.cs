@@ -67,6 +67,8 @@ namespace Teltarex.WhiteLabel.Core.SAL
 
             return result;
         }
+        public Task<List<T>> GetCareCostsInsured<T>() where T : CareCostsInsured => GetInsuredHoldersCareCost<T>();
+
         /// <inheritdoc/>
         public async Task<List<T>> GetInsuredHoldersCareCost<T>()
         where T : CareCostsInsured

@@ -42,6 +42,15 @@ namespace Teltarex.WhiteLabel.Core.SAL
             }
         }
 
+        /// <summary>
+        /// The policies of the insured persons of the account (endpoint path not in the sources;
+        /// named like the other account calls).
+        /// </summary>
+        public Task<Policy<T>> GetPolicy<T>() where T : PolicyInsured
+        {
+            return Invoke<Policy<T>>(new MagHttpRequest("aanmelden/v2/api/polis") { HttpMethod = HttpMethod.POST, Body = new MagHttpJsonBody(null) });
+        }
+
         public Task<HashedRelationNumberResponse> GetHashedRelationNumber(string relationNumber)
         {
             return Invoke<HashedRelationNumberResponse>(new MagHttpRequest("aanmelden/v2/api/Account/GetHashedRelatienummer") { HttpMethod = HttpMethod.POST, Body = new MagHttpJsonBody<HashedRelationNumberRequest>(new HashedRelationNumberRequest { RelationNumber = relationNumber }) });

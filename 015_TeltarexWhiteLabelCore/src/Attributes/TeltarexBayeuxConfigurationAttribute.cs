@@ -4,7 +4,7 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.Bayeux.Attributes;
 using Zaldenia.Core.DL;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using MvvmCross;
 using System;
 using System.Linq;

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial;
 using Zaldenia.Core;
-using Zaldenia.Core.Interfaces;
 using MvvmCross.Navigation;
 using System;
 using System.Threading.Tasks;
@@ -12,7 +11,7 @@ using System.Threading.Tasks;
 namespace Teltarex.WhiteLabel.Core.Controllers
 {
     using Zaldenia.Core.BL;
-	using Zaldenia.Core.DiResolver;
+	using static Zaldenia.Core.DiResolver;
 	public class FinancialAppUrlController : BaseAppUrlController
     {
         public override async void HandleAppUrlEvent(AppUrlEventArgs args)

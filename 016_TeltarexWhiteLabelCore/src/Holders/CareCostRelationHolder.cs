@@ -7,8 +7,6 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.BL.Api.Costs;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core;
-using Zaldenia.Core.Contracts;
-using Zaldenia.Core.Interfaces;
 
 namespace Teltarex.WhiteLabel.Core.Holders
 {

@@ -2,7 +2,7 @@ using System;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Factories.Contracts;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.UI;
 using MvvmCross;
 

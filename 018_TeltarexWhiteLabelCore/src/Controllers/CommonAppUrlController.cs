@@ -12,7 +12,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.More;
 using Microsoft.Maui.Devices;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 
 namespace Teltarex.WhiteLabel.Core.Controllers
 {

@@ -16,8 +16,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
     using Zaldenia.Core;
     using Zaldenia.Core.Commands;
-    using Zaldenia.Core.DiResolver;
-    using Zaldenia.Core.Extensions;
+    using static Zaldenia.Core.DiResolver;
+    using static Zaldenia.Core.Extensions;
     using Zaldenia.Core.Services.Events;
     using Zaldenia.Core.ViewModels;
 

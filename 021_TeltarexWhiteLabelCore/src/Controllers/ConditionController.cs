@@ -8,7 +8,7 @@ using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 
 namespace Teltarex.WhiteLabel.Core.Controllers
 {

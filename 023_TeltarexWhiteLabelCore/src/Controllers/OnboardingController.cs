@@ -18,7 +18,6 @@ using Zaldenia.Core.Services.Contracts;
 using Newtonsoft.Json;
 using Xamarin.Mag;
 using AppCore = Teltarex.WhiteLabel.Core.AppCore;
-using Zaldenia.Core.Contracts;
 
 namespace Teltarex.WhiteLabel.Core.Controllers
 {

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.BL.API;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Zaldenia.Core;
-using Zaldenia.Core.Mvx;
 using MvvmCross;
 using Xamarin.Mag;
 

@@ -13,8 +13,6 @@ using Teltarex.WhiteLabel.Core.Factories.Contracts;
 using Teltarex.WhiteLabel.Core.Services;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
 using Zaldenia.Core.Interactions;
-using Zaldenia.Core.Localization;
-using Zaldenia.Core.Models.OAuth;
 using Zaldenia.Core.Services;
 using Zaldenia.Core.UI;
 

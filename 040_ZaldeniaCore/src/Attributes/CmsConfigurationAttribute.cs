@@ -6,6 +6,8 @@ namespace Zaldenia.Core.Attributes;
 [AttributeUsage(AttributeTargets.Class)]
 public class CmsConfigurationAttribute : BaseCmsConfigurationAttribute
 {
+    public CmsConfigurationAttribute(params Type[] types) : base(types) { }
+
     private string _CmsUrl;
     public string CmsUrl
     {

@@ -61,8 +61,8 @@ namespace Zaldenia.Core.SAL
 
             // Picks the first public UpdateTable overload with parameters, which is the (id,
             // reset) overload, and invokes it by reflection.
-            return await typeof(ApiParser).GetMethods().FirstOrDefault(i => i.Name == "UpdateTable" && i.GetParameters().Any())
-                .MakeGenericMethod(type).Invoke(Cms.ApiParser, new object[] { "", Reset }) as Task<bool>;
+            return await (typeof(ApiParser).GetMethods().FirstOrDefault(i => i.Name == "UpdateTable" && i.GetParameters().Any())
+                .MakeGenericMethod(type).Invoke(Cms.ApiParser, new object[] { "", Reset }) as Task<bool>);
         }
 
         internal void InvokeOnUpdateStarted()

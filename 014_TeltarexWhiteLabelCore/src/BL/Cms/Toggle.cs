@@ -101,6 +101,14 @@ namespace Teltarex.WhiteLabel.Core.BL.Cms
 					"suggesties" => ToggleType.Suggestions,
 					"geauthenticeerdbellen" => ToggleType.AuthenticatedCalls,
 					"appchatzelfregelen" => ToggleType.AppChatSelfArrange,
+					"esbnotas" => ToggleType.EsbInvoicesDisallowed,
+					"digoa" => ToggleType.DIGOA,
+					"financieel" => ToggleType.Financial,
+					"declarerenzelfregelen" => ToggleType.SelfArrangeDeclared,
+					"srof" => ToggleType.SrofEnabled,
+					"declaraties" => ToggleType.DeclarationsDisabled,
+					"correspondentie" => ToggleType.Correspondence,
+					"insightful" => ToggleType.IsBitwiseInsightfullEnabled,
 					_ => ToggleType.Unknown
 				};
 			}

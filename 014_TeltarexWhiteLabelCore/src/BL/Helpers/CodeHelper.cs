@@ -51,6 +51,7 @@ namespace Teltarex.WhiteLabel.Core.BL.Helpers
                 case PincodeMode.Reset: return PincodeMode.Create;
                 case PincodeMode.Create: return PincodeMode.CreateValidate;
                 case PincodeMode.Validate:
+                case PincodeMode.Enter:
                 case PincodeMode.CreateValidate: return PincodeMode.Finished;
                 default: break;
             }

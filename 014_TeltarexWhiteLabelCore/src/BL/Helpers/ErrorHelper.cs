@@ -1,9 +1,8 @@
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.UI;
-using Teltarex.WhiteLabel.Core.UI.Views.Detail;
 using Zaldenia.Core.Attributes;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
 using Zaldenia.Core.UI;
 

@@ -5,7 +5,6 @@ using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.Services.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.UI.Layout;
 
 namespace Teltarex.WhiteLabel.Core.BL.Helpers
 {

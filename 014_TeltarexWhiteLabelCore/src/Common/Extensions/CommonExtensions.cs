@@ -7,9 +7,7 @@ using System.Text.RegularExpressions;
 using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.BL.Api.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
-using Teltarex.WhiteLabel.Core.BL.Contracts.Enums;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
-using Teltarex.WhiteLabel.Core.BL.Names;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.SAL;
 using Zaldenia.Core.BL;
@@ -357,6 +355,13 @@ namespace Teltarex.WhiteLabel.Core.Common.Extensions
 
     public static class RelationExtensions
     {
+        /// <summary>
+        /// Shows (or with false hides) the year of birth behind each name; set on enumeration, like
+        /// RemoveDuplicateBirthDate.
+        /// </summary>
+        public static IEnumerable<T> ShowYearOfBirth<T>(this IEnumerable<T> items, bool show = true) where T : BaseRelation
+            => items.Select(x => { x.ShowYearOfBirth = show; return x; });
+
         /// <summary>
         /// The flag is set lazily, only when the result is enumerated, and again on every
         /// enumeration.

@@ -11,7 +11,7 @@ using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels;
 using Zaldenia.Core;
 using Zaldenia.Core.Interactions;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using ISvcTeltarexApi = Teltarex.WhiteLabel.Core.SAL.Contracts.ITeltarexApiParser;
 using ISvcSsoApi = Teltarex.WhiteLabel.Core.SAL.Contracts.ISsoApiParser;
 using ISvcCallApi = Teltarex.WhiteLabel.Core.SAL.Contracts.ICallApiParser;
@@ -21,6 +21,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Data;
 /// <summary>	data controller.	</summary>
 public class DataController : BaseController
 {
+    public static DataController Instance => MvvmCross.Mvx.IoCProvider.Resolve<DataController>();
+
     /// <summary>	Gets the log controller.	</summary>
     private LogController LogController => GetService<LogController>();
     

@@ -13,4 +13,12 @@ public class DataNotLoadedException : Exception
     public DataNotLoadedException()
     {
     }
+
+    public SAL.BL.DataResponseType Type { get; }
+
+    public SAL.BL.DataResponseAction Action { get; } = SAL.BL.DataResponseAction.Unknown;
+
+    public DataNotLoadedException(SAL.BL.DataResponseType type, string message) : base(message) => Type = type;
+
+    public DataNotLoadedException(SAL.BL.DataResponseType type, SAL.BL.DataResponseAction action, string message) : this(type, message) => Action = action;
 }

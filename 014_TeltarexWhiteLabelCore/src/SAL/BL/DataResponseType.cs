@@ -6,6 +6,7 @@ namespace Teltarex.WhiteLabel.Core.SAL.BL
     public enum DataResponseType
     {
         Succes = 0,
+        Success = Succes,
         Error = 1,
         Message = 2
     }

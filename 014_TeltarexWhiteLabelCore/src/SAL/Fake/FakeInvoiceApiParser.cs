@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Teltarex.WhiteLabel.Core.BL.Api.Announcement;
 using Teltarex.WhiteLabel.Core.BL.Api.Invoices;
 using Teltarex.WhiteLabel.Core.BL.Exceptions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;

@@ -1,5 +1,4 @@
 using System;
-using Teltarex.WhiteLabel.Core.BL.Api.Announcement;
 using Teltarex.WhiteLabel.Core.BL.Api.Relay42;
 using Teltarex.WhiteLabel.Core.BL.Exceptions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;

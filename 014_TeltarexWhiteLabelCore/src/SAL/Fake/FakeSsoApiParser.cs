@@ -1,21 +1,12 @@
 using System;
 using Teltarex.WhiteLabel.Core.BL.Api;
-using Teltarex.WhiteLabel.Core.BL.Api.Announcement;
-using Teltarex.WhiteLabel.Core.BL.Api.General;
-using Teltarex.WhiteLabel.Core.BL.Api.Products;
-using Teltarex.WhiteLabel.Core.BL.Api.ProductsNn.Types.HealthInsurances;
-using Teltarex.WhiteLabel.Core.BL.Api.User;
 using Teltarex.WhiteLabel.Core.BL.Exceptions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake.BL;
-using Teltarex.WhiteLabel.Core.SAL.Fake.Converter;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 using MoreLinq;
-using Teltarex.WhiteLabel.Core.BL.Api.Coverage;
-using Teltarex.WhiteLabel.Core.BL.Api.Customer;
-using Teltarex.WhiteLabel.Core.BL.Api.Placeholder;
 using System.Threading.Tasks;
 
 namespace Teltarex.WhiteLabel.Core.SAL.Fake

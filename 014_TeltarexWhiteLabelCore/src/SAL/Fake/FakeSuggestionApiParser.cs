@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.DAL.Cms;
-using Teltarex.WhiteLabel.Core.Resources;
 using Xamarin.Mag;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
-using Teltarex.WhiteLabel.Core.DL.LoginControl;
-using Teltarex.WhiteLabel.Core.BL.Api.Fake;
 using Teltarex.WhiteLabel.Core.SAL.Fake.BL;
-using Teltarex.WhiteLabel.Core.DL.FoldingContol.BL;
-using Teltarex.WhiteLabel.Core.BL.Api.ClaimProductieBL;
 
 namespace Teltarex.WhiteLabel.Core.SAL.Fake
 {

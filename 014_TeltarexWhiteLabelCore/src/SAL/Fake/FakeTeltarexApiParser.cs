@@ -59,6 +59,8 @@ namespace Teltarex.WhiteLabel.Core.SAL.Fake
             return policyData;
         }
 
+        public Task<Policy<T>> GetPolicy<T>() where T : PolicyInsured => GetInsurance<T>();
+
         public async Task<HashedRelationNumberResponse> GetHashedRelationNumber(string relationNumber)
         {
             return await Invoke<HashedRelationNumberResponse>(new MagFakeHttpRequest(false));

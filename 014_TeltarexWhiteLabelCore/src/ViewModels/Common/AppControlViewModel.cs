@@ -7,8 +7,6 @@ using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.ViewModels;
-using Zaldenia.Vpro.Core.Common;
-using Zaldenia.Vpro.Core.ViewModels;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Common;
 

@@ -13,11 +13,7 @@ using Zaldenia.Core;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.Controllers;
-using Zaldenia.Core.Resources;
 using Zaldenia.Core.ViewModels;
-using Zaldenia.Extensions;
-using Zaldenia.Vpro.Core.BL;
-using Zaldenia.Vpro.Core.ViewModels;
 using MoreLinq;
 using MvvmCross.ViewModels;
 

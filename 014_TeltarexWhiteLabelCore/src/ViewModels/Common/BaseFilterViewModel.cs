@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.Commands;
-using Teltarex.WhiteLabel.Core.Enums;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Contracts;
 using Zaldenia.Core.Attributes;
@@ -18,7 +17,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
     /// when the user applies it.
     /// </summary>
     public abstract class BaseFilterViewModel<TFilter, TLineType, TParentViewModel> : DetailViewModel<TFilter>, IMvxViewModel<TParentViewModel>
-    where TFilter : IFilter<TFilter, TLineType>, new()
+    where TFilter : class, IFilter<TFilter, TLineType>, new()
     where TParentViewModel : IHasFilterViewModel<TFilter, TLineType>
     {
         private LoaderCommand _C_ApplyFilter;

@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.Cms.BL;
 using Zaldenia.Core.Commands;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Common

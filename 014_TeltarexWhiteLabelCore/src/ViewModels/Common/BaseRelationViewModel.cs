@@ -1,11 +1,7 @@
 using Teltarex.WhiteLabel.Core.BL.Api.Contracts;
-using Teltarex.WhiteLabel.Core.BL.Http;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers;
-using Teltarex.WhiteLabel.Core.Entities.Response;
-using Teltarex.WhiteLabel.Core.Enums;
-using Teltarex.WhiteLabel.Core.Helpers.Api;
 using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Dialogs;

@@ -1,7 +1,6 @@
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Common;
-using Zaldenia.Core.Common.Exceptions;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Common

@@ -2,11 +2,9 @@ using Teltarex.WhiteLabel.Core.Common;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Contracts.Http.Response;
-using Zaldenia.Core.DiResolver;
+using static Zaldenia.Core.DiResolver;
 using Zaldenia.Core.UI;
 using Zaldenia.Core.ViewModels.Contracts;
-using Microsoft.Maui.Devices.Sensors;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Common
 {

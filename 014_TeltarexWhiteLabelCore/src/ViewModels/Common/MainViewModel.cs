@@ -8,15 +8,10 @@ using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Common;
-using Zaldenia.Core.Contracts.Http.Response;
-using Zaldenia.Core.Contracts.Mvx;
-using Zaldenia.Core.DiResolver;
-using Zaldenia.Core.Mvx;
+using static Zaldenia.Core.DiResolver;
 using Zaldenia.Core.ViewModels.Contracts;
 using Microsoft.Maui.Devices;
-using Microsoft.Maui.Devices.Sensors;
 using MvvmCross;
-using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 

@@ -18,7 +18,7 @@ using Zaldenia.Core.BL;
 using Zaldenia.Core.Controllers;
 using Zaldenia.Core.DAL;
 using Zaldenia.Core.DL;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Zaldenia.Core.ViewModels;
 
 using Microsoft.Maui.Devices;

@@ -1,10 +1,11 @@
 using Zaldenia.Core.Attributes;
+using Zaldenia.Core.Commands;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
-using Zaldenia.Core.Contracts.Services;
 using Zaldenia.Core.ViewModels;
+using static Zaldenia.Core.Extensions;
 using Microsoft.Maui.Devices;
 using DeviceInfo = Microsoft.Maui.Devices.DeviceInfo;
 

@@ -5,6 +5,7 @@ using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Contracts;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.Attributes;
+using Zaldenia.Core.Commands;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Dialogs;
 

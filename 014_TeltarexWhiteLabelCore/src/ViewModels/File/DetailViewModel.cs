@@ -1,11 +1,9 @@
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Commands;
-using Teltarex.WhiteLabel.Core.Common.StyleHelper;
-using Teltarex.WhiteLabel.Core.Resources.Style;
 using Teltarex.WhiteLabel.Core.ViewModels.Dialogs;
-using Teltarex.WhiteLabel.Core.ViewModels.Products;
 using Zaldenia.Core.Attributes;
-using Zaldenia.Core.Extensions;
+using Zaldenia.Core.Commands;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.File;
 

@@ -1,6 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.File;
 

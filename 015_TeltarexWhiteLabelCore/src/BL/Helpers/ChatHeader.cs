@@ -2,8 +2,7 @@ using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
-using Zaldenia.Core.Extensions;
-using Zaldenia.Core.Interfaces;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
 using MvvmCross.ViewModels;
 

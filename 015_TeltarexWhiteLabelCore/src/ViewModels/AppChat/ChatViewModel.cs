@@ -18,7 +18,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.AppChat.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels.SelfArrange;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Interactions;
-using Zaldenia.Core.Models.Dtos;
 
 using Zaldenia.Core.ViewModels;
 using Zaldenia.Core.ViewModels.Contracts;

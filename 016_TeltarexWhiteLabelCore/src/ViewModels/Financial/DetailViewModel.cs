@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.DAL.MvxExtensions;
 using MvvmCross.ViewModels;
 using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.BL.Api.Invoices;

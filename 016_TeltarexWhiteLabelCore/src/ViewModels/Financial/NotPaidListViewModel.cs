@@ -12,7 +12,6 @@ using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Mvx.ViewModels;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial.Common;
 using Teltarex.WhiteLabel.Core.BL;
 

@@ -17,7 +17,7 @@ using Zaldenia.Core.BL.List;
 using MvvmCross.Navigation;
 using Microsoft.Maui.Devices;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Teltarex.WhiteLabel.Core.Attributes;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Messages

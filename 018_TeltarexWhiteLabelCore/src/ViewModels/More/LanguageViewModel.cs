@@ -11,7 +11,6 @@ using Zaldenia.Core.BL.List;
 using Zaldenia.Core.BL.Sections;
 using Zaldenia.Core.BL.Sections.Contracts;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Sections;
 using MoreLinq.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.More

@@ -7,7 +7,6 @@ using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
-using Teltarex.WhiteLabel.Core.Controllers.Debug;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
@@ -16,7 +15,6 @@ using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.ViewModels.Base;
 using Environment = Teltarex.WhiteLabel.Core.Environment;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.More

@@ -16,7 +16,6 @@ using Teltarex.WhiteLabel.Core.PlatformService;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Common;
-using Zaldenia.Core.ViewModels.Base;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
 using MvvmCross;

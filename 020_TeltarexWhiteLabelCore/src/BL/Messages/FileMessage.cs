@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Declarations.BL.Helpers;
 using Teltarex.WhiteLabel.Core.ViewModels.File;
-using Zaldenia.Core.Modules.MvvmCross.Commands;
 using MvvmCross;
 using MvvmCross.Navigation;
 

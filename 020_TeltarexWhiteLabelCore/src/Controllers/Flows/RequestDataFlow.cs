@@ -9,7 +9,7 @@ using Teltarex.WhiteLabel.Core.Declarations.Shared.BL;
 using Zaldenia.Core;
 using Zaldenia.Core.BL;
 using Zaldenia.Core.Common;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows;
 

@@ -9,7 +9,6 @@ using Teltarex.WhiteLabel.Core.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.DiResolver;
 using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.SAL.Responses;
 using Teltarex.WhiteLabel.Core.Shared.A_App.Config;
@@ -17,8 +16,8 @@ using Teltarex.WhiteLabel.Core.Declarations.Shared.BL;
 using Teltarex.WhiteLabel.Core.Declarations.Shared.BL.Helpers;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL;
-using Zaldenia.Core.DiResolver;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.DiResolver;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Interactions;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows

@@ -13,7 +13,6 @@ using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Declarations.Shared.BL;
 using Teltarex.WhiteLabel.Core.Declarations.ViewModels.Declarations;
 using Teltarex.WhiteLabel.Core.Extensions;
-using Teltarex.WhiteLabel.Core.Modules.Security;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core;
 using Zaldenia.Core.Services;

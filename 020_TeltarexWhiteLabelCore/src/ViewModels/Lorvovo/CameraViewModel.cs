@@ -15,7 +15,6 @@ using Android.Graphics;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Common;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Components;
 using Zaldenia.Core.UI;
 using IO.Lorvovo.Sdk.Core.Contourdetector;
 using static Zaldenia.Core.Extensions;

@@ -5,7 +5,7 @@ using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions;
 using Zaldenia.Core.Attributes;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance
 {

@@ -1,7 +1,7 @@
 using Teltarex.WhiteLabel.Core.Attributes;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Zaldenia.Core.ViewModels;
 using System.Linq;
 using Teltarex.WhiteLabel.Core.BL;

@@ -7,7 +7,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Policies;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Commands;
 
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Zaldenia.Core.ViewModels;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;

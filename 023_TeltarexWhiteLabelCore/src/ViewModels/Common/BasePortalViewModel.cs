@@ -15,7 +15,7 @@ using Zaldenia.Core;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Common;
 using Zaldenia.Core.Interactions;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Zaldenia.Core.UI;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Common

@@ -9,10 +9,8 @@ using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Controllers.Contracts;
-using Zaldenia.Core.Extensions;
-using Zaldenia.Core.Functions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
-using Zaldenia.Core.UI.Contracts;
 
 using MvvmCross.ViewModels;
 

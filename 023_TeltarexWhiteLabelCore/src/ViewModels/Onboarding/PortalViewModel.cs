@@ -11,8 +11,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.Extensions;
-using Zaldenia.Core.UI.Contracts;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
 {

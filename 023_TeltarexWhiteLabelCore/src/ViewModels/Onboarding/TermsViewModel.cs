@@ -10,7 +10,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
 {

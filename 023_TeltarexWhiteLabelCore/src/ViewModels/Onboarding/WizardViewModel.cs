@@ -12,7 +12,7 @@ using Zaldenia.Core.BL;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.DiResolver;
+using static Zaldenia.Core.DiResolver;
 using Zaldenia.Core.UI;
 using MvvmCross.Navigation.EventArguments;
 

@@ -4,8 +4,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
 using Teltarex.WhiteLabel.Core.ViewModels.Items;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Helpers;
-using Zaldenia.Core.Localization;
 using Zaldenia.Core.ViewModels;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Dialogs

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Localization;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 {

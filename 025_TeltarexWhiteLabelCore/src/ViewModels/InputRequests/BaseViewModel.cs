@@ -6,12 +6,8 @@ using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Factories.Contracts;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Localization;
-using Zaldenia.Core.Models.OAuth;
-using Zaldenia.Core.Navigation;
 using Zaldenia.Core.Services;
 using Zaldenia.Core.ViewModels;
-using Zaldenia.Core.ViewModels.Structure.Tab;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Items;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Localization;
 using Zaldenia.Core.ViewModels;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests

@@ -74,5 +74,16 @@ namespace Teltarex.WhiteLabel.Core.BL.Api.Contracts
         /// Null by default; subclasses supply an id when needed.
         /// </summary>
         public virtual string? Id => null;
+
+        /// <summary>
+        /// The number that identifies the insured; null when the service sent none.
+        /// </summary>
+        public string GetIdentifier() => string.IsNullOrWhiteSpace(Relationnumber) ? default : Relationnumber;
+
+        /// <summary>
+        /// A relation without a relation number cannot be told apart from a namesake, so the
+        /// filter on first match looks it up by name.
+        /// </summary>
+        public bool IsInvalidForFiscusFilter() => GetIdentifier() == default;
     }
 }

@@ -1,7 +1,7 @@
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
 using MvvmCross.ViewModels;
 using System.Collections.Generic;

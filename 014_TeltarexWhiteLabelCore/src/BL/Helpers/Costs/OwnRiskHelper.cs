@@ -1,6 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL.Api.Costs;
 using Zaldenia.Core.BL.Contracts;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.BL.Helpers.Costs
 {

@@ -1,6 +1,6 @@
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
 
 namespace Teltarex.WhiteLabel.Core.BL.Helpers.Overview

@@ -4,7 +4,7 @@ using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
 
 using Timer = System.Timers.Timer;

@@ -9,10 +9,8 @@ using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Overview;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Convert;
 using Zaldenia.Core.Services;
 using Zaldenia.Core.Services.Contracts;
-using Zaldenia.Core.Services.Navigation;
 using Zaldenia.Core.UI;
 using MvvmCross;
 

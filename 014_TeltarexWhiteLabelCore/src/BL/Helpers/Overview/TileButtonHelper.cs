@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Services.Contracts;
 
 namespace Teltarex.WhiteLabel.Core.BL.Helpers.Overview

@@ -3,7 +3,7 @@ using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.UI;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using MoreLinq;
 
 

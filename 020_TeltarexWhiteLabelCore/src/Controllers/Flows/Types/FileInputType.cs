@@ -4,8 +4,8 @@ using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Declarations.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
-using Zaldenia.Core.DiResolver;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.DiResolver;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Interactions;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Extensions;
-using Zaldenia.Core.DiResolver;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.DiResolver;
+using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Interactions;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types

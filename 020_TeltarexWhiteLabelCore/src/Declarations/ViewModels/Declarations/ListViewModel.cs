@@ -19,7 +19,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.Declarations;
 using Teltarex.WhiteLabel.Core.ViewModels.RestitutionDeclaration;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.Modules.Common;
 
 
 namespace Teltarex.WhiteLabel.Core.Declarations.ViewModels.Declarations

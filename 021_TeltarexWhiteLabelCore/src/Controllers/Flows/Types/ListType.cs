@@ -6,7 +6,7 @@ using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.ViewModels.Chat.MessageTypes;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.UI;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 

@@ -4,7 +4,7 @@ using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.Texts;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.UI;
 using static Teltarex.WhiteLabel.Core.DAL.AppData;

@@ -20,8 +20,6 @@ using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Helpers;
-using Zaldenia.Core.Resources;
 using Zaldenia.Core.UI;
 using MvvmCross.ViewModels;
 

@@ -15,7 +15,6 @@ using Zaldenia.Core.BL.Sections;
 using Zaldenia.Core.BL.Sections.Contracts;
 using Zaldenia.Core.Common;
 using Zaldenia.Core.Interactions;
-using Zaldenia.Core.Modules.Analytics;
 using Zaldenia.Core.UI;
 using MoreLinq;
 

@@ -14,7 +14,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.Components;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
 {

@@ -6,7 +6,6 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Holders;
 using Zaldenia.Core.BL.Contracts;
-using Zaldenia.Core.Mvx.BL;
 using System.Threading.Tasks;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Common

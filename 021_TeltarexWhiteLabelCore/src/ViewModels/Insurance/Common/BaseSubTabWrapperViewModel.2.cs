@@ -12,7 +12,7 @@ using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Zaldenia.Core.ViewModels.Contracts;
 using MvvmCross.ViewModels;
 

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Mvx.BL;
 using MvvmCross.Presenters.Hints;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Common

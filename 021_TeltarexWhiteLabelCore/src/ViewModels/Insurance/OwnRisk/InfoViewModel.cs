@@ -8,7 +8,6 @@ using Zaldenia.Core.BL;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Attributes;
-using Zaldenia.Core.DAL.Api.Services.Interfaces;
 using Zaldenia.Core.UI;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.OwnRisk

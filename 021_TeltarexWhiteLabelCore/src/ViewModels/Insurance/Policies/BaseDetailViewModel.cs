@@ -12,7 +12,7 @@ using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.Helpers;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using Zaldenia.Core.ViewModels;
 using MvvmCross.ViewModels;
 using System;

@@ -17,7 +17,6 @@ using Teltarex.WhiteLabel.Core.Holders;
 using Zaldenia.Core;
 using Zaldenia.Core.BL.Sections;
 using Zaldenia.Core.BL.Sections.Contracts;
-using Zaldenia.Core.Contracts;
 using MoreLinq.Extensions;
 using MvvmCross;
 

@@ -17,6 +17,8 @@ namespace Teltarex.WhiteLabel.UnitTests.Shared.SAL
         public async Task<AccountData> GetAccountData()
             => await Invoke<AccountData>(magHttpRequest: new MagFakeHttpRequest(false));
 
+        public Task<Policy<T>> GetPolicy<T>() where T : PolicyInsured => GetPolicy<T>(null);
+
         public async Task<Policy<T>> GetPolicy<T>(string relationNumber) where T : PolicyInsured
         {
             // Checked before the delay, so a simulated failure throws at once with status 501

@@ -1,0 +1,72 @@
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+
+namespace Zaldenia.Core.Common
+{
+    /// <summary>
+    /// An observable collection with range operations. A range change is raised as one Reset, so a
+    /// bound list redraws once instead of once per item.
+    /// </summary>
+    public class ZaldeniaObservableCollection<T> : ObservableCollection<T>
+    {
+        public ZaldeniaObservableCollection()
+        {
+        }
+
+        public ZaldeniaObservableCollection(IEnumerable<T> collection) : base(collection ?? Enumerable.Empty<T>())
+        {
+        }
+
+        public Task AddRange(IEnumerable<T> items) => InsertRange(items, Count);
+
+        public Task InsertRange(IEnumerable<T> items, int index)
+        {
+            var list = items?.ToList() ?? new List<T>();
+            if (list.Count == 0)
+                return Task.CompletedTask;
+
+            CheckReentrancy();
+            index = Math.Max(0, Math.Min(index, Count));
+            foreach (var item in list)
+                Items.Insert(index++, item);
+            RaiseReset();
+            return Task.CompletedTask;
+        }
+
+        public Task RemoveRange(IEnumerable<T> items)
+        {
+            // Copied first: the argument may be a view over this collection.
+            var list = items?.ToList() ?? new List<T>();
+            if (list.Count == 0)
+                return Task.CompletedTask;
+
+            CheckReentrancy();
+            var removed = false;
+            foreach (var item in list)
+                removed |= Items.Remove(item);
+            if (removed)
+                RaiseReset();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>Replaces the whole content with <paramref name="items"/>.</summary>
+        public Task ReplaceWith(IEnumerable<T> items)
+        {
+            var list = items?.ToList() ?? new List<T>();
+            CheckReentrancy();
+            Items.Clear();
+            foreach (var item in list)
+                Items.Add(item);
+            RaiseReset();
+            return Task.CompletedTask;
+        }
+
+        private void RaiseReset()
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+        }
+    }
+}

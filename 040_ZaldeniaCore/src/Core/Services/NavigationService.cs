@@ -1,0 +1,197 @@
+using System.Reflection;
+using MvvmCross.Navigation;
+using MvvmCross.Navigation.EventArguments;
+using MvvmCross.Presenters.Hints;
+using MvvmCross.ViewModels;
+using Zaldenia.Core.Attributes;
+
+namespace Zaldenia.Core.Services
+{
+    /// <summary>
+    /// Navigation as the app sees it: the MvvmCross navigation plus the stack of open view models
+    /// (top-most first) and the open tabs, so code can find, close or re-open what is shown.
+    /// </summary>
+    public interface IZaldeniaNavigationService
+    {
+        /// <summary>The open pages and dialogs, top-most first (tabs are in <see cref="TabList"/>).</summary>
+        IReadOnlyList<IMvxViewModel> Stack { get; }
+
+        /// <summary>The open tab view models, in the order they were opened.</summary>
+        IReadOnlyList<IMvxViewModel> TabList { get; }
+
+        Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null, CancellationToken cancellationToken = default) where TViewModel : IMvxViewModel;
+        Task<bool> Navigate<TViewModel, TParameter>(TParameter param) where TViewModel : IMvxViewModel<TParameter>;
+        Task<bool> Navigate(IMvxViewModel viewModel);
+        Task<bool> Navigate<TParameter>(IMvxViewModel<TParameter> viewModel, TParameter param);
+        Task<bool> Navigate(Type viewModelType);
+        Task<bool> Navigate<TParameter>(Type viewModelType, TParameter param);
+
+        Task<bool> Close(IMvxViewModel viewModel);
+        Task<bool> Close<TViewModel>() where TViewModel : IMvxViewModel;
+
+        TViewModel GetViewModel<TViewModel>();
+        IMvxViewModel GetViewModel(Type viewModelType);
+        IEnumerable<TViewModel> GetViewModels<TViewModel>();
+
+        Task<bool> ChangePresentation(MvxPresentationHint hint);
+
+        /// <summary>Closes everything open, then runs <paramref name="continueWith"/> (usually the next navigation).</summary>
+        Task ClearStackAndContinueWith(Func<Task> continueWith);
+
+        /// <summary>Forgets a view model whose view went away without a Close (back button, finish).</summary>
+        void Remove(IMvxViewModel viewModel);
+    }
+
+    public class ZaldeniaNavigationService : IZaldeniaNavigationService
+    {
+        private readonly object _sync = new();
+        private readonly List<IMvxViewModel> _stack = new();
+        private readonly List<IMvxViewModel> _tabs = new();
+        private IMvxNavigationService _navigation;
+
+        public ZaldeniaNavigationService() : this(null)
+        {
+        }
+
+        public ZaldeniaNavigationService(IMvxNavigationService navigation)
+        {
+            if (navigation != null)
+                Attach(navigation);
+        }
+
+        private IMvxNavigationService Navigation
+        {
+            get
+            {
+                if (_navigation == null)
+                    Attach(global::MvvmCross.Mvx.IoCProvider.Resolve<IMvxNavigationService>());
+                return _navigation;
+            }
+        }
+
+        private void Attach(IMvxNavigationService navigation)
+        {
+            _navigation = navigation;
+            // Added when the navigation starts, so the view model is on the stack while its view
+            // is created; a cancelled navigation takes it off again.
+            _navigation.WillNavigate += OnWillNavigate;
+            _navigation.DidNavigate += OnDidNavigate;
+            _navigation.DidClose += OnDidClose;
+        }
+
+        private void OnWillNavigate(object sender, IMvxNavigateEventArgs e) => OnDidNavigate(sender, e);
+
+        public IReadOnlyList<IMvxViewModel> Stack
+        {
+            get
+            {
+                lock (_sync)
+                    return _stack.ToArray();
+            }
+        }
+
+        public IReadOnlyList<IMvxViewModel> TabList
+        {
+            get
+            {
+                lock (_sync)
+                    return _tabs.ToArray();
+            }
+        }
+
+        private void OnDidNavigate(object sender, IMvxNavigateEventArgs e)
+        {
+            if (e.ViewModel == null)
+                return;
+            if (e.Cancel)
+            {
+                Remove(e.ViewModel);
+                return;
+            }
+
+            var tab = e.ViewModel.GetType().GetCustomAttribute<TabViewModelAttribute>();
+            lock (_sync)
+            {
+                if (tab != null)
+                {
+                    if (!_tabs.Contains(e.ViewModel))
+                        _tabs.Add(e.ViewModel);
+                    return;
+                }
+                _stack.Remove(e.ViewModel);
+                _stack.Insert(0, e.ViewModel);
+            }
+        }
+
+        private void OnDidClose(object sender, IMvxNavigateEventArgs e) => Remove(e.ViewModel);
+
+        public void Remove(IMvxViewModel viewModel)
+        {
+            if (viewModel == null)
+                return;
+            lock (_sync)
+            {
+                _stack.Remove(viewModel);
+                _tabs.Remove(viewModel);
+            }
+        }
+
+        public Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null, CancellationToken cancellationToken = default) where TViewModel : IMvxViewModel
+            => Navigation.Navigate<TViewModel>(presentationBundle, cancellationToken);
+
+        public Task<bool> Navigate<TViewModel, TParameter>(TParameter param) where TViewModel : IMvxViewModel<TParameter>
+            => Navigation.Navigate<TViewModel, TParameter>(param);
+
+        public Task<bool> Navigate(IMvxViewModel viewModel) => Navigation.Navigate(viewModel);
+
+        public Task<bool> Navigate<TParameter>(IMvxViewModel<TParameter> viewModel, TParameter param) => Navigation.Navigate(viewModel, param);
+
+        public Task<bool> Navigate(Type viewModelType) => Navigation.Navigate(viewModelType);
+
+        /// <summary>
+        /// Opens <paramref name="viewModelType"/> with a parameter; the parameter goes to the view
+        /// model's Prepare for the parameter's runtime type.
+        /// </summary>
+        public Task<bool> Navigate<TParameter>(Type viewModelType, TParameter param) => Navigation.Navigate(viewModelType, param);
+
+        public Task<bool> Close(IMvxViewModel viewModel)
+        {
+            if (viewModel == null)
+                return Task.FromResult(false);
+            return Navigation.Close(viewModel);
+        }
+
+        public async Task<bool> Close<TViewModel>() where TViewModel : IMvxViewModel
+        {
+            var closed = false;
+            foreach (var viewModel in Stack.Concat(TabList).OfType<TViewModel>().ToArray())
+                closed |= await Close(viewModel).ConfigureAwait(false);
+            return closed;
+        }
+
+        public TViewModel GetViewModel<TViewModel>() => Stack.Concat(TabList).OfType<TViewModel>().FirstOrDefault();
+
+        public IMvxViewModel GetViewModel(Type viewModelType)
+        {
+            if (viewModelType == null)
+                return null;
+            return Stack.Concat(TabList).FirstOrDefault(viewModelType.IsInstanceOfType);
+        }
+
+        public IEnumerable<TViewModel> GetViewModels<TViewModel>() => Stack.Concat(TabList).OfType<TViewModel>().ToArray();
+
+        public Task<bool> ChangePresentation(MvxPresentationHint hint) => Navigation.ChangePresentation(hint);
+
+        public async Task ClearStackAndContinueWith(Func<Task> continueWith)
+        {
+            foreach (var viewModel in Stack.Concat(TabList).ToArray())
+            {
+                await Close(viewModel).ConfigureAwait(false);
+                Remove(viewModel);
+            }
+
+            if (continueWith != null)
+                await continueWith().ConfigureAwait(false);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Zaldenia.Core.Attributes;
+
+namespace Zaldenia.Core.ViewModels.Contracts
+{
+    /// <summary>
+    /// A view model told about the app's life cycle (sent to background, back to foreground, app
+    /// start and close) while it is open.
+    /// </summary>
+    public interface ILifeCycleViewModel
+    {
+        void OnEnterBackground();
+        void OnEnterForeground();
+        void OnApplicationStart();
+        void OnApplicationClose();
+    }
+
+    /// <summary>
+    /// A view model that hosts tabs; the view reports which tab the user selected.
+    /// </summary>
+    public interface ITabViewModel
+    {
+        void OnTabSwitched(TabViewModelAttribute selectedTabAttribute);
+    }
+
+    public static class TabViewModelExtensions
+    {
+        /// <summary>
+        /// The view reports a tab switch: the selected tab's view model is told it appears, then
+        /// the host gets <see cref="ITabViewModel.OnTabSwitched"/>.
+        /// </summary>
+        public static void TabSwitched(this ITabViewModel tabViewModel, TabViewModelAttribute selectedTabAttribute)
+        {
+            if (tabViewModel == null)
+                return;
+            selectedTabAttribute?.ViewModel?.TabSelected();
+            tabViewModel.OnTabSwitched(selectedTabAttribute);
+        }
+    }
+}
+
+namespace Zaldenia.Core.Common
+{
+    /// <summary>
+    /// How the buttons of a dialog are laid out.
+    /// </summary>
+    public enum ButtonOrientation
+    {
+        Horizontal,
+        Vertical,
+        Column,
+    }
+}
