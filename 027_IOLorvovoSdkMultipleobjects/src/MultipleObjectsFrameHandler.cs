@@ -35,9 +35,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 			}
 		}
 
+		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public override JniPeerMembers JniPeerMembers
 		{
-			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 			get
 			{
@@ -45,9 +45,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 			}
 		}
 
+		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 		protected override IntPtr ThresholdClass
 		{
-			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 			get
 			{
@@ -55,9 +55,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 			}
 		}
 
+		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 		protected override Type ThresholdType
 		{
-			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 			get
 			{
@@ -245,9 +245,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public override JniPeerMembers JniPeerMembers
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -255,9 +255,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override IntPtr ThresholdClass
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -265,9 +265,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override Type ThresholdType
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -339,9 +339,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public override JniPeerMembers JniPeerMembers
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -349,9 +349,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override IntPtr ThresholdClass
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -359,9 +359,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override Type ThresholdType
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -468,9 +468,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public override JniPeerMembers JniPeerMembers
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -478,9 +478,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override IntPtr ThresholdClass
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -488,9 +488,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override Type ThresholdType
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -559,9 +559,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 		{
 			static readonly JniPeerMembers _members = new XAPeerMembers("io/lorvovo/sdk/multipleobjects/MultipleObjectsFrameHandler$MultipleObjectsResultHandler", typeof(MultipleObjectsFrameHandler.MultipleObjectsResultHandlerInvoker));
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public override JniPeerMembers JniPeerMembers
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -569,9 +569,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override Type ThresholdType
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -617,9 +617,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public override JniPeerMembers JniPeerMembers
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -627,9 +627,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override IntPtr ThresholdClass
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{
@@ -640,9 +640,9 @@ namespace IO.Lorvovo.Sdk.Multipleobjects
 				}
 			}
 
+			[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 			protected override Type ThresholdType
 			{
-				[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 				get
 				{

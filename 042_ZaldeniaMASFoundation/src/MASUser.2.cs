@@ -4,6 +4,7 @@ using Zaldenia.MAS.Foundation.BL;
 using Zaldenia.MAS.Foundation.BL.Exceptions;
 using Zaldenia.MAS.Foundation.Handlers;
 using Android.Net;
+using Uri = Android.Net.Uri;
 using System.Threading.Tasks;
 
 namespace Zaldenia.MAS.Foundation

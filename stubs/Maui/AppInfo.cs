@@ -1,8 +1,8 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): AppInfo.
-// On Android these come from the manifest (versionName / versionCode); here they come from the version of the program that was started.
+// As on Android, version name and version code come from the package manager of the app's context (the Android host stand-in's manifest values).
 using System;
-using System.Reflection;
 using System.Threading;
+using Android.Content.PM;
 
 namespace Microsoft.Maui.ApplicationModel
 {
@@ -10,34 +10,24 @@ namespace Microsoft.Maui.ApplicationModel
     {
         private static int _settingsUIRequests;
 
-        private static Version EntryVersion => Assembly.GetEntryAssembly()?.GetName().Version;
-
-        /// <summary>
-        /// "major.minor.build" of the started program; "1.0" when it carries no version.
-        /// </summary>
-        public static string VersionString
+        private static PackageInfo PackageInfo
         {
             get
             {
-                var version = EntryVersion;
-                if (version == null)
-                    return "1.0";
-
-                return version.Build >= 0 ? $"{version.Major}.{version.Minor}.{version.Build}" : $"{version.Major}.{version.Minor}";
+                var context = Platform.AppContext;
+                return context?.PackageManager?.GetPackageInfo(context.PackageName, PackageInfoFlags.None);
             }
         }
 
         /// <summary>
-        /// The build number (the version's revision); "1" when the program carries none.
+        /// The app's version name, e.g. "1.0".
         /// </summary>
-        public static string BuildString
-        {
-            get
-            {
-                var version = EntryVersion;
-                return version != null && version.Revision > 0 ? version.Revision.ToString() : "1";
-            }
-        }
+        public static string VersionString => PackageInfo?.VersionName ?? "1.0";
+
+        /// <summary>
+        /// The app's version code, e.g. "1".
+        /// </summary>
+        public static string BuildString => (PackageInfo?.LongVersionCode ?? 1).ToString();
 
         /// <summary>
         /// How many times the app asked to open its system settings page.

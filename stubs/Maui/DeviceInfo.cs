@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): DeviceInfo, IDeviceInfo, DevicePlatform.
-// The app is an Android app, so the device reported is an Android one (Android 14, API level 34).
+// The app is an Android app, so the device reported is the Android one of the host stand-in (model and release from Android.OS.Build).
 using System;
 
 namespace Microsoft.Maui.Devices
@@ -31,13 +31,26 @@ namespace Microsoft.Maui.Devices
         public static DevicePlatform Platform => Current.Platform;
     }
 
+    /// <summary>
+    /// Reads the device from Android's Build, as Essentials does on Android (here: the Android host stand-in's Build values).
+    /// </summary>
     internal class DeviceInfoImplementation : IDeviceInfo
     {
-        public string Model => "Android device (stand-in)";
+        public string Model => Android.OS.Build.Model;
 
-        public string VersionString => "14";
+        public string VersionString => Android.OS.Build.VERSION.Release;
 
-        public Version Version => new Version(14, 0);
+        public Version Version
+        {
+            get
+            {
+                var release = VersionString ?? string.Empty;
+                if (!release.Contains('.'))
+                    release += ".0";
+
+                return Version.TryParse(release, out var version) ? version : new Version(0, 0);
+            }
+        }
 
         public DevicePlatform Platform => DevicePlatform.Android;
     }

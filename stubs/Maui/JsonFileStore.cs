@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): the store behind Preferences and SecureStorage.
 // Android keeps these in SharedPreferences (SecureStorage encrypted with the Android keystore). Here the values live in memory and, when a file is given,
-// in a JSON file that only the current user can read. The file is not encrypted: there is no keystore on this machine.
+// in a JSON file that only the current user can read, in the app's shared_prefs folder. The file is not encrypted: there is no keystore on this machine.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,19 +21,10 @@ namespace Microsoft.Maui.Storage
         }
 
         /// <summary>
-        /// LocalApplicationData/WhiteLabel, or the folder named by the environment variable WHITELABEL_DATA_DIR.
+        /// The app's shared_prefs folder under the Android host stand-in's data folder (ActivityHost.DataRoot: a fresh temp folder
+        /// per process unless the host points it at a lasting one), where Android keeps an app's preferences.
         /// </summary>
-        public static string DataFolder
-        {
-            get
-            {
-                var folder = System.Environment.GetEnvironmentVariable("WHITELABEL_DATA_DIR");
-                if (string.IsNullOrWhiteSpace(folder))
-                    folder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.Create), "WhiteLabel");
-
-                return folder;
-            }
-        }
+        public static string DataFolder => Android.App.ActivityHost.DataDirectory("shared_prefs");
 
         public bool Contains(string section, string key)
         {

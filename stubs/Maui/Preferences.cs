@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): Preferences, IPreferences.
-// Values keep across runs in preferences.json under the data folder (LocalApplicationData/WhiteLabel, or WHITELABEL_DATA_DIR);
-// new PreferencesImplementation() without a file keeps them in memory only, e.g. for a test.
+// Preferences.Default keeps its values in preferences.json in the app's shared_prefs folder of the Android host stand-in
+// (ActivityHost.DataRoot: per process unless the host sets a lasting folder); new PreferencesImplementation() keeps them in memory only.
 using System;
 using System.Globalization;
 using System.IO;

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): SecureStorage, ISecureStorage.
-// Values keep across runs in securestorage.json under the data folder (LocalApplicationData/WhiteLabel, or WHITELABEL_DATA_DIR), readable by the
-// current user only but not encrypted: there is no Android keystore here. new SecureStorageImplementation() without a file keeps them in memory only.
+// SecureStorage.Default keeps its values in securestorage.json in the app's shared_prefs folder of the Android host stand-in (ActivityHost.DataRoot),
+// readable by the current user only but not encrypted: there is no Android keystore here. new SecureStorageImplementation() keeps them in memory only.
 using System;
 using System.IO;
 using System.Threading.Tasks;

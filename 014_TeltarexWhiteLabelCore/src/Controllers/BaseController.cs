@@ -18,6 +18,13 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         public virtual void ClearCache()
         {
         }
+
+        /// <summary>
+        /// Removes what the controller keeps for the current user.
+        /// </summary>
+        public virtual void ClearData()
+        {
+        }
         
         protected T GetService<T>() where T : class
         {

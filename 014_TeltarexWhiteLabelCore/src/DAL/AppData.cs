@@ -147,6 +147,21 @@ public static class AppData
     }
 
     /// <summary>
+    /// The PIN screen: the first type in the loaded assemblies marked with CodeViewModel whose
+    /// IsModal matches (the full screen by default); null when none is marked.
+    /// </summary>
+    public static Type GetCodeViewModelType(bool isModal = false)
+        => Modules.LoadedAssemblies.SelectMany(a => a.DefinedTypes).FirstOrDefault(c => c.GetCustomAttribute<CodeViewModelAttribute>()?.IsModal == isModal);
+
+    /// <summary>
+    /// The screen for a blocked user: the first type marked with BlockedViewModel; null when none is.
+    /// </summary>
+    public static Type GetBlockedViewModelType() => GetMarkedType<BlockedViewModelAttribute>();
+
+    private static Type GetMarkedType<TAttribute>() where TAttribute : Attribute
+        => Modules.LoadedAssemblies.SelectMany(a => a.DefinedTypes).FirstOrDefault(c => c.GetCustomAttribute<TAttribute>() != null);
+
+    /// <summary>
     /// Without a marked type this completes without navigating, so callers cannot tell that nothing
     /// happened.
     /// </summary>

@@ -1,5 +1,6 @@
 using System.Linq;
 using Android.Net;
+using Uri = Android.Net.Uri;
 using Com.CA.Mas.Foundation;
 using MoreLinq;
 using Org.Json;

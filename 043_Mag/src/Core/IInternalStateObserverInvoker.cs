@@ -124,7 +124,7 @@ namespace Mag.Core {
 			__args [3] = new JValue (native_reason);
 			// The throwable is passed by its existing handle, so it is not deleted afterwards,
 			// unlike the strings.
-			__args [4] = new JValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+			__args [4] = new JValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 			JNIEnv.CallVoidMethod  (Handle, id_stateTransition_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_, __args);
 			// These deletes run only when CallVoidMethod returns normally; if it throws, the local
 			// references are left to the JNI frame.

@@ -6,7 +6,7 @@ using Java.Interop;
 
 namespace Android.Runtime
 {
-	static class CollectionMarshal
+	static partial class CollectionMarshal
 	{
 		internal static object Take (IntPtr handle, JniHandleOwnership transfer)
 		{

@@ -38,3 +38,22 @@ namespace Java.Lang
 		public static string GetProperty (string key) => key == "line.separator" ? "\n" : null;
 	}
 }
+
+namespace Java.Lang
+{
+	// Unboxing a Java object to a .NET value, as Xamarin's Java.Lang.Object allows
+	// ((int) animator.AnimatedValue): numbers convert, anything else is an invalid cast.
+	public partial class Object
+	{
+		static Number AsNumber (Object value) =>
+			value as Number ?? throw new InvalidCastException ($"Unable to convert instance of type '{value?.GetType ().FullName ?? "null"}' to a number.");
+
+		public static explicit operator int (Object value) => AsNumber (value).IntValue ();
+		public static explicit operator long (Object value) => AsNumber (value).LongValue ();
+		public static explicit operator float (Object value) => AsNumber (value).FloatValue ();
+		public static explicit operator double (Object value) => AsNumber (value).DoubleValue ();
+		public static explicit operator bool (Object value) =>
+			value is Boolean b ? b.BooleanValue () : throw new InvalidCastException ($"Unable to convert instance of type '{value?.GetType ().FullName ?? "null"}' to bool.");
+		public static explicit operator string (Object value) => value?.ToString ();
+	}
+}

@@ -149,7 +149,7 @@ namespace Java.Lang
 			var reg = type.GetCustomAttribute<RegisterAttribute> (false);
 			var names = new List<string> ();
 			if (!string.IsNullOrEmpty (reg?.Connector))
-				names.Add (reg.Connector.Split (',') [0].Trim ());
+				names.Add (reg.Connector.Split (',') [0].Trim ().Replace ('/', '+'));
 			names.Add (type.FullName + "Invoker");
 			foreach (var n in names) {
 				var t = type.Assembly.GetType (n, false) ?? Type.GetType (n, false);
@@ -168,6 +168,5 @@ namespace Java.Lang
 		public static implicit operator Object (float value) => new Java.Lang.Float (value);
 		public static implicit operator Object (double value) => new Java.Lang.Double (value);
 
-		public static explicit operator string (Object value) => value?.ToString ();
 	}
 }

@@ -14,7 +14,7 @@ namespace Java.Interop
 		static readonly ConcurrentDictionary<IntPtr, WeakReference<object>> peers = new ConcurrentDictionary<IntPtr, WeakReference<object>> ();
 		static readonly ConcurrentDictionary<string, IntPtr> named = new ConcurrentDictionary<string, IntPtr> ();
 		static readonly ConcurrentDictionary<IntPtr, string> names = new ConcurrentDictionary<IntPtr, string> ();
-		static readonly ConcurrentDictionary<(IntPtr, string), object> fields = new ConcurrentDictionary<(IntPtr, string), object> ();
+		static readonly ConcurrentDictionary<IntPtr, ConcurrentDictionary<string, object>> fields = new ConcurrentDictionary<IntPtr, ConcurrentDictionary<string, object>> ();
 
 		/// <summary>A fresh handle that points at nothing yet.</summary>
 		public static IntPtr NewHandle ()
@@ -93,11 +93,11 @@ namespace Java.Interop
 		{
 			if (handle == IntPtr.Zero)
 				return;
-			if (peers.TryGetValue (handle, out var w) && (!w.TryGetTarget (out var p) || ReferenceEquals (p, peer)))
+			// Only the registered peer (not a second view of it) takes the object's fields along.
+			if (peers.TryGetValue (handle, out var w) && (!w.TryGetTarget (out var p) || ReferenceEquals (p, peer))) {
 				peers.TryRemove (handle, out _);
-			foreach (var key in fields.Keys)
-				if (key.Item1 == handle)
-					fields.TryRemove (key, out _);
+				fields.TryRemove (handle, out _);
+			}
 		}
 
 		public static object PeerOf (IntPtr handle)
@@ -111,13 +111,13 @@ namespace Java.Interop
 		{
 			if (id == null)
 				return;
-			fields [(owner, id)] = value;
+			fields.GetOrAdd (owner, _ => new ConcurrentDictionary<string, object> ()) [id] = value;
 		}
 
 		public static bool TryGetField (IntPtr owner, string id, out object value)
 		{
 			value = null;
-			return id != null && fields.TryGetValue ((owner, id), out value);
+			return id != null && fields.TryGetValue (owner, out var own) && own.TryGetValue (id, out value);
 		}
 
 		public static T GetField<T> (IntPtr owner, string id)

@@ -57,158 +57,158 @@ namespace Java.Interop
 				this.members = members;
 			}
 
-			public unsafe JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
+			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValues parameters)
 			{
 				return new JniObjectReference (JniHandleTable.NewHandle ());
 			}
 
-			public unsafe void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
+			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValues parameters)
 			{
 			}
 
-			public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 			}
 
-			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (bool);
 			}
 
-			public unsafe sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (sbyte);
 			}
 
-			public unsafe char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (char);
 			}
 
-			public unsafe short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (short);
 			}
 
-			public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (int);
 			}
 
-			public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (long);
 			}
 
-			public unsafe float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (float);
 			}
 
-			public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (double);
 			}
 
-			public unsafe JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (JniObjectReference);
 			}
 
-			public unsafe void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 			}
 
-			public unsafe bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (bool);
 			}
 
-			public unsafe sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (sbyte);
 			}
 
-			public unsafe char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (char);
 			}
 
-			public unsafe short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (short);
 			}
 
-			public unsafe int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (int);
 			}
 
-			public unsafe long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (long);
 			}
 
-			public unsafe float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (float);
 			}
 
-			public unsafe double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (double);
 			}
 
-			public unsafe JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (JniObjectReference);
 			}
 
-			public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 			}
 
-			public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (bool);
 			}
 
-			public unsafe sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (sbyte);
 			}
 
-			public unsafe char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (char);
 			}
 
-			public unsafe short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (short);
 			}
 
-			public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (int);
 			}
 
-			public unsafe long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (long);
 			}
 
-			public unsafe float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (float);
 			}
 
-			public unsafe double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (double);
 			}
 
-			public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return default (JniObjectReference);
 			}
@@ -224,51 +224,51 @@ namespace Java.Interop
 				this.members = members;
 			}
 
-			public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters)
+			public void InvokeVoidMethod (string encodedMember, JniArgumentValues parameters)
 			{
 			}
 
-			public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters)
+			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (bool);
 			}
 
-			public unsafe sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters)
+			public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (sbyte);
 			}
 
-			public unsafe char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters)
+			public char InvokeCharMethod (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (char);
 			}
 
-			public unsafe short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters)
+			public short InvokeInt16Method (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (short);
 			}
 
-			public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters)
+			public int InvokeInt32Method (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (int);
 			}
 
-			public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters)
+			public long InvokeInt64Method (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (long);
 			}
 
-			public unsafe float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters)
+			public float InvokeSingleMethod (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (float);
 			}
 
-			public unsafe double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters)
+			public double InvokeDoubleMethod (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (double);
 			}
 
-			public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters)
+			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValues parameters)
 			{
 				return default (JniObjectReference);
 			}

@@ -241,3 +241,26 @@ namespace Java.Interop
 		}
 	}
 }
+
+namespace Java.Interop
+{
+	/// <summary>
+	/// The argument list of a JniPeerMembers call: a JniArgumentValue* from stackalloc, or null
+	/// for none. Taking it through this class lets the bindings pass null from code that is not
+	/// marked unsafe (several hand-edited files here do).
+	/// </summary>
+	public sealed unsafe partial class JniArgumentValues
+	{
+		JniArgumentValues (JniArgumentValue* pointer)
+		{
+			Pointer = pointer;
+		}
+
+		public JniArgumentValue* Pointer { get; }
+
+		public static implicit operator JniArgumentValues (JniArgumentValue* pointer)
+		{
+			return pointer == null ? null : new JniArgumentValues (pointer);
+		}
+	}
+}

@@ -12,6 +12,7 @@ namespace Teltarex.WhiteLabel.Core.SAL.BL
         NotFound = 404,
         TimeOut = 408,
         NoAccessBlocked = 423,
+        UserBlocked = NoAccessBlocked,
         /// <summary>
         /// Unknown and NoConnection are outside the HTTP status range, so they never clash with a
         /// real status.

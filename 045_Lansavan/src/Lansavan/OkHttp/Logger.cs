@@ -151,7 +151,7 @@ namespace Lansavan.OkHttp
 			JValue* __args = stackalloc JValue [3];
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JValue (p1);
-			__args [2] = new JValue (p2 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+			__args [2] = new JValue (p2 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p2).Handle);
 			JNIEnv.CallVoidMethod (Handle, id_LogException_Lokhttp3_Request_JLjava_lang_Exception_, __args);
 		}
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace IO.Lorvovo.Multipleobjectsscanner {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.multipleobjectsscanner']/interface[@name='MultipleObjectsDetector']"

@@ -60,7 +60,6 @@ namespace IO.Lorvovo.Sdk.Chequescanner {
 		}
 
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		internal ChequeScannerFrameHandler (IntPtr javaReference, JniHandleOwnership transfer) : base (
 			javaReference,
 			transfer)

@@ -47,7 +47,6 @@ namespace IO.Lorvovo.Sdk.Chequescanner {
 			}
 
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			internal Companion (IntPtr javaReference, JniHandleOwnership transfer) : base (
 				javaReference,
 				transfer)

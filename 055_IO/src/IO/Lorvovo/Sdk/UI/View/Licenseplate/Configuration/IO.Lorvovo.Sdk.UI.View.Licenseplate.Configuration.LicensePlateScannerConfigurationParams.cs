@@ -251,7 +251,7 @@ namespace IO.Lorvovo.Sdk.UI.View.Licenseplate.Configuration {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.lorvovo.sdk.ui.view.licenseplate.configuration']/class[@name='LicensePlateScannerConfigurationParams']/method[@name='getKey' and count(parameter)=0]"
-		public string Key {
+		public unsafe string Key {
 			// The JNI name and the signature must match the Java getter exactly, or the method
 			// lookup fails when the property is read.
 			[Register ("getKey", "()Ljava/lang/String;", "")]

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// JNI callback shapes this binding uses that no file of this folder declares (some sit in sibling
+/// folders, some nowhere). Each name encodes the signature: PP = environment and class pointers, one
+/// letter per parameter (L handle, I int, Z bool, F float), and after the underscore the result.
+/// </summary>
+internal delegate void _JniMarshal_PPLLLLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4);
+internal delegate IntPtr _JniMarshal_PPLLL_L (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2);
+internal delegate IntPtr _JniMarshal_PPLL_L (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+internal delegate void _JniMarshal_PPLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);

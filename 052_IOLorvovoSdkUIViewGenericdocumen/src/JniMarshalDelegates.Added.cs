@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// JNI callback shapes this binding uses that no file of this folder declares (some sit in sibling
+/// folders, some nowhere). Each name encodes the signature: PP = environment and class pointers, one
+/// letter per parameter (L handle, I int, Z bool, F float), and after the underscore the result.
+/// </summary>
+internal delegate void _JniMarshal_PPF_V (IntPtr jnienv, IntPtr klass, float p0);
+internal delegate void _JniMarshal_PPL_V (IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate IntPtr _JniMarshal_PP_L (IntPtr jnienv, IntPtr klass);
+internal delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
