@@ -53,13 +53,20 @@ namespace Teltarex.WhiteLabel.Core
         ExtraAdditionalInsurance = 8,
 
         Module = 9,
+
+        /// <summary>
+        /// Name the policy lines use for the discount of the payment period line.
+        /// </summary>
+        PaymentPeriodDiscount = PaymentPeriod,
     }
 
     public enum InvoiceStatus
     {
         Paid,
         NotPaid,
-        Refunded
+        Refunded,
+        // Name the financial screens use for an invoice still to be paid.
+        Open = NotPaid
     }
 
     /// <summary>
@@ -91,7 +98,10 @@ namespace Teltarex.WhiteLabel.Core
         Unspecified,
         NoBaseInsurance,
         Child,
-        OwnRisk
+        OwnRisk,
+        // Names the own-risk screens use: the insured pays own risk; under 18 it does not apply.
+        Insured = OwnRisk,
+        UnderAge = Child
     }
 
     ///<summary>
@@ -127,7 +137,12 @@ namespace Teltarex.WhiteLabel.Core
         /// <summary>
         /// Name used by the display code for the not valid type.
         /// </summary>
-        Unknown = Unspecified
+        Unknown = Unspecified,
+
+        /// <summary>
+        /// Another spelling in use for the not valid type.
+        /// </summary>
+        Undifined = Unspecified
     }
 
     #endregion
@@ -149,7 +164,11 @@ namespace Teltarex.WhiteLabel.Core
         Month,
 
         [Zaldenia.Core.Attributes.Display("Common_Period_Quarter")]
-        Quarter
+        Quarter,
+
+        // Names the filters use for no period within the year: the whole (current) year.
+        ThisYear = None,
+        All = None
     }
 
     #endregion

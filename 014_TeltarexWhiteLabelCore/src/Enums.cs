@@ -30,7 +30,11 @@ namespace Teltarex.WhiteLabel.Core
     {
         Unknown,
         Image,
-        Pdf
+        Pdf,
+        // Names the declaration screens use for the kinds above.
+        Base64Image = Image,
+        Base64Pdf = Pdf,
+        Invalid = Unknown
     }
 
     public enum Environment
@@ -115,7 +119,32 @@ namespace Teltarex.WhiteLabel.Core
         /// <summary>
         /// OpenUrl pages.
         /// </summary>
-        OpenUrl
+        OpenUrl,
+
+        /// <summary>
+        /// Pages listed in the profile menu.
+        /// </summary>
+        ProfileMenu,
+
+        /// <summary>
+        /// The search (help) page.
+        /// </summary>
+        Search,
+
+        /// <summary>
+        /// A page the app builds itself that opens one of its own screens.
+        /// </summary>
+        ExternalViewModel,
+
+        /// <summary>
+        /// Unknown, set by the app rather than the cms.
+        /// </summary>
+        UnknownInternal,
+
+        /// <summary>
+        /// Another name for FaQ.
+        /// </summary>
+        Faq = FaQ
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
-using Teltarex.WhiteLabel.Core.Controllers.Document;
 using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core;

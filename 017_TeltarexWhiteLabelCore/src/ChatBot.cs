@@ -5,11 +5,11 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Cms;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
+using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Teltarex.WhiteLabel.Core.Common.Interfaces;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
@@ -25,10 +25,8 @@ using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.Controllers.Contracts;
 using static Zaldenia.Core.Extensions;
 using MvvmCross.Navigation;
-using MvvmCross.Plugin.MessageBox;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
-using Xamarin.Mag.Framework;
 using static MvvmCross.Mvx;
 
 namespace Teltarex.WhiteLabel.Core

@@ -2,10 +2,8 @@ using System;
 using System.Reflection;
 using System.Threading.Tasks;
 
-using Teltarex.WhiteLabel.Core.App.WRS.Extensions;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.Controllers;
-using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.SAL;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake;

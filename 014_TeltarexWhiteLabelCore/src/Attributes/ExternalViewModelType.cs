@@ -68,5 +68,6 @@ namespace Teltarex.WhiteLabel.Core.Attributes
         Faq = FaQ,
         FaqDetail = PageDetail,
         Page2ViewModel = PageDetail,
+        OpenInvoices = Financial,
     }
 }

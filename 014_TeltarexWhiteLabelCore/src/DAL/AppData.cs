@@ -158,6 +158,18 @@ public static class AppData
     /// </summary>
     public static Type GetBlockedViewModelType() => GetMarkedType<BlockedViewModelAttribute>();
 
+    /// <summary>
+    /// Opens the blocked screen; without a marked type this completes without navigating.
+    /// </summary>
+    public static Task NavigateBlockedViewModelType()
+    {
+        var type = GetBlockedViewModelType();
+        if (type == null)
+            return Task.CompletedTask;
+
+        return Mvx.IoCProvider.Resolve<IZaldeniaNavigationService>().Navigate(type);
+    }
+
     private static Type GetMarkedType<TAttribute>() where TAttribute : Attribute
         => Modules.LoadedAssemblies.SelectMany(a => a.DefinedTypes).FirstOrDefault(c => c.GetCustomAttribute<TAttribute>() != null);
 

@@ -11,6 +11,6 @@ namespace Teltarex.WhiteLabel.Core.BL
         public string Title { get; set; }
         public string RelationNumber { get; set; }
         public string Key { get; set; }
-        public int Year { get; set; }
+        public int? Year { get; set; }
     }
 }

@@ -9,6 +9,7 @@ using MvvmCross;
 
 namespace Teltarex.WhiteLabel.Core.BL
 {
+    using CareCosts = Teltarex.WhiteLabel.Core.BL.Api.Costs.CareCosts;
     /// <summary>
     /// Filter state for care costs: selected year, period, care type and the own-risk flag.
     /// </summary>

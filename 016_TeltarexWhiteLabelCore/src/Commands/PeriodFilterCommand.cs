@@ -36,7 +36,7 @@ namespace Teltarex.WhiteLabel.Core.Commands
             if (ViewModel.CurrentItem == null || ViewModel.CurrentItem.SelectedPeriod == Value) return;
             try
             {
-                ViewModel.ToggleLoader();
+                ViewModel.ToggleLoader(true);
                 // Buttons are disabled while loading so no other filter runs against a
                 // half-updated filter.
                 ViewModel.DisableButtons = true;

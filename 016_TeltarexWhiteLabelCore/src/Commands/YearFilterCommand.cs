@@ -24,7 +24,7 @@ namespace Teltarex.WhiteLabel.Core.Commands
 
             try
             {
-                ViewModel.ToggleLoader();
+                ViewModel.ToggleLoader(true);
                 ViewModel.DisableButtons = true;
                 ViewModel.UpdateCommands();
 

@@ -8,7 +8,6 @@ using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
-using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.File;

@@ -8,7 +8,6 @@ using Teltarex.WhiteLabel.Core.BL.API;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
-using Teltarex.WhiteLabel.Core.Controllers.Interfaces;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels.Onboarding;

@@ -48,6 +48,14 @@ namespace Teltarex.WhiteLabel.Core.Common
         }
 
         /// <summary>
+        /// A notice with only a title, as the request status lines use it.
+        /// </summary>
+        public static IEnumerable<BaseType> FollowedByNotice(this IEnumerable<BaseType> items, NoticeType type, string title)
+        {
+            return items.FollowedByNotice(type, title, null);
+        }
+
+        /// <summary>
         /// A known earlier answer switches to radio options with that answer preselected; without
         /// one, plain buttons are shown instead.
         /// </summary>

@@ -1,5 +1,4 @@
 using Teltarex.WhiteLabel.Core.BL.Api;
-using Teltarex.WhiteLabel.Core.BL.Api.Enums;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthorizations;
 

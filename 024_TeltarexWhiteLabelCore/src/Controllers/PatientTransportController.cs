@@ -5,12 +5,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.API;
 using Teltarex.WhiteLabel.Core.BL.Api.Requests;
-using Teltarex.WhiteLabel.Core.BL.API.Enums;
 using Teltarex.WhiteLabel.Core.BL.API.Requests;
 using Teltarex.WhiteLabel.Core.BL.API.Responses;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
-using Teltarex.WhiteLabel.Core.SAL.Decorators;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.Contracts;
 
 namespace Teltarex.WhiteLabel.Core.Controllers

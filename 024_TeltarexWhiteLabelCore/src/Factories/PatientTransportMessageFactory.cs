@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Factories.Contracts;
-using Teltarex.WhiteLabel.Core.Files;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.UI;
 

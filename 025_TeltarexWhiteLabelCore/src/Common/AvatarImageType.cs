@@ -7,5 +7,8 @@ public enum AvatarImageType
 {
     ProfilePicture,
     AnimationUrl,
-    LocalAnimation
+    LocalAnimation,
+    // Names the flow steps use: the default animation and an animation (video) URL.
+    Animation = LocalAnimation,
+    Video = AnimationUrl
 }

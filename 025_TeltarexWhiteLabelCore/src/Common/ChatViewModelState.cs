@@ -6,5 +6,11 @@ namespace Teltarex.WhiteLabel.Core.Common;
 public enum ChatViewModelState
 {
     ChatActive,
-    ChatEnded
+    ChatEnded,
+    // Names the chat screens and the Android footer use for the two states.
+    Active = ChatActive,
+    Chat = ChatActive,
+    Enabled = ChatActive,
+    Ended = ChatEnded,
+    Finished = ChatEnded
 }

@@ -10,7 +10,6 @@ using Teltarex.WhiteLabel.Core.Controllers.Flows;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Factories.Contracts;
-using Teltarex.WhiteLabel.Core.Services;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
 using Zaldenia.Core.Interactions;
 using Zaldenia.Core.Services;

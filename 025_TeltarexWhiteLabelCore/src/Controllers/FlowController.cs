@@ -1,16 +1,11 @@
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Messages;
-using Teltarex.WhiteLabel.Core.BL.Question.Actions;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers.Flows;
 using Teltarex.WhiteLabel.Core.Factories;
-using Teltarex.WhiteLabel.Core.Interfaces;
-using Teltarex.WhiteLabel.Core.ScreenFactoryMethods;
-using Teltarex.WhiteLabel.Core.Services;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
-using Teltarex.WhiteLabel.Core.ViewModels.Flow.Common;
 using Zaldenia.Core;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Interactions;

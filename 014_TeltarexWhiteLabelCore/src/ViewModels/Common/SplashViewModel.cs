@@ -43,6 +43,11 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
         private bool HasNavigated { get { return _hasNavigated; } set { _hasNavigated = value; } }
 
         public User User { get { return _user; } private set { _user = value; } }
+
+        /// <summary>
+        /// The start-up load (modules, data, navigation) the navigation began; null until then.
+        /// </summary>
+        public Task LoadTask => InitializeTask;
         #endregion Properties
         #region Contructors
 

@@ -25,7 +25,6 @@ using Zaldenia.Core.Commands;
 using Zaldenia.Core.Common;
 using MvvmCross.Navigation;
 using Zaldenia.Core.UI;
-using static Teltarex.WhiteLabel.Core.BL.DefaultEvents;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Costs
 {

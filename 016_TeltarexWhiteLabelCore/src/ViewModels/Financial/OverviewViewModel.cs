@@ -24,6 +24,7 @@ using MvvmCross.Navigation;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.BL.Api.Invoices;
 using Teltarex.WhiteLabel.Core.Common;
+using static Zaldenia.Core.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
 {

@@ -8,12 +8,12 @@ using Zaldenia.Core.Attributes;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
-using Teltarex.WhiteLabel.Core.BL.Sections.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using static Zaldenia.Core.Extensions;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core;
 using Teltarex.WhiteLabel.Core.UI;
+using Zaldenia.Core.BL.List;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
 {

@@ -2,6 +2,7 @@ using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
+using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Commands;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.ChatBot

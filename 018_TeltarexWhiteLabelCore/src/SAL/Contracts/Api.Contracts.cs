@@ -1,6 +1,5 @@
 using Teltarex.WhiteLabel.Core.BL.Api;
 using System.Threading.Tasks;
-using Teltarex.WhiteLabel.Core.BL.Responses;
 using System.Collections.Generic;
 using System.Net.Http;
 

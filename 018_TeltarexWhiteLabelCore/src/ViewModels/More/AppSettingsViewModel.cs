@@ -6,7 +6,6 @@ using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Cms;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.BL.List;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
@@ -18,17 +17,14 @@ using Zaldenia.Core.Interactions;
 using static Zaldenia.Core.Modules;
 using Zaldenia.Core.UI;
 using MoreLinq.Extensions;
-using Teltarex.WhiteLabel.Core.Common.Utils;
+using static Teltarex.WhiteLabel.Core.Common.Utils;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
-using Teltarex.WhiteLabel.Core.Pages;
 using Zaldenia.Core;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Controllers.Contracts;
 using static Zaldenia.Core.DiResolver;
-using LogServiceModule.Interfaces;
 using Microsoft.Maui.Devices;
-using MvvmCross.Core;
 using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
@@ -97,7 +93,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
         /// Items are produced lazily in this order: the intro HTML, then notifications, logs,
         /// language, screenshots, and finally the content pages in DisplayOrder.
         /// </summary>
-        protected IEnumerable<IListItem> CreateMenuItems()
+        protected override IEnumerable<IListItem> CreateMenuItems()
         {
             yield return new HtmlListItem()
             {

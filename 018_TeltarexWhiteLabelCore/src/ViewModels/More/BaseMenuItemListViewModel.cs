@@ -14,7 +14,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
   public abstract class BaseMenuItemListViewModel<TMenuItem> : ListViewModel<TMenuItem>
         where TMenuItem : class, IListItem
   {
-    protected abstract IEnumerable<TMenuItem> CreateMenuItems();
+    protected virtual IEnumerable<TMenuItem> CreateMenuItems() => System.Linq.Enumerable.Empty<TMenuItem>();
 
     protected override void CreateCommands()
     {
@@ -23,7 +23,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
       C_ItemTapped = new ZaldeniaCommand(DoItemTapped);
     }
 
-    private void DoItemTapped(object obj)
+    protected override void DoItemTapped(object obj)
     {
       // Items that are not MenuItem are ignored; a command takes precedence over navigation, and
       // an entry with neither does nothing.

@@ -20,7 +20,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
 
         private IEnumerable<IListItem> GetItems()
         {
-            foreach (KeyValuePair<string, string> o in Welmetra.Current.GetDebugInfo())
+            foreach (KeyValuePair<string, string> o in Teltarex.Welmetra.Bindings.Welmetra.Current.GetDebugInfo())
             {
                 // The diagnostic value goes into Id, not a subtitle, so views show it through Id.
                 yield return new BaseListItem()

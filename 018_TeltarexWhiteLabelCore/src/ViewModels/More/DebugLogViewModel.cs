@@ -1,7 +1,7 @@
 using System;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.Common.Utils;
+using static Teltarex.WhiteLabel.Core.Common.Utils;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.BL.List;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
@@ -18,14 +17,9 @@ using Zaldenia.Core;
 using Zaldenia.Core.BL;
 using Zaldenia.Core.Commands;
 using static Zaldenia.Core.DiResolver;
-using LogServiceModule.Entities;
-using LogServiceModule.Interfaces;
 using MvvmCross.Navigation;
-using Teltarex.WhiteLabel.Core.Common.Utils;
+using static Teltarex.WhiteLabel.Core.Common.Utils;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.Exceptions;
-using Teltarex.WhiteLabel.Core.Pages;
-using Teltarex.WhiteLabel.Core.Requests.AppData;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.More

@@ -96,7 +96,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
         /// Lazily yields the menu in display order; patient transport appears only when the account
         /// allows it, and the debug log only in the Config environment.
         /// </summary>
-        protected IEnumerable<IListItem> CreateMenuItems()
+        protected override IEnumerable<IListItem> CreateMenuItems()
         {
             yield return new MenuItem
             {

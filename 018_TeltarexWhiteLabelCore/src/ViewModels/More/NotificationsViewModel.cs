@@ -6,7 +6,6 @@ using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Sections;
-using Teltarex.WhiteLabel.Core.BL.Sections.Contracts;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Sections;
-using Teltarex.WhiteLabel.Core.BL.Sections.Contracts;
-using Teltarex.WhiteLabel.Core.ViewModels.Base;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.BL.Sections.Contracts;

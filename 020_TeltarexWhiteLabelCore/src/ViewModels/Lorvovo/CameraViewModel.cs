@@ -10,7 +10,6 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels;
-using Teltarex.WhiteLabel.Core.ViewModels.Messaging;
 using Android.Graphics;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Common;

@@ -8,7 +8,6 @@ using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.SAL.Responses;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels;
-using Teltarex.WhiteLabel.Core.ViewModels.Messaging;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core.Common;

@@ -1,5 +1,4 @@
 using Teltarex.WhiteLabel.Core.Attributes;
-using Teltarex.WhiteLabel.Core.Constants;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using JetBrains.Annotations;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers;
-using Teltarex.WhiteLabel.Core.Services.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 
 using Zaldenia.Core.BL.Contracts;

@@ -5,7 +5,6 @@ using System.Web;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.SAL;
-using Teltarex.WhiteLabel.Core.Services.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 
 using Zaldenia.Core;

@@ -1,12 +1,9 @@
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
-using Teltarex.WhiteLabel.Core.AppController;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
-using Teltarex.WhiteLabel.Core.Controllers.Login;
-using Teltarex.WhiteLabel.Core.Models;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.BL;
 using Zaldenia.Core.BL.Contracts;

@@ -2,10 +2,13 @@ using System.Diagnostics.CodeAnalysis;
 using Teltarex.WhiteLabel.Core.Common;
 using Zaldenia.Core;
 using Microsoft.Maui.Devices;
+using Zaldenia.Core.Commands;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
+using Teltarex.WhiteLabel.Core.Commands;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Security;
 
-[CodeViewModel(IsModal = false)]
+[Attributes.CodeViewModel(IsModal = false)]
 public class CodeViewModel : DetailViewModel<CodeHelper>
 {
     public int CodeLength { get; private set; } = 5;

@@ -5,6 +5,7 @@ using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.DAL;
+using MessageType = Teltarex.WhiteLabel.Core.Common.MessageType;
 using Zaldenia.Core.Attributes;
 using MvvmCross;
 using System;

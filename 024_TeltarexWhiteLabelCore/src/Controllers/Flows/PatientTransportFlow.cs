@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.API;
 using Teltarex.WhiteLabel.Core.BL.API.Responses;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.BL.Models.Enums;
-using Teltarex.WhiteLabel.Core.BL.Models.Enums.Flow;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;

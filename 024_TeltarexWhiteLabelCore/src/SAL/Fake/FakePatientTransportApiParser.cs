@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.API;
-using Teltarex.WhiteLabel.Core.BL.Api.Enums;
-using Teltarex.WhiteLabel.Core.BL.API.Enums;
 using Teltarex.WhiteLabel.Core.BL.API.Requests;
 using Teltarex.WhiteLabel.Core.BL.Api.Requests;
 using Teltarex.WhiteLabel.Core.BL.API.Responses;

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.Singles;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.BL.Contracts;
 using System;

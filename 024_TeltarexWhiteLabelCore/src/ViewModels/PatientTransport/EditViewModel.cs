@@ -1,10 +1,8 @@
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.API.Requests;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.Consts;
 using Teltarex.WhiteLabel.Core.Controllers.Flows;
 using Teltarex.WhiteLabel.Core.Controllers;
-using Teltarex.WhiteLabel.Core.Controllers.Flows.Other;
 using Teltarex.WhiteLabel.Core.ViewModels.SelfArrange;
 using Zaldenia.Core.Attributes;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Flows;
-using Teltarex.WhiteLabel.Core.Controllers.Flows.Other;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.ViewModels.SelfArrange;
 using Zaldenia.Core.Attributes;

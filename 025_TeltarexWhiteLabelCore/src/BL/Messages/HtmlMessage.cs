@@ -44,7 +44,7 @@ public class HtmlMessage : Message
         ? string.Empty
         : string.Join(",", SelectedAccordions.Select(q => $"'{q}'"));
 
-    public string DisplayHtml => _displayHtml ??= AppData.GenerateChatHtml(this, null, Text, additionalTokens: new Dictionary<string, string>
+    public string DisplayHtml => _displayHtml ??= AppData.GenerateChatHtml(this, null, Text, data: new Dictionary<string, string>
     {
         { "SELECTEDACCORDIONS", SelectedAccordionsString }
     });

@@ -13,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using vm = Teltarex.WhiteLabel.Core.ViewModels.Flow.Common;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows
 {

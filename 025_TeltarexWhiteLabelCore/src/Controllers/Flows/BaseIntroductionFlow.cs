@@ -2,7 +2,6 @@ using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
-using Teltarex.WhiteLabel.Core.ViewModels.Flow.Common;
 using Zaldenia.Core;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.Services.Contracts;

@@ -21,7 +21,7 @@ public class MainFlow : BaseFlow
     /// restart loop.
     /// </summary>
     protected override IEnumerable<BaseType> CreateTypes() =>
-        ContinueWith(CreateANewFlow()
+        FlowExtensions.ContinueWith(CreateANewFlow()
             .FollowedByMessage(GetGreeting())
             .FollowedByMessage(T_ChatBot_Welcome_Line2, 1000)
             .FollowedByMessage(T_User_Welcome_Line1, false, 1000)
@@ -33,7 +33,7 @@ public class MainFlow : BaseFlow
     /// this loop never ends on its own.
     /// </summary>
     private IEnumerable<BaseType> ShowInputs() =>
-        ContinueWith(
+        FlowExtensions.ContinueWith(
             CreateANewFlow()
                 .FollowedByMessage(T_ChatBot_RestartQuestion, 1000)
                 .ThenWaitForUserInput(),

@@ -1,7 +1,6 @@
 using System;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
-using Teltarex.WhiteLabel.Core.ViewModels.Items;
 using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Commands;
 using Zaldenia.Core.ViewModels;

@@ -72,7 +72,7 @@ public abstract class BaseChatViewModel : ListViewModel<IMessageItem>
     {
         base.CreateCommands();
         
-        C_SendMessage = new Command(CanDoSendMessage, DoSendMessage, canDoWithoutInternet: true, GetType().FullName + "_SendMessage")
+        C_SendMessage = new Command(CanDoSendMessage, DoSendMessage, trackThisCommand: true, GetType().FullName + "_SendMessage")
         {
             Icon = SelfArrangeImages.SendChat
         };

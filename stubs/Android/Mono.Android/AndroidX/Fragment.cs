@@ -1,4 +1,4 @@
-// Stand-in for AndroidX (Xamarin.AndroidX.Fragment / Activity / AppCompat app classes), no Android
+// Stand-in for Android (AndroidX: Xamarin.AndroidX.Fragment / Activity / AppCompat app classes), no Android
 // here: FragmentActivity owns a FragmentManager; transactions add/replace/remove/show/hide fragments
 // in their container views (the fragment's OnCreateView result is added to the container) and move
 // them through the host's lifecycle; AddToBackStack makes a transaction undoable by PopBackStack and

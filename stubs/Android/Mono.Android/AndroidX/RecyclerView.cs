@@ -1,4 +1,4 @@
-// Stand-in for AndroidX (Xamarin.AndroidX.RecyclerView), no Android here: a RecyclerView with an
+// Stand-in for Android (AndroidX: Xamarin.AndroidX.RecyclerView), no Android here: a RecyclerView with an
 // adapter creates and binds a view holder for every item, so all items are its children (no
 // recycling off screen: there is no screen). SetAdapter and NotifyDataSetChanged rebuild/rebind them,
 // the item-range notifications insert, remove, move or rebind just those holders. Layout managers keep
@@ -117,6 +117,46 @@ namespace AndroidX.RecyclerView.Widget
 
         public virtual void OnScrollStateChanged(int state) { }
         public virtual void OnScrolled(int dx, int dy) { }
+
+        // --- measure/layout: items one after another along the layout manager's orientation ------------
+        bool VerticalList => (_layout as LinearLayoutManager)?.Orientation != LinearLayoutManager.Horizontal;
+
+        protected override void OnMeasure(int widthSpec, int heightSpec)
+        {
+            bool vertical = VerticalList;
+            int used = 0, cross = 0;
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Gone) continue;
+                var lp = child.LayoutParameters ?? GenerateDefaultLayoutParams();
+                var unspecified = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+                int w = vertical ? GetChildMeasureSpec(widthSpec, PaddingLeft + PaddingRight, lp.Width) : (lp.Width >= 0 ? MeasureSpec.MakeMeasureSpec(lp.Width, MeasureSpecMode.Exactly) : unspecified);
+                int h = vertical ? (lp.Height >= 0 ? MeasureSpec.MakeMeasureSpec(lp.Height, MeasureSpecMode.Exactly) : unspecified) : GetChildMeasureSpec(heightSpec, PaddingTop + PaddingBottom, lp.Height);
+                child.Measure(w, h);
+                used += vertical ? child.MeasuredHeight : child.MeasuredWidth;
+                cross = Math.Max(cross, vertical ? child.MeasuredWidth : child.MeasuredHeight);
+            }
+            int mainSize = used + (vertical ? PaddingTop + PaddingBottom : PaddingLeft + PaddingRight);
+            int crossSize = cross + (vertical ? PaddingLeft + PaddingRight : PaddingTop + PaddingBottom);
+            SetMeasuredDimension(ResolveSize(vertical ? crossSize : mainSize, widthSpec), ResolveSize(vertical ? mainSize : crossSize, heightSpec));
+        }
+
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+            bool vertical = VerticalList;
+            int pos = vertical ? PaddingTop - ScrollY : PaddingLeft - ScrollX;
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Gone) continue;
+                if (vertical) { child.Layout(PaddingLeft, pos, PaddingLeft + child.MeasuredWidth, pos + child.MeasuredHeight); pos += child.MeasuredHeight; }
+                else { child.Layout(pos, PaddingTop, pos + child.MeasuredWidth, PaddingTop + child.MeasuredHeight); pos += child.MeasuredWidth; }
+            }
+        }
+
+        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() =>
+            VerticalList ? new LayoutParams(LayoutParams.MatchParent, LayoutParams.WrapContent) : new LayoutParams(LayoutParams.WrapContent, LayoutParams.MatchParent);
 
         // --- holders as children ------------------------------------------------------------------------
         void ClearHolders()

@@ -1,4 +1,4 @@
-// Stand-in for AndroidX (Xamarin.AndroidX: AppCompat widgets, Core, ViewPager, CardView,
+// Stand-in for Android (AndroidX: Xamarin.AndroidX: AppCompat widgets, Core, ViewPager, CardView,
 // CoordinatorLayout, ConstraintLayout, SwipeRefreshLayout, Browser), no Android here: containers keep
 // children like any ViewGroup; ViewPager instantiates the pages its adapter gives around the current
 // one and keeps the current item; NestedScrollView raises ScrollChange on ScrollTo; compat helpers
@@ -165,9 +165,7 @@ namespace AndroidX.Core.Hardware.Display
 {
     public sealed class DisplayManagerCompat : Java.Lang.Object
     {
-        static readonly Android.Views.Display _display = typeof(Android.Views.Display)
-            .GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)
-            .Invoke(null) as Android.Views.Display;
+        static Android.Views.Display _display => Android.Views.WindowManagerImpl.Instance.DefaultDisplay;
         DisplayManagerCompat() { }
         public static DisplayManagerCompat GetInstance(Context context) => new DisplayManagerCompat();
         /// <summary>The one built-in display (id 0); other ids have no display.</summary>

@@ -28,7 +28,7 @@ namespace Android.App
         public Application Application { get; internal set; }
         public Window Window => _window ??= new Window(this);
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
-        public IWindowManager WindowManager { get; } = new WindowManagerImpl();
+        public IWindowManager WindowManager => Android.Views.WindowManagerImpl.Instance;
         public View CurrentFocus => _window?.CurrentFocus;
         public bool IsFinishing { get; internal set; }
         public bool IsDestroyed => State == ActivityState.Destroyed;
@@ -130,11 +130,6 @@ namespace Android.App
 
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
         public virtual Java.Lang.Object GetSystemServiceCompat(string name) => GetSystemService(name);
-
-        sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
-        {
-            public Display DefaultDisplay { get; } = new Display();
-        }
     }
 
     public interface IActivityLifecycleCallbacks : IJavaObject

@@ -104,15 +104,47 @@ namespace Android.App
         {
             Dialog dialog;
             lock (_lock) dialog = _dialogs.LastOrDefault();
-            if (dialog != null) { dialog.OnBackPressed(); Looper.MainLooper.RunPending(); return true; }
+            if (dialog != null) { dialog.OnBackPressed(); Pump(); return true; }
             var top = Current;
             if (top == null) return false;
             Run(() => top.OnBackPressed());
             return true;
         }
 
-        /// <summary>Runs what was posted to the main looper and is due.</summary>
-        public static void Pump() => Looper.MainLooper.RunPending();
+        /// <summary>Runs what was posted to the main looper and is due, then lays the screen out again.</summary>
+        public static void Pump()
+        {
+            Looper.MainLooper.RunPending();
+            LayoutScreen();
+        }
+
+        /// <summary>
+        /// A layout pass over the top activity's window and the shown dialogs at the screen size
+        /// (DisplayMetrics): measure, layout, size-changed and global-layout callbacks run as on a
+        /// device. A view whose measuring throws is reported on the log and stderr, not rethrown.
+        /// </summary>
+        public static void LayoutScreen()
+        {
+            var dm = Android.Content.Res.Resources.System.DisplayMetrics;
+            var roots = new List<View>();
+            var top = Current;
+            if (top != null && top.State == ActivityState.Resumed) roots.Add(top.Window.DecorView);
+            roots.AddRange(Dialogs.Select(d => d.Window.DecorView));
+            foreach (var root in roots)
+            {
+                try
+                {
+                    root.Measure(View.MeasureSpec.MakeMeasureSpec(dm.WidthPixels, MeasureSpecMode.Exactly),
+                        View.MeasureSpec.MakeMeasureSpec(dm.HeightPixels, MeasureSpecMode.Exactly));
+                    root.Layout(0, 0, dm.WidthPixels, dm.HeightPixels);
+                }
+                catch (Exception e)
+                {
+                    Android.Util.Log.Error("ActivityHost", "layout pass failed: " + e);
+                    Console.Error.WriteLine("[android host] layout pass failed: " + e.GetType().Name + ": " + e.Message);
+                }
+            }
+        }
 
         // --- activities -------------------------------------------------------------------------------
         public static void StartActivity(Context from, Intent intent, int requestCode, Bundle options)
@@ -161,6 +193,7 @@ namespace Android.App
                 throw;
             }
             Looper.MainLooper.RunPending();
+            LayoutScreen();
         }
 
         static void DoStart(Activity caller, Type type, Intent intent, int requestCode)

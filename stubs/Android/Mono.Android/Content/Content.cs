@@ -44,10 +44,11 @@ namespace Android.Content
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
         public Java.Lang.ICharSequence GetText(int resId) => Resources.GetText(resId);
 
-        /// <summary>System services this host has: the input-method manager (keyboard state); others are null.</summary>
+        /// <summary>System services this host has: the input-method manager (keyboard state) and the window manager; others are null.</summary>
         public virtual Java.Lang.Object GetSystemService(string name) => name switch
         {
             InputMethodService => InputMethodManager.Instance,
+            WindowService => Android.Views.WindowManagerImpl.Instance,
             _ => null,
         };
 

@@ -54,6 +54,22 @@ namespace Android.Content.Res
             return type == "drawable" && FindDrawableFile(name) is { } file ? SetDrawableFile(name, file) : 0;
         }
 
+        /// <summary>The few android framework resources looked up by name: the system bar heights (24dp/48dp).</summary>
+        internal static int Framework(string type, string name)
+        {
+            var key = "android:" + type;
+            var id = Find(key, name);
+            if (id != 0) return id;
+            var density = Resources.System.DisplayMetrics.Density;
+            switch (type + "/" + name)
+            {
+                case "dimen/status_bar_height": Set(key, name, 24 * density); break;
+                case "dimen/navigation_bar_height": Set(key, name, 48 * density); break;
+                default: return 0;
+            }
+            return Find(key, name);
+        }
+
         public static string NameOf(int id) { lock (_lock) return _names.TryGetValue(id, out var n) ? n.name : null; }
         public static string TypeOf(int id) { lock (_lock) return _names.TryGetValue(id, out var n) ? n.type : null; }
 
@@ -235,6 +251,7 @@ namespace Android.Content.Res
             if (colon >= 0) name = name.Substring(colon + 1);
             var slash = name.IndexOf('/');
             if (slash >= 0) { defType = name.Substring(0, slash).TrimStart('@'); name = name.Substring(slash + 1); }
+            if (defPackage == "android") return ResourceRegistry.Framework(defType, name);
             return defType == "id" ? ResourceRegistry.Id("id", name) : ResourceRegistry.Find(defType, name);
         }
         public string GetResourceName(int resid) => ResourceRegistry.NameOf(resid) is string n ? $"{Android.App.ActivityHost.PackageName}:{ResourceRegistry.TypeOf(resid)}/{n}" : throw new NotFoundException(resid);

@@ -1,4 +1,4 @@
-// Stand-in for Bumptech.Glide (Xamarin.Android.Glide), no Android here: Glide.With(...).Load(model)
+// Stand-in for Android (Glide: Bumptech.Glide, Xamarin.Android.Glide), no Android here: Glide.With(...).Load(model)
 // really loads the image: a file path/file:// URI, data: URI or byte[] directly, an http(s) URL over
 // HttpClient on a pool thread; the bytes are decoded by the stand-in BitmapFactory and the result is
 // set on the target on the main looper, with the request listener told of success or failure

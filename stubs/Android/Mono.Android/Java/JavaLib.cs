@@ -1,5 +1,5 @@
 // Stand-in for Android (Mono.Android: java.io / java.net / java.util.concurrent / javax.net.ssl /
-// ), no JVM here: the exceptions the app switches on, a CompletableFuture that really
+// java.lang.reflect bits), no Android or JVM here: the exceptions the app switches on, a CompletableFuture that really
 // completes (a peer made from a JNI handle counts as completed with null: nothing behind it would
 // ever complete it), HttpURLConnection/URL as value holders. (org.json's JSONObject is in Bindings/.)
 using Android.Runtime;

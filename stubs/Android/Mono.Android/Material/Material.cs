@@ -1,4 +1,4 @@
-// Stand-in for Google.Android.Material (Xamarin.Google.Android.Material), no Android here: TabLayout
+// Stand-in for Android (Material: Xamarin.Google.Android.Material), no Android here: TabLayout
 // keeps its tabs as child views (a tab shows its text or custom view; clicking it selects it), raises
 // the selection events and follows a ViewPager it was set up with; Snackbar puts its layout into the
 // nearest coordinator/content parent on Show and takes it out on Dismiss or when its time runs out
@@ -24,18 +24,20 @@ namespace Google.Android.Material.Tabs
         public const int GravityStart = 2;
 
         readonly List<Tab> _tabs = new();
-        readonly LinearLayout _strip;
+        LinearLayout _strip;
         readonly List<IOnTabSelectedListener> _listeners = new();
         Tab _selected;
         global::AndroidX.ViewPager.Widget.ViewPager _pager;
 
-        public TabLayout(Context context) : base(context)
+        public TabLayout(Context context) : base(context) => CreateStrip(context);
+        public TabLayout(Context context, IAttributeSet attrs) : this(context) { }
+        protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) => CreateStrip(null);
+
+        void CreateStrip(Context context)
         {
             _strip = new LinearLayout(context) { Orientation = Orientation.Horizontal };
             base.AddView(_strip, -1, new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
         }
-        public TabLayout(Context context, IAttributeSet attrs) : this(context) { }
-        protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int TabCount => _tabs.Count;
         public int SelectedTabPosition => _selected?.Position ?? -1;

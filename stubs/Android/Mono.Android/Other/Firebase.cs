@@ -1,4 +1,4 @@
-// Stand-in for Firebase Dynamic Links and Google Play Services tasks (Xamarin.Firebase.DynamicLinks,
+// Stand-in for Android (Firebase Dynamic Links and Google Play Services tasks: Xamarin.Firebase.DynamicLinks,
 // Xamarin.GooglePlayServices.Tasks), no Google services here: GetDynamicLink reads a long dynamic link
 // offline (its deep link is the "link" query parameter, the way Firebase decodes it); a short link
 // would need Firebase's servers, so it gives no link data (null), as Firebase does for intents

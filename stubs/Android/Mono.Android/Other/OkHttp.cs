@@ -1,4 +1,4 @@
-// Stand-in for OkHttp (Square.OkHttp3, Xamarin binding), no Java here: what the app's network logger
+// Stand-in for Android (OkHttp: Square.OkHttp3 Xamarin binding), no Android/Java here: what the app's network logger
 // reads from a request (URL, method) and a response (code). The types themselves are declared in
 // Bindings/; these partial parts add the members. A peer made from a JNI handle has nothing behind
 // it, so its values are empty (null / 0), as JNI calls return defaults here.

@@ -582,6 +582,13 @@ namespace Android.Views
 
     public interface IWindowManager : IJavaObject { Display DefaultDisplay { get; } }
 
+    /// <summary>The window service: the one display.</summary>
+    sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
+    {
+        internal static WindowManagerImpl Instance { get; } = new WindowManagerImpl();
+        public Display DefaultDisplay { get; } = new Display();
+    }
+
     public class Display : Java.Lang.Object
     {
         internal Display() { }

@@ -154,21 +154,28 @@ namespace Android.Views
         protected virtual bool CheckLayoutParams(LayoutParams p) => p != null;
 
         /// <summary>Measures each child against this group's size; containers that arrange children override OnLayout.</summary>
+        /// <summary>Like FrameLayout: each child against this group's size; wrap size is the largest child plus padding.</summary>
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+            int maxW = 0, maxH = 0;
             foreach (var child in _children)
             {
                 if (child.Visibility == ViewStates.Gone) continue;
                 MeasureChild(child, widthMeasureSpec, heightMeasureSpec);
+                var m = child.LayoutParameters as MarginLayoutParams;
+                maxW = Math.Max(maxW, child.MeasuredWidth + (m?.LeftMargin ?? 0) + (m?.RightMargin ?? 0));
+                maxH = Math.Max(maxH, child.MeasuredHeight + (m?.TopMargin ?? 0) + (m?.BottomMargin ?? 0));
             }
+            SetMeasuredDimension(ResolveSize(Math.Max(maxW + PaddingLeft + PaddingRight, SuggestedMinimumWidth), widthMeasureSpec),
+                ResolveSize(Math.Max(maxH + PaddingTop + PaddingBottom, SuggestedMinimumHeight), heightMeasureSpec));
         }
 
         protected virtual void MeasureChild(View child, int parentWidthMeasureSpec, int parentHeightMeasureSpec)
         {
             var lp = child.LayoutParameters ?? GenerateDefaultLayoutParams();
-            child.Measure(GetChildMeasureSpec(parentWidthMeasureSpec, PaddingLeft + PaddingRight, lp.Width),
-                GetChildMeasureSpec(parentHeightMeasureSpec, PaddingTop + PaddingBottom, lp.Height));
+            var m = lp as MarginLayoutParams;
+            child.Measure(GetChildMeasureSpec(parentWidthMeasureSpec, PaddingLeft + PaddingRight + (m?.LeftMargin ?? 0) + (m?.RightMargin ?? 0), lp.Width),
+                GetChildMeasureSpec(parentHeightMeasureSpec, PaddingTop + PaddingBottom + (m?.TopMargin ?? 0) + (m?.BottomMargin ?? 0), lp.Height));
         }
 
         public static int GetChildMeasureSpec(int spec, int padding, int childDimension)
@@ -184,7 +191,9 @@ namespace Android.Views
             foreach (var child in _children)
             {
                 if (child.Visibility == ViewStates.Gone) continue;
-                child.Layout(PaddingLeft, PaddingTop, PaddingLeft + child.MeasuredWidth, PaddingTop + child.MeasuredHeight);
+                var m = child.LayoutParameters as MarginLayoutParams;
+                int x = PaddingLeft + (m?.LeftMargin ?? 0), y = PaddingTop + (m?.TopMargin ?? 0);
+                child.Layout(x, y, x + child.MeasuredWidth, y + child.MeasuredHeight);
             }
         }
 
@@ -327,7 +336,8 @@ namespace Android.Views
         }
 
         /// <summary>A user's tap on the view showing the text: the view itself or the nearest enabled
-        /// clickable parent gets the click (as a touch would reach it). False when nothing takes it.</summary>
+        /// clickable parent gets the click (as a touch would reach it), then the main looper runs
+        /// (ActivityHost.Pump). False when nothing takes it.</summary>
         public static bool Tap(View root, string text) => Tap(FindByText(root, text));
 
         public static bool Tap(View view)
@@ -335,7 +345,12 @@ namespace Android.Views
             for (var v = view; v != null; v = v.Parent as View)
             {
                 if (!v.Enabled) return false;
-                if (v.Clickable || v.HasOnClickListeners) { v.PerformClick(); return true; }
+                if (v.Clickable || v.HasOnClickListeners)
+                {
+                    v.PerformClick();
+                    Android.App.ActivityHost.Pump(); // the looper goes on after the touch: posted work and layout run
+                    return true;
+                }
             }
             return false;
         }

@@ -41,6 +41,55 @@ namespace Android.Widget
             p is MarginLayoutParams m ? new LayoutParams(m) : new LayoutParams(p);
         protected override bool CheckLayoutParams(ViewGroup.LayoutParams p) => p is LayoutParams;
 
+        /// <summary>Stacks the children along the orientation; weighted children share what is left.</summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            bool vertical = Orientation == Orientation.Vertical;
+            int mainSpec = vertical ? heightMeasureSpec : widthMeasureSpec, crossSpec = vertical ? widthMeasureSpec : heightMeasureSpec;
+            int mainPad = vertical ? PaddingTop + PaddingBottom : PaddingLeft + PaddingRight;
+            int crossPad = vertical ? PaddingLeft + PaddingRight : PaddingTop + PaddingBottom;
+            int used = 0, cross = 0;
+            float totalWeight = 0;
+            var weighted = new List<View>();
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Gone) continue;
+                var lp = child.LayoutParameters as LayoutParams ?? new LayoutParams(child.LayoutParameters ?? GenerateDefaultLayoutParams());
+                int mainMargins = vertical ? lp.TopMargin + lp.BottomMargin : lp.LeftMargin + lp.RightMargin;
+                int crossMargins = vertical ? lp.LeftMargin + lp.RightMargin : lp.TopMargin + lp.BottomMargin;
+                int mainDim = vertical ? lp.Height : lp.Width, crossDim = vertical ? lp.Width : lp.Height;
+                if (lp.Weight > 0) { totalWeight += lp.Weight; weighted.Add(child); }
+                if (lp.Weight > 0 && mainDim == 0) { used += mainMargins; continue; }
+                var remaining = MeasureSpec.MakeMeasureSpec(Math.Max(0, MeasureSpec.GetSize(mainSpec) - used), MeasureSpec.GetMode(mainSpec));
+                int childMain = GetChildMeasureSpec(remaining, mainPad + mainMargins, mainDim);
+                int childCross = GetChildMeasureSpec(crossSpec, crossPad + crossMargins, crossDim);
+                if (vertical) child.Measure(childCross, childMain); else child.Measure(childMain, childCross);
+                used += (vertical ? child.MeasuredHeight : child.MeasuredWidth) + mainMargins;
+                cross = Math.Max(cross, (vertical ? child.MeasuredWidth : child.MeasuredHeight) + crossMargins);
+            }
+            if (totalWeight > 0 && MeasureSpec.GetMode(mainSpec) != MeasureSpecMode.Unspecified)
+            {
+                var free = Math.Max(0, MeasureSpec.GetSize(mainSpec) - mainPad - used);
+                var sum = WeightSum > 0 ? WeightSum : totalWeight;
+                foreach (var child in weighted)
+                {
+                    var lp = (LayoutParams)child.LayoutParameters;
+                    var already = (vertical ? lp.Height : lp.Width) == 0 ? 0 : (vertical ? child.MeasuredHeight : child.MeasuredWidth);
+                    var share = already + (int)(free * lp.Weight / sum);
+                    int crossMargins = vertical ? lp.LeftMargin + lp.RightMargin : lp.TopMargin + lp.BottomMargin;
+                    int childMain = MeasureSpec.MakeMeasureSpec(Math.Max(0, share), MeasureSpecMode.Exactly);
+                    int childCross = GetChildMeasureSpec(crossSpec, crossPad + crossMargins, vertical ? lp.Width : lp.Height);
+                    if (vertical) child.Measure(childCross, childMain); else child.Measure(childMain, childCross);
+                    used += share - already;
+                    cross = Math.Max(cross, (vertical ? child.MeasuredWidth : child.MeasuredHeight) + crossMargins);
+                }
+            }
+            int mainSize = ResolveSize(Math.Max(used + mainPad, vertical ? SuggestedMinimumHeight : SuggestedMinimumWidth), mainSpec);
+            int crossSize = ResolveSize(Math.Max(cross + crossPad, vertical ? SuggestedMinimumWidth : SuggestedMinimumHeight), crossSpec);
+            if (vertical) SetMeasuredDimension(crossSize, mainSize); else SetMeasuredDimension(mainSize, crossSize);
+        }
+
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
             int pos = Orientation == Orientation.Vertical ? PaddingTop : PaddingLeft;

@@ -163,6 +163,23 @@ namespace Android.Widget
         public void SetTextIsSelectable(bool selectable) => TextIsSelectable = selectable;
         public void SetHorizontallyScrolling(bool whether) { }
 
+        /// <summary>Approximate text size (no fonts here): 0.55 em a character, 1.2 em a line, wrapped to the width given.</summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            var density = (Context?.Resources ?? Android.Content.Res.Resources.System).DisplayMetrics.ScaledDensity;
+            var px = TextSizeUnit == ComplexUnitType.Px ? TextSize : TextSize * density;
+            var text = string.IsNullOrEmpty(Text) ? Hint ?? "" : Text;
+            var lines = text.Split('\n');
+            var charW = px * 0.55f;
+            var desiredW = (int)Math.Ceiling(lines.Max(l => l.Length) * charW) + PaddingLeft + PaddingRight;
+            var width = ResolveSize(Math.Max(desiredW, SuggestedMinimumWidth), widthMeasureSpec);
+            var inner = Math.Max(1, width - PaddingLeft - PaddingRight);
+            var lineCount = lines.Sum(l => Math.Max(1, (int)Math.Ceiling(l.Length * charW / inner)));
+            lineCount = Math.Max(MinLines, Math.Min(MaxLines, lineCount));
+            var desiredH = (int)Math.Ceiling(lineCount * px * 1.2f) + PaddingTop + PaddingBottom;
+            SetMeasuredDimension(width, ResolveSize(Math.Min(MaxHeight, Math.Max(desiredH, SuggestedMinimumHeight)), heightMeasureSpec));
+        }
+
         public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
 
         public class EditorActionEventArgs : EventArgs
@@ -293,6 +310,13 @@ namespace Android.Widget
         protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Drawable Drawable => _drawable;
+
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            int w = Math.Max(0, _drawable?.IntrinsicWidth ?? 0) + PaddingLeft + PaddingRight;
+            int h = Math.Max(0, _drawable?.IntrinsicHeight ?? 0) + PaddingTop + PaddingBottom;
+            SetMeasuredDimension(ResolveSize(Math.Max(w, SuggestedMinimumWidth), widthMeasureSpec), ResolveSize(Math.Max(h, SuggestedMinimumHeight), heightMeasureSpec));
+        }
         public virtual void SetImageDrawable(Drawable drawable)
         {
             _drawable?.SetCallback(null);

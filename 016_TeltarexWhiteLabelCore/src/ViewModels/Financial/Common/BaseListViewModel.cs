@@ -13,6 +13,7 @@ using Zaldenia.Core.BL.List;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Attributes;
 using Teltarex.WhiteLabel.Core.BL.Api.Invoices;
+using Teltarex.WhiteLabel.Core.BL;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Financial.Common
 {

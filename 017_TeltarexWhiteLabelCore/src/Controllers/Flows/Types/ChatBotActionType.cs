@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Messages;
-using Teltarex.WhiteLabel.Core.Controllers.Flows.Types.Extensions;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types
 {

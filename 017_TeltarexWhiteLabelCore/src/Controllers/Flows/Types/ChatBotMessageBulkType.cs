@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Teltarex.WhiteLabel.Core.ViewModels.Base;
 using MoreLinq;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types

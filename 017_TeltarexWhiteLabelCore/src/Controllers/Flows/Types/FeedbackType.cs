@@ -1,4 +1,3 @@
-using Teltarex.WhiteLabel.Core.Managers.Data;
 using Teltarex.WhiteLabel.Core.ViewModels.ChatBot.InputRequests;
 
 namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types

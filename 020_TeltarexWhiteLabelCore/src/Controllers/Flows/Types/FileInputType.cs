@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Declarations.BL.Helpers;
-using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
 using static Zaldenia.Core.DiResolver;
 using static Zaldenia.Core.Extensions;

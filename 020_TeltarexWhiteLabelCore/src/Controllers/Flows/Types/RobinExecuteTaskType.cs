@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Messages;
-using Teltarex.WhiteLabel.Core.Extensions;
 using static Zaldenia.Core.DiResolver;
 using static Zaldenia.Core.Extensions;
 using Zaldenia.Core.Interactions;

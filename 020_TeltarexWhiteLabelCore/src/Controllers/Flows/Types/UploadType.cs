@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Teltarex.WhiteLabel.Core.BL.Messages;
-using Teltarex.WhiteLabel.Core.BL.MIME;
 using Teltarex.WhiteLabel.Core.Declarations.BL.Helpers;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;
 

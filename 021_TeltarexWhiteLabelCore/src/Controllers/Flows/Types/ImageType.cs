@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Teltarex.WhiteLabel.Core.ViewModels.Chat.MessageTypes;
 using Zaldenia.Core.UI;
 using static Zaldenia.Core.Extensions;
 

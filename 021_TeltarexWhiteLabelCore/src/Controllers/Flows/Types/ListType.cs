@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Teltarex.WhiteLabel.Core.ViewModels.Chat.MessageTypes;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.UI;
 using static Zaldenia.Core.Extensions;

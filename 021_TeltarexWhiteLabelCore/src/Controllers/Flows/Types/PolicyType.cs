@@ -3,7 +3,6 @@ using System.Linq;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Extensions;
-using Teltarex.WhiteLabel.Core.Texts;
 using static Zaldenia.Core.Extensions;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.UI;

@@ -13,7 +13,6 @@ using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.DAL.Interfaces;
 using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.Attributes;

@@ -10,7 +10,6 @@ using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.ViewModels.Components;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;

@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Api.Contracts;
-using Teltarex.WhiteLabel.Core.Common.Interfaces;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Holders;

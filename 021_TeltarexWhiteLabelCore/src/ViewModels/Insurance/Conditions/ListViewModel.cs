@@ -15,8 +15,6 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Common;
-using Teltarex.WhiteLabel.Core.ViewModels.MultiViewModels;
-using Teltarex.WhiteLabel.Core.ViewModels.Relations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

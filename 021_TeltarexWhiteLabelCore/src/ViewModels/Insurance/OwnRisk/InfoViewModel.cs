@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
 using Teltarex.WhiteLabel.Core.Common.Extensions;
-using Teltarex.WhiteLabel.Core.Repositories.Api;
-using Teltarex.WhiteLabel.Core.Repositories.Interfaces;
 
 using Zaldenia.Core.BL;
 using Zaldenia.Core.BL.Contracts;

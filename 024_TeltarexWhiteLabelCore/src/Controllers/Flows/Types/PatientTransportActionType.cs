@@ -1,4 +1,3 @@
-using Teltarex.WhiteLabel.Core.BL.Models.Enums.Flow;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers.Flows;
 

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.API;
 using Teltarex.WhiteLabel.Core.BL.Api.Contracts;
-using Teltarex.WhiteLabel.Core.BL.Api.Interfaces;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Commands;
@@ -158,8 +157,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types
                 Command = new Command(
                     this.CanDoAction,
                     this.DoAction,
-                    trackCommandExecution: trackCommandExecution,
-                    memberName: $"{this.GetType().FullName}_ButtonClick")
+                    trackThisCommand: trackCommandExecution,
+                    trackingKey: $"{this.GetType().FullName}_ButtonClick")
                 {
                     Text = buttonText
                 }

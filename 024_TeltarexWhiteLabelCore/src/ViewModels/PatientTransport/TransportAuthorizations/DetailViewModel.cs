@@ -6,7 +6,6 @@ using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.BL.Contracts;
@@ -20,7 +19,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.API.Requests;
 using Teltarex.WhiteLabel.Core.BL.Api;
-using Teltarex.WhiteLabel.Core.Common.Helpers;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.Contracts;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthorizations

@@ -1,5 +1,4 @@
 using Teltarex.WhiteLabel.Core.BL.API;
-using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.Holders;
 using System.Collections.Generic;
 using System.Linq;
@@ -103,7 +102,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthoriz
                     new ErrorHelper(
                         title: T_Disabled_Title,
                         body: T_Disabled_Body,
-                        showRetryButton: false));
+                        showImage: true));
             }
         }
 
@@ -158,7 +157,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthoriz
                                             ShowError(new ErrorHelper(
                                                           title: T_NoInsured_Title,
                                                           body: T_NoInsured_Body,
-                                                          showRetryButton: true,
+                                                          showImage: true,
                                                           command: reloadCommand));
                                         }
                                         else

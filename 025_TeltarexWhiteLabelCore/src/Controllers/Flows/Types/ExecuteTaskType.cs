@@ -1,5 +1,5 @@
 using Teltarex.WhiteLabel.Core.BL.Contracts;
-using Teltarex.WhiteLabel.Core.BL.Factories;
+using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.BL.Messages;
 using Zaldenia.Core.Interactions;
 

@@ -1,0 +1,129 @@
+// Stand-in for MvvmCross (not served here): the Android setup that wires presenter, views and bindings.
+using System.Reflection;
+using Android.Content;
+using MvvmCross.Binding.Bindings.Target;
+using MvvmCross.Platforms.Android.Binding;
+using MvvmCross.Platforms.Android.Presenters;
+using MvvmCross.Platforms.Android.Views;
+using MvvmCross.Presenters;
+using MvvmCross.ViewModels;
+using MvvmCross.Views;
+
+namespace MvvmCross.Platforms.Android.Core
+{
+    /// <summary>
+    /// Runs once per process: registers the Android presenter, the Android views' binding targets and
+    /// every activity/fragment/dialog type with a view-model type argument in the views container.
+    /// </summary>
+    public abstract class MvxAndroidSetup
+    {
+        private static readonly object Sync = new object();
+
+        public static MvxAndroidSetup Instance { get; private set; }
+
+        public Context ApplicationContext { get; private set; }
+
+        public bool IsInitialized { get; private set; }
+
+        /// <summary>Sets this setup up for <paramref name="applicationContext"/>; later calls do nothing.</summary>
+        public virtual void Initialize(Context applicationContext)
+        {
+            lock (Sync)
+            {
+                if (IsInitialized)
+                    return;
+                IsInitialized = true;
+                Instance = this;
+            }
+            ApplicationContext = applicationContext;
+            InitializeFirstChance();
+            InitializeViewsContainer(Mvx.IoCProvider.Resolve<IMvxViewsContainer>());
+            InitializeApp();
+            InitializeLastChance();
+        }
+
+        protected virtual void InitializeFirstChance()
+        {
+            var presenter = CreateViewPresenter();
+            Mvx.IoCProvider.RegisterSingleton<IMvxAndroidViewPresenter>(presenter);
+            Mvx.IoCProvider.RegisterSingleton<IMvxViewPresenter>(presenter);
+            FillTargetFactories(Mvx.IoCProvider.Resolve<IMvxTargetBindingFactoryRegistry>());
+        }
+
+        protected virtual IMvxAndroidViewPresenter CreateViewPresenter() => new MvxAndroidViewPresenter();
+
+        protected virtual void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry) => MvxAndroidTargetBindings.Register(registry);
+
+        /// <summary>Assemblies searched for views: every loaded one that is not the framework's.</summary>
+        protected virtual IEnumerable<Assembly> GetViewAssemblies() =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && !IsFrameworkAssembly(a.GetName().Name));
+
+        private static bool IsFrameworkAssembly(string name) =>
+            name == null || name.StartsWith("System", StringComparison.Ordinal) || name.StartsWith("Microsoft", StringComparison.Ordinal) ||
+            name == "netstandard" || name == "mscorlib" || name.StartsWith("xunit", StringComparison.Ordinal);
+
+        /// <summary>Adds view-model/view pairs for views that name their view model as a type argument (MvxActivity&lt;TViewModel&gt;, ...).</summary>
+        protected virtual void InitializeViewsContainer(IMvxViewsContainer container)
+        {
+            foreach (var assembly in GetViewAssemblies())
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var type in types)
+                {
+                    if (type.IsAbstract || type.ContainsGenericParameters || !typeof(IMvxAndroidView).IsAssignableFrom(type))
+                        continue;
+                    var viewModelType = ViewModelTypeOf(type);
+                    if (viewModelType != null && !container.TryGetViewType(viewModelType, out _))
+                        container.Add(viewModelType, type);
+                }
+            }
+        }
+
+        private static Type ViewModelTypeOf(Type viewType)
+        {
+            for (var type = viewType; type != null; type = type.BaseType)
+            {
+                if (!type.IsGenericType) continue;
+                var definition = type.GetGenericTypeDefinition();
+                if (definition == typeof(MvxActivity<>) || definition == typeof(Views.Fragments.MvxFragment<>) || definition == typeof(Views.Fragments.MvxDialogFragment<>))
+                    return type.GetGenericArguments()[0];
+            }
+            return null;
+        }
+
+        /// <summary>Creates (and prepares) the app object; the typed setup does it.</summary>
+        protected virtual void InitializeApp()
+        {
+        }
+
+        protected virtual void InitializeLastChance()
+        {
+        }
+    }
+
+    /// <summary>Setup for the app type <typeparamref name="TApplication"/>; the app object is created once and registered.</summary>
+    public class MvxAndroidSetup<TApplication> : MvxAndroidSetup where TApplication : class
+    {
+        public TApplication App { get; private set; }
+
+        /// <summary>The app object: <typeparamref name="TApplication"/> itself, or for an abstract one its only concrete subclass in the loaded assemblies.</summary>
+        protected virtual TApplication CreateApp()
+        {
+            var type = typeof(TApplication);
+            if (type.IsAbstract)
+                type = GetViewAssemblies().Concat(new[] { typeof(TApplication).Assembly })
+                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+                    .FirstOrDefault(t => !t.IsAbstract && !t.ContainsGenericParameters && typeof(TApplication).IsAssignableFrom(t))
+                    ?? throw new InvalidOperationException($"No concrete {typeof(TApplication).FullName} found");
+            return (TApplication)Mvx.IoCProvider.IoCConstruct(type);
+        }
+
+        protected override void InitializeApp()
+        {
+            App = CreateApp();
+            Mvx.IoCProvider.RegisterSingleton<TApplication>(App);
+        }
+    }
+}
