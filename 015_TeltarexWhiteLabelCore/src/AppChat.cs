@@ -21,7 +21,6 @@ using Teltarex.WhiteLabel.Core.Controllers.Data;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.SAL;
-using Teltarex.WhiteLabel.Core.SAL.Common;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake;
 using Teltarex.WhiteLabel.Core.UI;

@@ -153,6 +153,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             {
                 LoginAttempts = 0;
                 IsLoggedIn = true;
+                // From now on inactivity counts: too long away and the PIN is asked again.
+                GetService<ITimerService>()?.ActivateTimer();
                 response.Type = DataResponseType.Success;
                 response.Action = DataResponseAction.Succes;
                 return response;
@@ -274,16 +276,18 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         private static AppControl ShownAppControl { get; set; }
 
         /// <summary>
-        /// Locks the app again: the user stays stored, the PIN is asked at the next start.
+        /// Locks the app again: the user stays stored and the PIN is asked again; a demo user and
+        /// its data are removed. With restart the app starts over at the splash screen, otherwise
+        /// the current screen stays (the expired screen offers the login itself).
         /// </summary>
-        public async Task SoftLogout(bool restart = true)
+        public async Task SoftLogout(bool restart = false)
         {
             IsLoggedIn = false;
             GetService<ITimerService>()?.StopTimer();
 
             if (DemoModusActive != DemoMode.Off)
             {
-                await Modules.GetModule<AppCore>().DeleteUserData();
+                await AppCore.DeleteAllUserData();
             }
 
             if (restart)

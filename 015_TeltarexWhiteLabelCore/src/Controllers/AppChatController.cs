@@ -17,6 +17,8 @@ using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.ViewModels.AppChat.Contracts;
 using Zaldenia.Core;
+using static Zaldenia.Core.Extensions;
+using Bayeux = Zaldenia.Core.Bayeux;
 using Genesys.Bayeux.Client;
 using MoreLinq;
 

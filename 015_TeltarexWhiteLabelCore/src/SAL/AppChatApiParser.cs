@@ -10,7 +10,7 @@ public class AppChatApiParser : BaseApiParser, Contracts.IAppChatApiParser
     /// </summary>
     public async Task<HistoryResponse> GetChatHistory()
     {
-        return await Invoke<BL.API.HistoryResponse>(new MagHttpRequest("chatods/v1/api/ChatOds/GetChatHistory")
+        return await Invoke<HistoryResponse>(new MagHttpRequest("chatods/v1/api/ChatOds/GetChatHistory")
         {
             HttpMethod = HttpMethod.Get
         });

@@ -95,7 +95,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
                 catch (Exception ex)
                 {
                     AppData.TrackError(ex);
-                    var errorVm = new ErrorViewModel
+                    ErrorViewModel errorVm = null; errorVm = new ErrorViewModel
                     {
                         HtmlTitle = "Messages_List_CouldNotLoadPdf_Title".Translate(),
                         HtmlBody = "Messages_List_CouldNotLoadPdf_Body".Translate(),
@@ -121,7 +121,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             // shown instead of the letter.
             if (isToggleEnabled)
             {
-                var errorViewModel = new ErrorViewModel
+                ErrorViewModel errorViewModel = null; errorViewModel = new ErrorViewModel
                 {
                     HtmlTitle = "Messages_List_MessagesDisabled_Title".Translate(),
                     HtmlBody = "Messages_List_MessagesDisabled_Body".Translate(),

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Exceptions;
+using Teltarex.WhiteLabel.Core.Common;
+using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Declarations.Shared.BL;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Requests;
@@ -164,7 +166,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         #region Robin
 
         /// <summary>
-        /// Robin takes uploads only while it reports "Ok"; a failed check counts as unavailable.
+        /// Robin takes uploads only while it reports RobinAvailableStatus ("Ok"); a failed check
+        /// counts as unavailable.
         /// </summary>
         public async Task<bool> IsRobinAvailable()
         {
@@ -172,7 +175,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             {
                 var response = await Api.IsRobinAvailable();
 
-                return string.Equals(response?.Status, "Ok", StringComparison.OrdinalIgnoreCase);
+                return string.Equals(response?.Status, DeclarationConstants.RobinAvailableStatus, StringComparison.OrdinalIgnoreCase);
             }
             catch (Exception e)
             {

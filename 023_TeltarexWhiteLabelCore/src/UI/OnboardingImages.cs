@@ -11,5 +11,7 @@ namespace Teltarex.WhiteLabel.Core.UI
 		public static ZaldeniaImage OnboardingWelcome = ZaldeniaImage.FromName("OnboardingWelcome");
 		public static ZaldeniaImage OnboardingTerms = ZaldeniaImage.FromName("OnboardingTerms");
 		public static ZaldeniaImage WhatsNewHeader = ZaldeniaImage.FromName("WhatsNewHeader");
+		public static ZaldeniaImage OnboardingDigiD = ZaldeniaImage.FromName("OnboardingDigiD");
+		public static ZaldeniaImage OnboardingDigiDEnglish = ZaldeniaImage.FromName("OnboardingDigiDEnglish");
 	}
 }

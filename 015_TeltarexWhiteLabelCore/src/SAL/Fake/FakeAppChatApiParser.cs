@@ -12,7 +12,7 @@ public class FakeAppChatApiParser : BaseFakeApiParser, Contracts.IAppChatApiPars
 {
     public async Task<HistoryResponse> GetChatHistory()
     {
-        return await Invoke<BL.API.HistoryResponse>(
+        return await Invoke<HistoryResponse>(
             new MagFakeHttpRequest(false));
     }
 

@@ -10,7 +10,6 @@ using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.DAL.Models;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core;
 using Zaldenia.Core.Attributes;

@@ -170,7 +170,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
 
       // A blocked account leaves this flow for the blocked screen; the method still returns false
       // below.
-      if (!loginResult.IsSucces && loginResult.Action == ActionCode.Blocked)
+      if (!loginResult.IsSucces && loginResult.Action == DataResponseAction.UserBlocked)
       {
         await NavigationService.ClearStackAndContinueWith(AppData.NavigateBlockedViewModelType);
       }
@@ -184,7 +184,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
       // successfully.
       var result = await tokenController.SetupFingerprint(!User.FingerPrint, pin);
 
-      if (!result.IsSucces && result.Action == ActionCode.Blocked)
+      if (!result.IsSucces && result.Action == DataResponseAction.UserBlocked)
       {
         await NavigationService.ClearStackAndContinueWith(AppData.NavigateBlockedViewModelType);
       }

@@ -24,6 +24,12 @@ namespace Teltarex.WhiteLabel.Core.BL.Api
         [JsonProperty("Verwerking")]
         public ProcessingResult Processing { get; set; }
 
+        /// <summary>
+        /// The insured persons of the processing; empty when there is none.
+        /// </summary>
+        [JsonIgnore]
+        public List<RestitutionDeclarationInsured> ListInsured => Processing?.Insured ?? new List<RestitutionDeclarationInsured>();
+
         [JsonIgnore]
         public bool HasProcessing => Processing != null;
         [JsonIgnore]

@@ -14,6 +14,12 @@ namespace Teltarex.WhiteLabel.Core.BL.Api
         [JsonProperty("Totaalbedrag")]
         public double TotalAmount { get; set; }
 
+        /// <summary>
+        /// 1 when this person's lines may be shown on a partly insightful declaration.
+        /// </summary>
+        [JsonProperty("Inzichtelijk")]
+        public int Insightful { get; set; }
+
         public string Title => Name ?? string.Empty;
         /// <summary>
         /// Id is always empty, so insured persons cannot be told apart by Id. Title is empty, not

@@ -8,5 +8,8 @@ public enum AttachmentType
     NotInsightful,
     NotYetInsightful,
     Insightful,
-    TemporaryNotInsightful
+    TemporaryNotInsightful,
+    // Only the insured persons flagged insightful (Insightful == 1) may be shown.
+    PartlyInsightful,
+    PartlyInsightfulPinCode
 }

@@ -31,6 +31,7 @@ using MvvmCross.ViewModels;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Microsoft.Maui.Devices;
 using Zaldenia.Core.Interactions;
+using Constants = Teltarex.WhiteLabel.Core.Common.Constants;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 {

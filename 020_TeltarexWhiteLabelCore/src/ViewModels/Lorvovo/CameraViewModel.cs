@@ -17,6 +17,7 @@ using Zaldenia.Core.Commands;
 using Zaldenia.Core.UI;
 using IO.Lorvovo.Sdk.Core.Contourdetector;
 using static Zaldenia.Core.Extensions;
+using Constants = Teltarex.WhiteLabel.Core.UI.Constants;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Lorvovo
 {

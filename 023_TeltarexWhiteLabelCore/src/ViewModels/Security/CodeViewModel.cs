@@ -5,6 +5,8 @@ using Microsoft.Maui.Devices;
 using Zaldenia.Core.Commands;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Commands;
+using Teltarex.WhiteLabel.Core.Common.Extensions;
+using Teltarex.WhiteLabel.Core.DAL;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Security;
 
@@ -142,7 +144,7 @@ public class CodeViewModel : DetailViewModel<CodeHelper>
         {
             // Without a custom go-back handler, the user confirms before registration is stopped.
             // Choosing No only logs.
-            RaiseDialog(T_GoBack_Title, T_GoBack_Body, default, new DialogCancelCommand(_ =>
+            RaiseDialog(T_GoBack_Title, T_GoBack_Body, default(Zaldenia.Core.Common.ButtonOrientation), new DialogCancelCommand(_ =>
             {
                 GoBack();
                 DiResolver.LogService.Log(this, "Command", "Common_RegistrationStopped".Translate(null));

@@ -23,4 +23,11 @@ public class LoaderMessage : BaseMessage
         Title = title;
         SubTitle = subTitle;
     }
+
+    /// <summary>
+    /// A loader with only a title, as the live chat shows while it connects.
+    /// </summary>
+    public LoaderMessage(string title) : this(title, null)
+    {
+    }
 }

@@ -25,7 +25,7 @@ public class MainFlow : BaseFlow
             .FollowedByMessage(GetGreeting())
             .FollowedByMessage(T_ChatBot_Welcome_Line2, 1000)
             .FollowedByMessage(T_User_Welcome_Line1, false, 1000)
-            .ThenWaitForUserInput(),
+            .ThenWaitForUserInput(true),
             () => ShowInputs());
 
     /// <summary>
@@ -36,7 +36,7 @@ public class MainFlow : BaseFlow
         FlowExtensions.ContinueWith(
             CreateANewFlow()
                 .FollowedByMessage(T_ChatBot_RestartQuestion, 1000)
-                .ThenWaitForUserInput(),
+                .ThenWaitForUserInput(true),
             ShowInputs);
     
     /// <summary>

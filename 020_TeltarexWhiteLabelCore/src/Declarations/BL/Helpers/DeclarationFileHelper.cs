@@ -154,14 +154,14 @@ namespace Teltarex.WhiteLabel.Core.Declarations.BL.Helpers
         /// <summary>
         /// Only Warning and Error count as errors; Accepted and Plus both show the success icon.
         /// </summary>
-        public bool HasError => NoticeType is NoticeType.Warning or NoticeType.Error;
+        public bool HasError => NoticeType is Core.NoticeType.Warning or Core.NoticeType.Error;
 
         public ZaldeniaImage Icon => NoticeType switch
         {
-            NoticeType.Accepted => Images.IconNoticeSuccess,
-            NoticeType.Warning  => Images.IconNoticeWarning,
-            NoticeType.Error    => Images.IconNoticeError,
-            NoticeType.Plus     => Images.IconNoticeSuccess,
+            Core.NoticeType.Accepted => Images.IconNoticeSuccess,
+            Core.NoticeType.Warning  => Images.IconNoticeWarning,
+            Core.NoticeType.Error    => Images.IconNoticeError,
+            Core.NoticeType.Plus     => Images.IconNoticeSuccess,
             _                   => default
         };
 

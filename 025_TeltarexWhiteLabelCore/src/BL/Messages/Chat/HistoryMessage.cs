@@ -42,6 +42,14 @@ public class HistoryMessage : BaseMessage, ICollapsible
     }
 
     /// <summary>
+    /// History of earlier sessions that is not in the list yet: it starts collapsed, so the first
+    /// tap inserts it.
+    /// </summary>
+    public HistoryMessage(IFlowContainer flowContainer, IEnumerable<IMessageItem> items) : this(flowContainer, items, false)
+    {
+    }
+
+    /// <summary>
     /// async void, as a command handler; exceptions here are not observed by callers.
     /// </summary>
     private async void DoExecute(object obj)

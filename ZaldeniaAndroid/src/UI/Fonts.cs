@@ -1,0 +1,28 @@
+using Android.App;
+using Android.Graphics;
+
+namespace Zaldenia.Android.UI
+{
+    /// <summary>Typefaces from the app's assets, created once per file name.</summary>
+    public static class Fonts
+    {
+        private static readonly Dictionary<string, Typeface> Cache = new();
+
+        public static Typeface FromAsset(string fileName)
+        {
+            lock (Cache)
+            {
+                if (!Cache.TryGetValue(fileName, out var typeface))
+                    Cache[fileName] = typeface = Typeface.CreateFromAsset(Application.Context.Assets, fileName);
+                return typeface;
+            }
+        }
+    }
+
+    /// <summary>Debug helpers for code-built screens.</summary>
+    public static class DebugExtensions
+    {
+        /// <summary>The view and its children as an indented tree, one view per line.</summary>
+        public static string Dump(this global::Android.Views.View view) => global::Android.Views.ViewTreePrinter.Print(view);
+    }
+}

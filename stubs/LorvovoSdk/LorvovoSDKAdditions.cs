@@ -1,0 +1,16 @@
+// Stand-in for the Lorvovo scanner SDK (not served here): LorvovoSDK.createDocumentQualityAnalyzer,
+// which the app's 020 LorvoVoController calls but 061's (sealed, not partial) LorvovoSDK binding
+// does not have. The analyzer itself is in stubs/Android/Mono.Android/Bindings/Scanner020.cs.
+using IO.Lorvovo.Sdk.Process;
+
+namespace IO.Lorvovo.Sdk
+{
+	public static class LorvovoSDKAdditions
+	{
+		extension (LorvovoSDK sdk)
+		{
+			/// <summary>A new analyzer for the picture quality of scanned documents.</summary>
+			public DocumentQualityAnalyzer CreateDocumentQualityAnalyzer () => new DocumentQualityAnalyzer ();
+		}
+	}
+}
