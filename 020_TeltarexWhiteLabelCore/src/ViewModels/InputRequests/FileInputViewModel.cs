@@ -13,6 +13,7 @@ using Teltarex.WhiteLabel.Core.Declarations.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Declarations.Shared.BL;
 using Teltarex.WhiteLabel.Core.Declarations.ViewModels;
 using Teltarex.WhiteLabel.Core.Declarations.ViewModels.Declarations;
+using Teltarex.WhiteLabel.Core.Generated;
 using Teltarex.WhiteLabel.Core.SAL.Responses;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
