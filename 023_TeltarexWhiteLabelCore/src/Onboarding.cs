@@ -30,6 +30,7 @@ namespace Teltarex.WhiteLabel.Core
             // One controller instance is shared by every resolver of OnboardingController for the
             // module's lifetime.
             Mvx.IoCProvider.RegisterSingleton(new OnboardingController());
+            Mvx.IoCProvider.RegisterSingleton<Controllers.Contracts.ITokenController>(new TokenController());
 
 
             Debug.WriteLine("Loaded onboarding");

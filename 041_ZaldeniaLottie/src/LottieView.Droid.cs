@@ -20,7 +20,7 @@ using Zaldenia.Lottie.Common;
 
 namespace Zaldenia.Lottie
 {
-    public class LottieView : FrameLayout
+    public partial class LottieView : FrameLayout
     {
         #region private & protected
 
@@ -319,8 +319,9 @@ namespace Zaldenia.Lottie
 
                     InvalidateRenderSurface();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    OnLoadFailed?.Invoke(ex);
                 }
             }
 

@@ -15,6 +15,10 @@ namespace WhiteLabel.Tests
     public static class AppHost
     {
         private static Task _started;
+        private static object _appeared;
+
+        /// <summary>The wizard the splash opened for a new user, whose preview started the demo.</summary>
+        public static Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel Wizard { get; private set; }
 
         public static IZaldeniaNavigationService Navigation => Mvx.IoCProvider.Resolve<IZaldeniaNavigationService>();
 
@@ -25,6 +29,29 @@ namespace WhiteLabel.Tests
             var data = Directory.CreateTempSubdirectory("whitelabel-tests-").FullName;
             System.Environment.SetEnvironmentVariable("ZALDENIA_DATA_FOLDER", data);
             await new TestApplication().Start();
+        }
+
+        /// <summary>
+        /// The app in demo mode ("preview" on the wizard), on the main screen with its tabs loaded,
+        /// as the main screen's view does when it appears.
+        /// </summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> Demo()
+        {
+            await Start();
+            var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
+            if (main == null)
+            {
+                var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w.C_Preview != null);
+                Wizard = wizard;
+                wizard.C_Preview.Execute(null);
+                main = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
+            }
+            if (_appeared != main)
+            {
+                _appeared = main;
+                main.ViewAppearing();
+            }
+            return main;
         }
 
         /// <summary>Waits until <paramref name="condition"/> holds, at most <paramref name="seconds"/>.</summary>

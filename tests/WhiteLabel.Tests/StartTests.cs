@@ -10,13 +10,9 @@ namespace WhiteLabel.Tests
         [Fact]
         public async Task Start_syncs_the_cms_and_demo_preview_opens_main_with_the_banner()
         {
-            await AppHost.Start();
-            var wizard = await AppHost.Screen<WizardViewModel>(w => w.C_Preview != null);
-            Assert.NotNull(wizard?.C_Preview);
+            var main = await AppHost.Demo();
 
-            wizard.C_Preview.Execute(null);
-
-            var main = await AppHost.Screen<MainViewModel>();
+            Assert.NotNull(AppHost.Wizard?.C_Preview);
             Assert.NotNull(main);
             Assert.True(main.DemoModusActive);
             Assert.Equal(DemoMode.Preview, LoginController.Instance.DemoModusActive);

@@ -4,8 +4,6 @@ using Android.Text;
 using Android.Text.Method;
 using AndroidX.CardView.Widget;
 using Zaldenia.Android.Base.Mvx.Extensions;
-using Teltarex.WhiteLabel.Android.Base.UI.Listeners;
-using Teltarex.WhiteLabel.Android.Base.UI.Views.Input;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Zaldenia.Android.Utils;
 using Teltarex.WhiteLabel.Core.UI;

@@ -9,7 +9,7 @@ using Java.Net;
 using Javax.Net.Ssl;
 using Java.Util.Concurrent;
 using MvvmCross;
-using Mag.OkHttp;
+using Lansavan.OkHttp;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Mag;
 using XamarinRequest = Square.OkHttp3.Request;

@@ -47,6 +47,9 @@ namespace Teltarex.WhiteLabel.Core.Commands
         public Command(Action<object?> execute, bool trackThisCommand, string? trackingKey = null, string? key = null) : base(execute) =>
             SetupTracking(trackThisCommand, trackingKey ?? key);
 
+        // A command without an action (only its text is set, e.g. 018 FeedbackViewModel.C_Start); not tracked.
+        public Command() { }
+
         // Shorter forms from another version; a given name or key turns tracking on.
         public Command(Action<object?> execute, string? name = null, string? key = null) : this(execute, (name ?? key) != null, name ?? key) { }
 

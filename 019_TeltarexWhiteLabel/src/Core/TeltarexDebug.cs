@@ -10,7 +10,7 @@ namespace Teltarex.WhiteLabel.Core
     /// Module with no load or unload work of its own; both hooks report success so module loading
     /// carries on.
     /// </summary>
-    public class TeltarexDebug : IModule
+    public partial class TeltarexDebug : IModule
     {
         public Task<bool> TryLoad(Assembly coreAssembly, IDependencyResolver dependencyResolver)
         {

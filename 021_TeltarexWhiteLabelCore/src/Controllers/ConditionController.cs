@@ -27,6 +27,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         private readonly ConcurrentDictionary<string, Task<ConditionSearchKeyResponse>>  _conditionSearchKeyTasks    = new();
         private readonly ConcurrentDictionary<string, List<CheckConditionWrapper>>      _checkConditionWrappers = new();
         private readonly ConcurrentDictionary<string, List<ConditionWrapper>>      _conditionWrappers = new();
+        private readonly ConcurrentDictionary<string, Task<CategoryResponse>>      _conditionChangesTasks = new();
 
         #endregion
 
@@ -106,6 +107,35 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             });
 
             _checkConditionsTasks.AddOrUpdate(relationNumber, newTask, (currentKey, response) =>
+            {
+                return newTask;
+            });
+
+            return newTask;
+        }
+
+        /// <summary>
+        /// Next year's changed conditions of the relation, by category. Cached per relation number
+        /// like GetCheck, until ClearConditionChanges or ClearCache.
+        /// </summary>
+        public Task<CategoryResponse> GetChanges(string relationNumber)
+        {
+            if (string.IsNullOrWhiteSpace(relationNumber))
+            {
+                return Task.FromException<CategoryResponse>(new ArgumentNullException(nameof(relationNumber)));
+            }
+
+            if (_conditionChangesTasks.TryGetValue(relationNumber, out var changesTask))
+            {
+                return changesTask;
+            }
+
+            var newTask = Task.Run(async () =>
+            {
+                return await Api.GetConditionChanges(relationNumber);
+            });
+
+            _conditionChangesTasks.AddOrUpdate(relationNumber, newTask, (currentKey, response) =>
             {
                 return newTask;
             });
@@ -296,6 +326,17 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         }
 
         /// <summary>
+        /// Removes the cached changes of this relation, so the next GetChanges asks the API again.
+        /// </summary>
+        public void ClearConditionChanges(string relationNumber)
+        {
+            if (!string.IsNullOrWhiteSpace(relationNumber))
+            {
+                _conditionChangesTasks.TryRemove(relationNumber, out _);
+            }
+        }
+
+        /// <summary>
         /// Removes only the cached search-key task for this key. Wrappers already built from it
         /// stay cached until ClearCache runs.
         /// </summary>
@@ -321,6 +362,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             _conditionSearchKeyTasks.Clear();
             _checkConditionWrappers.Clear();
             _conditionWrappers.Clear();
+            _conditionChangesTasks.Clear();
         }
 
         #endregion

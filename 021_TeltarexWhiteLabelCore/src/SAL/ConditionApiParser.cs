@@ -67,4 +67,18 @@ public class ConditionApiParser : BaseApiParser, IConditionApiParser
         
         return response;
     }
+
+    public async Task<CategoryResponse> GetConditionChanges(string relationNumber)
+    {
+        var parameters = new Dictionary<string, object>
+        {
+            { "Relatienummer", relationNumber },
+        };
+
+        var response = await Invoke<CategoryResponse>(
+            new MagHttpRequest("vergoedingen/v2/api/snellecheck/wijzigingen?lang=" + CurrentLanguageId)
+                {HttpMethod = HttpMethod.Post, Body = new MagHttpJsonBody<Dictionary<string, object>>(parameters) });
+
+        return response;
+    }
 }

@@ -5,7 +5,7 @@ namespace Zaldenia.Lottie.Common
 {
     internal static class Utils
     {
-        internal static (double, double) BuildScale(Stretch stretch, SKSize destinationSize, SKSize sourceSize)
+        internal static (double scaleX, double scaleY) BuildScale(Stretch stretch, SKSize destinationSize, SKSize sourceSize)
         {
             if (stretch == Stretch.None)
             {

@@ -1,5 +1,4 @@
 using System;
-using Teltarex.WhiteLabel.Android.Base.Extensions;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Core.UI;
 using Android.Content;

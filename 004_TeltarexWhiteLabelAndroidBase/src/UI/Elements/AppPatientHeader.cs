@@ -1,9 +1,7 @@
 using System;
 using System.Runtime;
 using System.Linq;
-using Teltarex.WhiteLabel.Android.Base.Extensions;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
-using Teltarex.WhiteLabel.Core.BL.ViewModels;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Views;

@@ -10,7 +10,6 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
-using Zaldenia.Core.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;

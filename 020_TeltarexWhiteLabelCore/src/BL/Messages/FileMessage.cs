@@ -28,7 +28,7 @@ namespace Teltarex.WhiteLabel.Core.BL.Messages
         /// items must not be null. A command to open the file list is set only when there are
         /// items.
         /// </summary>
-        public FileMessage(DeclarationFileHelper[] items)
+        public FileMessage(params DeclarationFileHelper[] items)
         {
             Items = items;
 

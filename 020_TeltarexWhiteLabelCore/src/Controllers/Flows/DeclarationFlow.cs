@@ -84,7 +84,7 @@ public class DeclarationFlow : BaseFlow
         return CreateANewFlow()
                 .FollowedByNotice(NoticeType.Information, T_RobinUnavailable_Title, T_RobinUnavailable_Body)
                 .ThenWaitForUserInput(
-                    NewInputAction(T_BackToSelfArrange, DoClose, div: "#SelfArrange")
+                    NewInputAction(T_BackToSelfArrange, DoClose, identifier: "#SelfArrange")
                     );
     }
 
@@ -106,8 +106,8 @@ public class DeclarationFlow : BaseFlow
     {
         UserInputAction[] actions = new UserInputAction[]
         {
-            NewInputAction(T_StartNewDelcration, DoStartNewDeclaration, div: "#Declare"),
-            NewInputAction(T_BackToSelfArrange, DoClose, div: "#SelfArrange"),
+            NewInputAction(T_StartNewDelcration, DoStartNewDeclaration, identifier: "#Declare"),
+            NewInputAction(T_BackToSelfArrange, DoClose, identifier: "#SelfArrange"),
         };
         // The overview option is offered when no ListViewModel is open, or right after it was
         // opened from this flow; the flag is cleared so it is offered only once per opening.
@@ -116,7 +116,7 @@ public class DeclarationFlow : BaseFlow
             OpenedOverview = false;
             return new UserInputAction[]
             {
-                NewInputAction(T_ShowDeclarations, DoShowDeclarations, div: "#ShowDeclarations"),
+                NewInputAction(T_ShowDeclarations, DoShowDeclarations, identifier: "#ShowDeclarations"),
             }.Concat(actions).ToArray();
         }
         else

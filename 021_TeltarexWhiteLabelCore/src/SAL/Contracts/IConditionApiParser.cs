@@ -18,5 +18,10 @@ namespace Teltarex.WhiteLabel.Core.SAL.Contracts
         /// A null year leaves the choice of year to the implementation, as in GetConditions.
         /// </summary>
         Task<ConditionSearchKeyResponse> GetConditionSearchKeys(string relationNumber, int? year = null);
+
+        /// <summary>
+        /// The conditions whose compensation changes next year, grouped by category.
+        /// </summary>
+        Task<CategoryResponse> GetConditionChanges(string relationNumber);
     }
 }

@@ -36,4 +36,11 @@ public class FakeConditionApiParser : BaseFakeApiParser, IConditionApiParser
 
         return response;
     }
+
+    public async Task<CategoryResponse> GetConditionChanges(string relationNumber)
+    {
+        var response = await Invoke<CategoryResponse>(new MagFakeHttpRequest());
+
+        return response;
+    }
 }

@@ -3,7 +3,6 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.Base.UI.Artboard;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;

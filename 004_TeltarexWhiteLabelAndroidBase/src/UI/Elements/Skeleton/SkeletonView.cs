@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Util;
 using Android.Views;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.Base.UI.Artboard;
 using Zaldenia.Android.Base.Mvx.Extensions;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton

@@ -5,7 +5,6 @@ using Android.Widget;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.Base.Mvx;
 using Zaldenia.Android.Base.Mvx.Extensions;
-using Zaldenia.Android.Utils.Extensions;
 using Zaldenia.Android.Utils;
 using Zaldenia.Android.UI;
 using MvvmCross.Commands;
@@ -17,22 +16,13 @@ using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using AppImageHeader = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppImageHeader;
 using AppBaseRecyclerView = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppBaseRecyclerView;
-using AppAlertDialog = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppAlertDialog;
 using AppButton2 = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppButton2;
 using AppButton = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppButton;
-using App = Teltarex.WhiteLabel.Android.Base.App;
-using TableView = Teltarex.WhiteLabel.Android.Base.UI.Elements.TableView;
-using NHolder = Teltarex.WhiteLabel.Android.Base.UI.Lists.NativeSectionRecyclerAdapter.NativeItemViewHolder;
-using Settings = Teltarex.WhiteLabel.Core.Controllers.Settings;
-using WebRoutes = Teltarex.WhiteLabel.Core.WebProvider.WebRoutes;
 using MvxTask = Zaldenia.Android.Base.Mvx.MvxTask;
 using MvxTaskState = Zaldenia.Android.Base.Mvx.MvxTaskState;
 using MvvmCross.Binding.BindingContext;
-using MvxBindingContent = Teltarex.WhiteLabel.Android.Base.UI.Lists.ChatRecyclerAdapter.MvxBindingContent;
-using Teltarex.WhiteLabel.Core.WebProvider;
 using Zaldenia.Android.Widget;
 using Android.Webkit;
-using Zaldenia.Android.UI.TableViews;
 using Android.OS;
 
 namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
@@ -45,6 +35,40 @@ namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
 		AppNavigationBar _topBar;
 		AppBaseRecyclerView _list;
 		AppButton2 _continueButton;
+
+		/// <summary>
+		/// Navigation bar with the title, the list with the explanation and the two log choices, and
+		/// a pinned footer with the continue button; then the bindings.
+		/// </summary>
+		protected override void CreateView ()
+		{
+			View.Orientation = Orientation.Vertical;
+			View.SetBackgroundColor (CoreColors.White.ToColor ());
+
+			_topBar = this.CreateView<AppNavigationBar> (ViewBuilder.Match, Teltarex.WhiteLabel.Android.Base.Common.Resources.Dimensions.NavigationBarHeight);
+			_topBar.SetBackgroundColor (CoreColors.Background.ToColor ());
+			View.AddView (_topBar);
+
+			_list = this.CreateView<AppBaseRecyclerView> (ViewBuilder.Match, 0);
+			_list.SetBackgroundColor (CoreColors.White.ToColor ());
+			_list.AddSelector (typeof (Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.HtmlItemView), typeof (Zaldenia.Core.BL.List.HtmlListItem));
+			_list.AddSelector (typeof (Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.RadioButtonItem), typeof (Zaldenia.Core.BL.Sections.RadioSectionItem));
+			_list.BindingContext = BindingContext;
+			View.AddView (_list);
+			_list.SetWeight (1);
+
+			var footer = this.CreateView<LinearLayout> (ViewBuilder.Match, ViewBuilder.Wrap);
+			footer.Orientation = Orientation.Vertical;
+			footer.SetBackgroundColor (CoreColors.White.ToColor ());
+			footer.SetPadding (20.DpToPx ());
+			footer.Elevation = 10.DpToPx ();
+			View.AddView (footer);
+
+			_continueButton = this.CreateView<AppButton2> (ViewBuilder.Match, Teltarex.WhiteLabel.Android.Base.Common.Resources.Dimensions.ButtonHeight);
+			footer.AddView (_continueButton);
+
+			Bind ();
+		}
 
 		/// <summary>
 		/// Wires the fields to the view model in one binding set; the fields must be created before

@@ -16,10 +16,11 @@ using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using AppImageHeader = Teltarex.WhiteLabel.Android.Base.UI.Elements.AppImageHeader;
 using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using Dimensions = Teltarex.WhiteLabel.Android.Base.Common.Resources.Dimensions;
-using App = Teltarex.WhiteLabel.Android.Base.App;
 using Teltarex.WhiteLabel.Android.OnBoarding.Base;
 using ViewModel = Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalErrorViewModel;
-using PortalViewModel = Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalViewModel;
+using PortalViewModel = Teltarex.WhiteLabel.Core.ViewModels.Common.BasePortalViewModel;
+using MvvmCross.Binding.BindingContext;
+using Teltarex.WhiteLabel.Android.Base.Common.ValueConverters;
 
 namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
 {
@@ -41,5 +42,20 @@ namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
 		/// layout.
 		/// </summary>
 		protected override AppImageHeader.Size HeaderSize => AppImageHeader.Size.Portal;
+
+		/// <summary>
+		/// Help in the top bar, the HTML body, and the login command on both the button and the
+		/// Ideal button (shown only while the login command converts to visible).
+		/// </summary>
+		protected override void Bind ()
+		{
+			var set = this.CreateBindingSet<PortalErrorActivity, ViewModel> ();
+			set.Bind (TopBar).For ("Help").To (x => x.C_Help);
+			set.Bind (WebView).For ("Data").To (x => x.DisplayHtml);
+			set.Bind (Button).For ("Command").To (x => x.C_Login);
+			set.Bind (Ideal).For ("Visibility").To (x => x.C_Login).WithConversion (new ZaldeniaCommandToVisibilityConverter ());
+			set.Bind (Ideal).For ("Command").To (x => x.C_Login);
+			set.Apply ();
+		}
 	}
 }

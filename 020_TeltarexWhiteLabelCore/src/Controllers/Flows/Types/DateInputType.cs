@@ -10,7 +10,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types
     {
         private Action<DateTime?> ValueCallback { get; }
 
-        public DateInputType(DateTime? minDate, DateTime? maxDate, Action<DateTime?> valueCallback) : base(initialDateTime: null, minDate, maxDate)
+        public DateInputType(DateTime? minDate, DateTime? maxDate, Action<DateTime?> valueCallback) : base(defaultDate: null, minDate, maxDate)
         {
             ValueCallback = valueCallback;
         }

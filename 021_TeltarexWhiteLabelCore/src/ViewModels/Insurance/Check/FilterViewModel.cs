@@ -306,12 +306,12 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
                 collapsible.Collapsed = !collapsible.Collapsed;
         }
 
-        protected override void DoApplyFilter(bool delay = false)
+        protected override void DoApplyFilter(object obj)
         {
             // The filter is stored in the holder before the base apply runs, so anything reading
             // the holder during apply sees the new selection.
             GetService<ConditionFilterHolder>().Filter = CurrentItem;
-            base.DoApplyFilter(delay);
+            base.DoApplyFilter(obj);
         }
 
         protected override async void DoClearFilter(object obj)

@@ -6,7 +6,6 @@ using MvvmCross;
 using MvvmCross.Platforms.Android;
 using MvvmCross.Views;
 using Zaldenia.Core.Module;
-using Zaldenia.Core.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Dialogs;
 using Teltarex.WhiteLabel.Core.ViewModels.Dialogs;
 using Xamarin.Mag;

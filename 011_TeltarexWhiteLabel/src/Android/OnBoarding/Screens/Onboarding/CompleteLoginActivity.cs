@@ -1,11 +1,8 @@
 using Android.App;
 using Android.OS;
-using Teltarex.WhiteLabel.Android.Base.Common.Navigation;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
-using Zaldenia.Android.Base.Mvx.Controllers;
 using Zaldenia.Android.Base.Mvx.Contracts;
-using Zaldenia.Android.Base.Mvx.Screens;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.ViewModels;

@@ -5,7 +5,6 @@ using Android.Text.Method;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Teltarex.WhiteLabel.Android.Base.Common.Navigation;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.OnBoarding.Base;
 using Zaldenia.Android.Base.Mvx.Extensions;

@@ -10,7 +10,6 @@ using AndroidX.AppCompat.App;
 using AndroidX.Core.Widget;
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Common;
-using Teltarex.WhiteLabel.Android.Base.Common.Navigation;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.OnBoarding.UI.ViewHolders.ListItems;
 using Teltarex.WhiteLabel.Core.BL;

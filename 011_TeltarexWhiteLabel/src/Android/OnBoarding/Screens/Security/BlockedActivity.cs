@@ -13,7 +13,6 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
-using MvvmCross.Drawing;
 using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.WeakSubscription;

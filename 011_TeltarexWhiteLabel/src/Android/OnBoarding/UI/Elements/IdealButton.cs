@@ -12,8 +12,6 @@ using Android.Widget;
 using AndroidX.AppCompat.View.Menu;
 using AndroidX.AppCompat.Widget;
 using Teltarex.WhiteLabel.Android.Base.Common;
-using Teltarex.WhiteLabel.Android.Base.Common.UI;
-using Teltarex.WhiteLabel.Android.Base.Common.UI.Views;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels;
@@ -23,14 +21,12 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx.Helpers;
 using Zaldenia.Android.UI;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
-using MvvmCross.Drawing;
 using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.WeakSubscription;
-using Zaldenia.Core.Contracts;
 
 namespace Teltarex.WhiteLabel.Android.OnBoarding.UI.Elements
 {

@@ -10,7 +10,6 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.Widget.Keyboard.Helpers;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Utils;
-using MvvmCross.Platforms.Android.Binding.Views;
 using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 
 namespace Teltarex.WhiteLabel.Android.OnBoarding.UI.Keyboard
