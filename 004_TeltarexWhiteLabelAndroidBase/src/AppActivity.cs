@@ -24,7 +24,7 @@ namespace Teltarex.WhiteLabel.Android.Base
     /// <summary>
     /// App base activity
     /// </summary>
-    public abstract class AppActivity<T> : BaseActivity<T> where T : AppViewModel
+    public abstract partial class AppActivity<T> : BaseActivity<T> where T : AppViewModel
     {
         #region Properties
         /// <summary>
@@ -94,7 +94,7 @@ namespace Teltarex.WhiteLabel.Android.Base
         /// <summary>
         /// Bind all elements
         /// </summary>
-        private void Bind()
+        protected virtual void Bind()
         {
             // The binding targets "Toast" and "ShowError" are the public setters below, so
             // renaming them breaks these bindings without a compile error.

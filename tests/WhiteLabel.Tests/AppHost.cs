@@ -80,7 +80,10 @@ namespace WhiteLabel.Tests
         protected override Type[] GetPlatFormModuleTypes() =>
         [
             typeof(AppCore),
+            typeof(AppChat),
             typeof(CareCosts),
+            typeof(CommonCore),
+            typeof(TeltarexDebug),
             typeof(Onboarding),
             typeof(PatientTransport),
             typeof(SelfArrangeModule),

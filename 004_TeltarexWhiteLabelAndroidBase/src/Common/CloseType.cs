@@ -7,6 +7,7 @@ namespace Teltarex.WhiteLabel.Android.Base.Common
     {
         None,
         Back,
-        Close
+        Close,
+        Left = Back
     }
 }

@@ -1,10 +1,10 @@
 using Android.App;
 using Android.Graphics;
 
-namespace Zaldenia.Android.UI
+namespace Zaldenia.Android.UI.Fonts
 {
     /// <summary>Typefaces from the app's assets, created once per file name.</summary>
-    public static class Fonts
+    public static class AssetFonts
     {
         private static readonly Dictionary<string, Typeface> Cache = new();
 
@@ -18,7 +18,10 @@ namespace Zaldenia.Android.UI
             }
         }
     }
+}
 
+namespace Zaldenia.Android.UI
+{
     /// <summary>Debug helpers for code-built screens.</summary>
     public static class DebugExtensions
     {

@@ -17,9 +17,12 @@ namespace Zaldenia.Android.UI
         /// <summary>Density-independent pixels to pixels, rounded.</summary>
         public static int DpToPx(this int dp) => (int)Math.Round(dp * Metrics.Density);
 
-        /// <summary>The extension form of <see cref="ViewBuilder.CreateView{T}"/>.</summary>
+        /// <summary>
+        /// The extension form of <see cref="ViewBuilder.CreateView{T}(Context, int, int, ViewGroup)"/>: width
+        /// <paramref name="me"/>, height <paramref name="other"/> (the same as the width when left out).
+        /// </summary>
         public static T CreateView<T>(this Context context, int me = ViewBuilder.Wrap, int? other = null, ViewGroup parent = null) where T : View =>
-            ViewBuilder.CreateView<T>(context, me, other, parent);
+            ViewBuilder.CreateView<T>(context, me, other ?? me, parent);
 
         /// <summary>The view's layout parameters as margin parameters, replacing plain ones (keeping the size).</summary>
         private static ViewGroup.MarginLayoutParams MarginParams(View view)
@@ -100,10 +103,10 @@ namespace Zaldenia.Android.UI
         }
 
         /// <summary>
-        /// Places the view in its parent: rules in a RelativeLayout, gravity in a LinearLayout or
-        /// FrameLayout. Call it once the view was added to its parent.
+        /// Places the view in its parent (top left unless told otherwise): rules in a RelativeLayout,
+        /// gravity in a LinearLayout or FrameLayout. Call it once the view was added to its parent.
         /// </summary>
-        public static void AlignToParent(this View view, XAlign x, YAlign y)
+        public static void AlignToParent(this View view, XAlign x = XAlign.Left, YAlign y = YAlign.Top)
         {
             switch (view.LayoutParameters)
             {

@@ -10,7 +10,7 @@ using Constants = Teltarex.WhiteLabel.Core.UI.Constants;
 /// Pixel sizes computed once, when the class is first used, from the screen density and width at
 /// that moment. They are not recomputed after rotation or a configuration change.
 /// </summary>
-public static class Dimensions
+public static partial class Dimensions
 {
     public static int Padding = Constants.Padding.DpToPx();
     public static int DoublePadding = Constants.DoublePadding.DpToPx();

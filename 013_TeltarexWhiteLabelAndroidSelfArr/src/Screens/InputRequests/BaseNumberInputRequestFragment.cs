@@ -11,7 +11,7 @@ using System;
 namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
 {
     [MvxFragmentPresentation]
-    public abstract class BaseNumberInputRequestFragment<T> : BaseInputRequestFragment<T> where T : BaseNumberInputViewModel<T>
+    public abstract partial class BaseNumberInputRequestFragment<T> : BaseInputRequestFragment<T> where T : BaseNumberInputViewModel<T>
     {
         private AppInput _input;
         private global::Android.Widget.LinearLayout _sendButton;

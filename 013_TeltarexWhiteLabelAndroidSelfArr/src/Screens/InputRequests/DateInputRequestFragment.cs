@@ -18,7 +18,7 @@ using Resources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
 {
     [MvxFragmentPresentation]
-    public class DateInputRequestFragment : BaseInputRequestFragment<DateInputViewModel>
+    public partial class DateInputRequestFragment : BaseInputRequestFragment<DateInputViewModel>
     {
         private AppInput _input;
         private LinearLayout _sendButton;

@@ -24,7 +24,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
     /// Chat input bar: a text field and send button in one row with a character counter below; a
     /// close button replaces them when the chat is not enabled.
     /// </summary>
-    public class AppChatFooter : LinearLayout
+    public partial class AppChatFooter : LinearLayout
     {
         private LinearLayout _holder;
         public EditText Input;

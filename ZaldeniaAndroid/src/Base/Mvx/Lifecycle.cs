@@ -133,8 +133,11 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var view = base.OnCreateView(inflater, container, savedInstanceState);
-            this.EnsureBindingContextIsSet();
+            EnsureBindingContextIsSet();
             return view;
         }
+
+        /// <summary>Makes sure the fragment's binding context shows its view model.</summary>
+        public void EnsureBindingContextIsSet() => MvxFragmentExtensions.EnsureBindingContextIsSet(this);
     }
 }

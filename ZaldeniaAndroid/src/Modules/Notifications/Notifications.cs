@@ -109,7 +109,8 @@ namespace Zaldenia.Android.Modules.Notifications
         private readonly List<PostedNotification> _posted = new();
         private int _nextId = 1;
 
-        public Context Context { get; private set; }
+        /// <summary>The context notifications are posted from (the one given to Initialize, else the module's).</summary>
+        public Context NotificationContext { get; private set; }
         public NotificationChannel Channel { get; private set; }
         public Base.Notification Settings { get; private set; }
         public bool IsInitialized { get; private set; }
@@ -122,7 +123,7 @@ namespace Zaldenia.Android.Modules.Notifications
 
         public Task Initialize(Context context, NotificationChannel channel, Base.Notification notification)
         {
-            Context = context ?? Application.Context;
+            NotificationContext = context ?? Context ?? Application.Context;
             Channel = channel ?? throw new ArgumentNullException(nameof(channel));
             Settings = notification ?? throw new ArgumentNullException(nameof(notification));
             Channel.ChannelId = ResolveString(Channel.ChannelId);
@@ -134,27 +135,27 @@ namespace Zaldenia.Android.Modules.Notifications
 
         private string ResolveString(string value)
         {
-            if (value == null || !value.StartsWith("@string/", StringComparison.Ordinal) || Context == null)
+            if (value == null || !value.StartsWith("@string/", StringComparison.Ordinal) || NotificationContext == null)
                 return value;
-            var id = Context.Resources.GetIdentifier(value.Substring("@string/".Length), "string", Context.PackageName);
-            return id == 0 ? value.Substring("@string/".Length) : Context.Resources.GetString(id);
+            var id = NotificationContext.Resources.GetIdentifier(value.Substring("@string/".Length), "string", NotificationContext.PackageName);
+            return id == 0 ? value.Substring("@string/".Length) : NotificationContext.Resources.GetString(id);
         }
 
         public PendingIntent Show(INotification notification)
         {
-            if (!IsInitialized || notification == null || !Utils.NotificationUtils.NotificationsEnabled(Context))
+            if (!IsInitialized || notification == null || !Utils.NotificationUtils.NotificationsEnabled(NotificationContext))
                 return null;
             int id;
             lock (_posted)
                 id = _nextId++;
 
-            var intent = new Intent(Context, Settings.ShowClass ?? typeof(ReceiveNotification));
+            var intent = new Intent(NotificationContext, Settings.ShowClass ?? typeof(ReceiveNotification));
             intent.PutExtra(ReceiveNotification.ExtraTitle, notification.Title);
             intent.PutExtra(ReceiveNotification.ExtraBody, notification.Body);
             if (notification.Data != null)
                 foreach (var pair in notification.Data)
                     intent.PutExtra(ReceiveNotification.ExtraDataPrefix + pair.Key, pair.Value);
-            var pending = PendingIntent.GetActivity(Context, id, intent, Settings.PendingIntentFlags);
+            var pending = PendingIntent.GetActivity(NotificationContext, id, intent, Settings.PendingIntentFlags);
 
             lock (_posted)
                 _posted.Add(new PostedNotification

@@ -14,6 +14,7 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using Zaldenia.Android.Widget.Progress;
 using Zaldenia.Core.Commands;
+using Zaldenia.Core;
 using Zaldenia.Core.Services;
 using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 

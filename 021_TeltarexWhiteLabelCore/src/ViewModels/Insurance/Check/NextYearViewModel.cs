@@ -211,6 +211,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
         }
 
         public ZaldeniaCommand C_OpenFinish { get; private set; }
+        protected override ZaldeniaCommand FooterCommand => C_OpenFinish;
         public ZaldeniaCommand C_Filter { get; private set; }
         public ZaldeniaCommand C_ClearFilter { get; private set; }
         public ZaldeniaCommand C_Edit { get; private set; }

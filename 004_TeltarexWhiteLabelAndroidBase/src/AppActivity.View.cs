@@ -1,0 +1,201 @@
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Teltarex.WhiteLabel.Android.Base.Common;
+using Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using Teltarex.WhiteLabel.Android.Base.Contracts;
+using Teltarex.WhiteLabel.Android.Base.UI.Elements;
+using Teltarex.WhiteLabel.Android.Base.UI.Elements.Error;
+using Teltarex.WhiteLabel.Core.UI;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Android.UI;
+using Zaldenia.Android.Utils;
+
+namespace Teltarex.WhiteLabel.Android.Base
+{
+    /// <summary>
+    /// The screen of an app activity: a root frame holding the content column <c>View</c> (which the
+    /// subclass fills in <see cref="CreateView"/>), the screen's navigation (a navigation bar on top,
+    /// or a floating back/close button over the content), the status bar background and the error
+    /// overlay. The bindings run once the view is built.
+    /// </summary>
+    public abstract partial class AppActivity<T> : IChatButtonView
+    {
+        #region Navigation
+        /// <summary>
+        /// How the screen is left from its navigation: a back arrow on the left (Back), a cross on the
+        /// right (Close), or not from the screen at all (None).
+        /// </summary>
+        protected virtual CloseType CloseType => CloseType.Back;
+        /// <summary>
+        /// Shows the view model's title in the navigation bar the base adds.
+        /// </summary>
+        protected virtual bool ShowTitle => true;
+        /// <summary>
+        /// The base adds a navigation bar above the content. Screens that build their own navigation
+        /// bar leave this off; the close action is then put on theirs.
+        /// </summary>
+        protected virtual bool ShowNavigationBar => false;
+        /// <summary>
+        /// A round back/close button floats over the top of the content (for screens whose content
+        /// starts with an image), unless there is a navigation bar.
+        /// </summary>
+        protected virtual bool ShowFloatingNavigation => false;
+        /// <summary>
+        /// The screen's navigation bar: the one the base added, else the first one the subclass built.
+        /// </summary>
+        protected AppNavigationBar NavigationBar { get; private set; }
+        /// <summary>
+        /// A status-bar high band over the top of the screen in <see cref="StatusColor"/>; screens that
+        /// scroll content under the status bar fade it in.
+        /// </summary>
+        protected View StatusBarBackground { get; private set; }
+        /// <summary>
+        /// The frame holding the content, the floating navigation, the status bar band and the error
+        /// overlay (in that drawing order).
+        /// </summary>
+        protected RelativeLayout RootView { get; private set; }
+        #endregion
+
+        #region Chat button
+        private bool _hasChatButton;
+        /// <summary>
+        /// Whether the screen shows the chat button; a change is passed to <see cref="OnChatButtonChange"/>.
+        /// </summary>
+        public bool HasChatButton
+        {
+            get => _hasChatButton;
+            set
+            {
+                if (_hasChatButton == value) return;
+                _hasChatButton = value;
+                OnChatButtonChange(value);
+            }
+        }
+        /// <summary>
+        /// The vertical position (pixels from the top) the chat button is placed at.
+        /// </summary>
+        public float ChatButtonY { get; set; }
+        /// <summary>
+        /// Whether the screen this one is shown in already shows a chat button; an activity stands on
+        /// its own, so none.
+        /// </summary>
+        public virtual bool ParentHasChatButton => false;
+        /// <summary>
+        /// Runs when the chat button becomes available or goes away, so the screen can make room for it.
+        /// </summary>
+        protected virtual void OnChatButtonChange(bool available)
+        {
+        }
+        #endregion
+
+        #region Building
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            RootView = ViewBuilder.CreateView<RelativeLayout>(this, ViewBuilder.Match, ViewBuilder.Match);
+
+            View = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Match);
+            View.Orientation = Orientation.Vertical;
+            RootView.AddView(View);
+            SnackbarLayout = View;
+
+            if (ShowNavigationBar)
+            {
+                // The bar sits below the status bar, as the error view's bar does.
+                View.SetPaddingTop(ScreenUtils.GetStatusBarHeight());
+                NavigationBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, Dimensions.NavigationBarHeight);
+                View.AddView(NavigationBar);
+            }
+
+            CreateView();
+
+            NavigationBar ??= FindNavigationBar(View);
+            SetCloseAction(NavigationBar);
+
+            if (ShowFloatingNavigation && !ShowNavigationBar && CloseType != CloseType.None)
+                AddFloatingNavigation();
+
+            StatusBarBackground = ViewBuilder.CreateView<View>(this, ViewBuilder.Match, ScreenUtils.GetStatusBarHeight());
+            StatusBarBackground.SetBackgroundColor(StatusColor);
+            // Shown while nothing scrolls under it; screens with content under the status bar fade it in.
+            StatusBarBackground.Alpha = ShowFloatingNavigation && !ShowNavigationBar ? 0 : 1;
+            RootView.AddView(StatusBarBackground);
+
+            _error = ViewBuilder.CreateView<ErrorView>(this, ViewBuilder.Match, ViewBuilder.Match);
+            _error.ShowNavBar = true;
+            SetCloseAction(_error.NavBar);
+            _error.Gone();
+            RootView.AddView(_error);
+
+            // The subclass may set the screen colour while it builds its view.
+            RootView.SetBackgroundColor(Color);
+            SetContentView(RootView);
+
+            Bind();
+        }
+
+        /// <summary>
+        /// Puts the close action on <paramref name="bar"/>: a back arrow on the left or a cross on the
+        /// right, as <see cref="CloseType"/> says. A side the screen already uses is left alone.
+        /// </summary>
+        private void SetCloseAction(AppNavigationBar bar)
+        {
+            if (bar == null) return;
+
+            switch (CloseType)
+            {
+                case CloseType.Back:
+                    bar.SetLeftAction(Images.IconNavigationBack.ToDrawable(), OnBackPressed);
+                    break;
+                case CloseType.Close:
+                    bar.SetRightAction(Images.IconNavigationClose.ToDrawable(), OnBackPressed);
+                    break;
+            }
+
+            if (ShowTitle && bar == NavigationBar && ViewModel != null)
+                bar.Title = ViewModel.Title;
+        }
+
+        private void AddFloatingNavigation()
+        {
+            var size = Dimensions.NavigationBarIconSize + Dimensions.Padding;
+            var button = ViewBuilder.CreateView<LinearLayout>(this, size, size);
+            button.SetGravity(GravityFlags.Center);
+            var background = new GradientDrawable();
+            background.SetShape(ShapeType.Oval);
+            background.SetColor(Colors.White.ToColor());
+            button.Background = background;
+            button.Elevation = 4.DpToPx();
+
+            var icon = ViewBuilder.CreateView<ImageView>(this, Dimensions.NavigationBarIconSize);
+            icon.SetImageDrawable((CloseType == CloseType.Close ? Images.IconNavigationClose : Images.IconNavigationBack).ToDrawable());
+            button.AddView(icon);
+            button.Click += (_, _) => OnBackPressed();
+
+            RootView.AddView(button);
+            button.AlignToParent(CloseType == CloseType.Close ? ViewProperties.XAlign.Right : ViewProperties.XAlign.Left, ViewProperties.YAlign.Top);
+            button.SetMargins(Dimensions.Padding, ScreenUtils.GetStatusBarHeight() + Dimensions.Padding / 2, Dimensions.Padding, 0);
+        }
+
+        private static AppNavigationBar FindNavigationBar(ViewGroup group)
+        {
+            for (var i = 0; i < group.ChildCount; i++)
+            {
+                switch (group.GetChildAt(i))
+                {
+                    case AppNavigationBar bar:
+                        return bar;
+                    case ErrorView:
+                        continue;
+                    case ViewGroup child when FindNavigationBar(child) is { } found:
+                        return found;
+                }
+            }
+            return null;
+        }
+        #endregion
+    }
+}
