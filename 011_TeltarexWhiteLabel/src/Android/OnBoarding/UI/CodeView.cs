@@ -61,6 +61,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public ZaldeniaCommand ResetCommand
         {
+            get => _reset.Command;
             set
             {
                 _reset.Command = value;
@@ -71,6 +72,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public ZaldeniaCommand BiometricCommand
         {
+            get => _biometricCommand;
             set
             {
                 _biometricCommand = value;
@@ -80,6 +82,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public string Description
         {
+            get => _description.Text;
             set => _description.Text = value;
         }
 
@@ -87,11 +90,13 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public bool CanGoBack
         {
+            get => _close.Visibility == ViewStates.Visible;
             set => _close.Visibility = value ? ViewStates.Visible : ViewStates.Invisible;
         }
 
         public BiometricType BiometricType
         {
+            get => _biometricType;
             set
             {
                 _biometricType = value;
@@ -101,6 +106,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public int Digits
         {
+            get => _digits;
             set
             {
                 _digits = value;
@@ -110,6 +116,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public int Current
         {
+            get => _current;
             set
             {
                 _current = value;
@@ -119,6 +126,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public CodeStatus CodeStatus
         {
+            get => _codeStatus;
             set
             {
                 _codeStatus = value;
@@ -128,6 +136,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public bool KeyboardEnabled
         {
+            get => _keyboardEnabled;
             set
             {
                 _keyboardEnabled = value;
@@ -137,6 +146,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
 
         public bool IsLoading
         {
+            get => _isLoading;
             set
             {
                 _isLoading = value;
@@ -150,7 +160,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI
         {
             Orientation = Orientation.Vertical;
             SetBackgroundColor(Colors.Background.ToColor());
-            SetPaddingTop(ScreenUtils.GetStatusBarHeight());
+            this.SetPaddingTop(ScreenUtils.GetStatusBarHeight());
 
             // Close control, top left; hidden until CanGoBack says the user may leave.
             var topBar = ViewBuilder.CreateView<RelativeLayout>(Context, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);

@@ -1,12 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common;
+using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Extensions;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Core.BL.Contracts;
+using Zaldenia.Core.BL.List;
 using Zaldenia.Core.Commands;
 
 namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check

@@ -43,15 +43,15 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.UI.ViewHolders.ListItems
             textContentView.Orientation = Orientation.Vertical;
             textContentView.SetMarginLeft(Dimensions.Padding);
             _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.ValueSize);
             _title.SetTextColor(Colors.Text.ToColor());
             _open = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _open.SetFont(Fonts.Regular);
+            _open.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _open.SetSize(Dimensions.TextSize);
             _open.SetTextColor(Colors.Text.ToColor());
             var arrowText = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            arrowText.SetFont(Fonts.Bold);
+            arrowText.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             arrowText.SetSize(Dimensions.ValueSize);
             arrowText.SetTextColor(Colors.Text.ToColor());
             arrowText.SetBackgroundColor(Colors.Gray.ToColor());
