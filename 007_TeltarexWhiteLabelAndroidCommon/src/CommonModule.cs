@@ -5,15 +5,12 @@ using Android.Content;
 using MvvmCross;
 using MvvmCross.Views;
 using System.Reflection;
-using Teltarex.WhiteLabel.Android.Base.Classes;
 using Teltarex.WhiteLabel.Android.Common.Screens.More;
 using Teltarex.WhiteLabel.Android.Common.Screens.More.Financial;
 using Teltarex.WhiteLabel.Android.Common.Screens.Overview;
-using Teltarex.WhiteLabel.Android.Common.Screens.Settings.Financial;
 using Teltarex.WhiteLabel.Core.ViewModels.More;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial;
 using Teltarex.WhiteLabel.Core.ViewModels.Overview;
-using Zaldenia.Core.Module.Classes;
 
 namespace Teltarex.WhiteLabel.Android.Common
 {

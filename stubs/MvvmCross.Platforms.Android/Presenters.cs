@@ -224,11 +224,11 @@ namespace MvvmCross.Platforms.Android.Presenters
             {
                 adapter = new MvxFragmentPagerAdapter(activity.SupportFragmentManager);
                 pager.Adapter = adapter;
+                // The tabs follow the pager's pages from now on (they refresh when a page is added).
+                if (attribute is MvxTabLayoutPresentationAttribute tabs && activity.FindViewById<TabLayout>(tabs.TabLayoutResourceId) is TabLayout tabLayout)
+                    tabLayout.SetupWithViewPager(pager);
             }
             adapter.Add(fragment, title ?? viewType.Name);
-
-            if (attribute is MvxTabLayoutPresentationAttribute tabs && activity.FindViewById<TabLayout>(tabs.TabLayoutResourceId) is TabLayout tabLayout)
-                tabLayout.SetupWithViewPager(pager);
             return true;
         }
 

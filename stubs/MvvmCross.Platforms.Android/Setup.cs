@@ -54,23 +54,50 @@ namespace MvvmCross.Platforms.Android.Core
 
         protected virtual void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry) => MvxAndroidTargetBindings.Register(registry);
 
-        /// <summary>Assemblies searched for views: every loaded one that is not the framework's.</summary>
-        protected virtual IEnumerable<Assembly> GetViewAssemblies() =>
-            AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && !IsFrameworkAssembly(a.GetName().Name));
+        /// <summary>
+        /// Assemblies searched for views: the application's and the entry assembly with everything they
+        /// reference (loaded now if need be), plus the loaded ones, leaving out the framework's.
+        /// </summary>
+        protected virtual IEnumerable<Assembly> GetViewAssemblies()
+        {
+            var found = new Dictionary<string, Assembly>();
+            var pending = new Stack<Assembly>(new[] { ApplicationContext?.GetType().Assembly, Assembly.GetEntryAssembly() }
+                .Concat(AppDomain.CurrentDomain.GetAssemblies())
+                .Where(a => a != null && !a.IsDynamic && !IsFrameworkAssembly(a.GetName().Name)));
+            while (pending.Count > 0)
+            {
+                var assembly = pending.Pop();
+                if (!found.TryAdd(assembly.FullName, assembly))
+                    continue;
+                foreach (var reference in assembly.GetReferencedAssemblies())
+                {
+                    if (IsFrameworkAssembly(reference.Name) || found.ContainsKey(reference.FullName))
+                        continue;
+                    try { pending.Push(Assembly.Load(reference)); }
+                    catch (Exception) { }
+                }
+            }
+            return found.Values;
+        }
+
+        protected static Type[] TypesOf(Assembly assembly)
+        {
+            try { return assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+            catch (Exception) { return Type.EmptyTypes; }
+        }
 
         private static bool IsFrameworkAssembly(string name) =>
             name == null || name.StartsWith("System", StringComparison.Ordinal) || name.StartsWith("Microsoft", StringComparison.Ordinal) ||
-            name == "netstandard" || name == "mscorlib" || name.StartsWith("xunit", StringComparison.Ordinal);
+            name == "netstandard" || name == "mscorlib" || name.StartsWith("xunit", StringComparison.Ordinal) ||
+            name.StartsWith("SkiaSharp", StringComparison.Ordinal) || name.StartsWith("Newtonsoft", StringComparison.Ordinal) || name.StartsWith("SQLite", StringComparison.Ordinal);
 
         /// <summary>Adds view-model/view pairs for views that name their view model as a type argument (MvxActivity&lt;TViewModel&gt;, ...).</summary>
         protected virtual void InitializeViewsContainer(IMvxViewsContainer container)
         {
             foreach (var assembly in GetViewAssemblies())
             {
-                Type[] types;
-                try { types = assembly.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-                foreach (var type in types)
+                foreach (var type in TypesOf(assembly))
                 {
                     if (type.IsAbstract || type.ContainsGenericParameters || !typeof(IMvxAndroidView).IsAssignableFrom(type))
                         continue;
@@ -114,7 +141,7 @@ namespace MvvmCross.Platforms.Android.Core
             var type = typeof(TApplication);
             if (type.IsAbstract)
                 type = GetViewAssemblies().Concat(new[] { typeof(TApplication).Assembly })
-                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+                    .SelectMany(TypesOf)
                     .FirstOrDefault(t => !t.IsAbstract && !t.ContainsGenericParameters && typeof(TApplication).IsAssignableFrom(t))
                     ?? throw new InvalidOperationException($"No concrete {typeof(TApplication).FullName} found");
             return (TApplication)Mvx.IoCProvider.IoCConstruct(type);

@@ -72,6 +72,9 @@ namespace WhiteLabel.Tests
     }
 
     /// <summary>The Core part of the host's PlatformApplication: the modules that build so far.</summary>
+    [Teltarex.WhiteLabel.Core.Attributes.TeltarexCmsConfiguration]
+    [Teltarex.WhiteLabel.Core.Attributes.TeltarexAppcenterConfiguration]
+    [Teltarex.WhiteLabel.Core.Attributes.TeltarexFirebaseAnalyticsConfiguration]
     public class TestApplication : Teltarex.WhiteLabel.Core.Application
     {
         protected override void OverrideServices()

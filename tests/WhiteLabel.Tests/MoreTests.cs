@@ -13,6 +13,7 @@ namespace WhiteLabel.Tests
             var more = await AppHost.Screen<More.MoreViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true);
             var letters = more.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(Messages.ListViewModel));
 
+            await AppHost.Navigation.Close<Messages.ListViewModel>();
             more.C_ItemTapped.Execute(letters);
 
             var list = await AppHost.Screen<Messages.ListViewModel>(l => l.GroupedItems?.Any() == true);

@@ -5,20 +5,27 @@ namespace Teltarex.WhiteLabel.Android.Base.Contracts
     public enum ColorScheme
     {
         Primary,
-        Secondary
+        Secondary,
+        // Name from another version of the code: the accent colour is the secondary one.
+        Accent = Secondary
     }
 
     public enum ButtonType
     {
         Default,
         Border,
-        Text
+        Text,
+        // Names from another version of the code: a secondary button is outlined, a ghost button is text only.
+        Secondary = Border,
+        Ghost = Text
     }
 
     public enum ButtonSizeType
     {
         Default,
-        Wrap
+        Wrap,
+        // Name from another version of the code: a small button is as wide as its text.
+        Small = Wrap
     }
 
     /// <summary>

@@ -13,6 +13,7 @@ using MvvmCross.Binding.Attributes;
 using MvvmCross.Binding.BindingContext;
 using Zaldenia.Android.UI;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI
 {

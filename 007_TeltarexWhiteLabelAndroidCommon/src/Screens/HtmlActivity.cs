@@ -4,7 +4,6 @@ using Android.Content;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
-using Teltarex.WhiteLabel.Android.Base.CustomView;
 using Zaldenia.Android.UI;
 using Android.Views;
 using Android.Widget;

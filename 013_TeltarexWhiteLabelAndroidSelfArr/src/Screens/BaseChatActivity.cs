@@ -119,13 +119,13 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens
             set.Bind(_list).For(v => v.ItemsSource).To(x => x.Items);
             set.Bind(this).For(nameof(Messages)).To(x => x.Items);
             set.Bind(_input.Input).For(v => v.Text).To(x => x.Input).TwoWay();
-            set.Bind(_input).For(v => v.Typed).To(x => x.Input);
+            set.Bind(_input).For(nameof(AppChatFooter.Typed)).To(x => x.Input);
             set.Bind(_input).For(v => v.Hint).To(x => x.T_Placeholder);
             set.Bind(_input).For(v => v.Count).To(x => x.DisplayCharactersLeft);
-            set.Bind(_input).For(v => v.MaxChars).To(x => x.MaxCharacters);
-            set.Bind(_input).For(v => v.MaxCharsReached).To(x => x.MaxCharactersReached);
+            set.Bind(_input).For(nameof(AppChatFooter.MaxChars)).To(x => x.MaxCharacters);
+            set.Bind(_input).For(nameof(AppChatFooter.MaxCharsReached)).To(x => x.MaxCharactersReached);
             set.Bind(_input).For(v => v.ChatDisabled).To(x => x.ChatDisabled);
-            set.Bind(_input).For(v => v.State).To(x => x.State);
+            set.Bind(_input).For(nameof(AppChatFooter.State)).To(x => x.State);
             set.Bind(_input).For(v => v.SendCommand).To(x => x.C_SendMessage);
             set.Bind(_input).For(v => v.Interaction).To(x => x.C_UserInteracted);
             set.Apply();

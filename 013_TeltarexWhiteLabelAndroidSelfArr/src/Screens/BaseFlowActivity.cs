@@ -94,8 +94,8 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens
 
             var set = this.CreateBindingSet<BaseFlowActivity<T>, T>();
             set.Bind(NavigationBar).For(v => v.Title).To(x => x.Title);
-            set.Bind(ProgressBar).For(v => v.Show).To(x => x.ShowProgress);
-            set.Bind(ProgressBar).For(v => v.Percentage).To(x => x.ProgressPercentage);
+            set.Bind(ProgressBar).For(nameof(AppProgressBar.Show)).To(x => x.ShowProgress);
+            set.Bind(ProgressBar).For(nameof(AppProgressBar.Percentage)).To(x => x.ProgressPercentage);
             set.Bind(List).For(v => v.ItemsSource).To(x => x.Items);
             set.Bind(this).For(nameof(Messages)).To(x => x.Items);
             set.Apply();

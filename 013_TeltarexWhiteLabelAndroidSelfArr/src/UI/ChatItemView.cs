@@ -1,7 +1,5 @@
-using Teltarex.WhiteLabel.Android.Base.Common.Factories;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
-using Teltarex.WhiteLabel.Core.SelfArrange.ChatMessages;
 using Teltarex.WhiteLabel.Core.UI;
 using Android.Content;
 using Android.Graphics;
@@ -141,7 +139,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
 			Holder.ClipToOutline = true;
 
 			_textView = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-			_textView.SetFont(Fonts.Regular);
+			_textView.SetFont(Base.Common.Resources.Fonts.Regular);
 			_textView.SetSize(Dimensions.ChatMessageSize);
 			_textView.SetTextColor(Colors.Text.ToColor());
 			_textView.BreakStrategy = BreakStrategy.Simple;
@@ -159,7 +157,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
 			Holder.AddView(Content);
 
 			_edit = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-			_edit.SetFont(Fonts.Regular);
+			_edit.SetFont(Base.Common.Resources.Fonts.Regular);
 			_edit.SetSize(Dimensions.ChatMessageSize);
 			_edit.SetTextColor(Colors.UnderlinedButton.ToColor());
 			_edit.PaintFlags = PaintFlags.UnderlineText;

@@ -1,7 +1,5 @@
-using Teltarex.WhiteLabel.Android.Base.Common.Factories;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
-using Teltarex.WhiteLabel.Core.SelfArrange.ChatMessages;
 using Teltarex.WhiteLabel.Core.UI;
 using Android.Content;
 using Android.Graphics;
@@ -94,7 +92,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
 			rightLayout.Orientation = Orientation.Vertical;
 
 			_titleView = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-			_titleView.SetFont(Fonts.Bold);
+			_titleView.SetFont(Base.Common.Resources.Fonts.Bold);
 			_titleView.SetSize(Dimensions.ChatMessageSize);
 
 			_textView = ViewBuilder.CreateView<AppWebView>(context, ViewBuilder.Wrap, ViewBuilder.Wrap);

@@ -1,6 +1,5 @@
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
-using Teltarex.WhiteLabel.Android.UI;
 using Teltarex.WhiteLabel.Core.UI;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -159,13 +158,13 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
 			_titleView = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Match, ViewBuilder.Wrap);
 			_titleView.SetTextColor(Colors.Text.ToColor());
 			_titleView.SetSize(Dimensions.TextSize);
-			_titleView.SetFont(Fonts.Bold);
+			_titleView.SetFont(Base.Common.Resources.Fonts.Bold);
 
 			//Message
 			_subTitleView = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Match, ViewBuilder.Wrap);
 			_subTitleView.SetTextColor(Colors.Text.ToColor());
 			_subTitleView.SetSize(Dimensions.TextSize);
-			_subTitleView.SetFont(Fonts.Regular);
+			_subTitleView.SetFont(Base.Common.Resources.Fonts.Regular);
 
 			//add stuff
 

@@ -20,7 +20,6 @@ using Zaldenia.Lottie;
 using Teltarex.WhiteLabel.Core.UI;
 using MvvmCross.Commands;
 using Zaldenia.Android.Base.Mvx.Converters;
-using Teltarex.WhiteLabel.Core.SelfArrange.UI.Chat;
 using Zaldenia.Android.Widget;
 
 namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
@@ -196,7 +195,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
             _titleView.SetTextColor(Colors.Text.ToColor());
             
             _titleView.SetSize(Dimensions.ChatMessageTitleSize);
-            _titleView.SetFont(Fonts.Title);
+            _titleView.SetFont(Base.Common.Resources.Fonts.Title);
             // The negative top margins pull the title and subtitle closer together, tightening the
             // space above each line.
             _titleView.SetMarginTop(-5.DpToPx());
@@ -204,7 +203,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
             _subTitleView =  ViewBuilder.CreateView<TextView>(context, ViewBuilder.Match, ViewBuilder.Wrap);
             _subTitleView.SetTextColor(Colors.Text.ToColor());
             _subTitleView.SetSize(Dimensions.TextSize);
-            _subTitleView.SetFont(Fonts.Regular);
+            _subTitleView.SetFont(Base.Common.Resources.Fonts.Regular);
             _subTitleView.SetMarginTop(-5.DpToPx());
             
             textContainer.AddView(_titleView);
@@ -224,7 +223,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI
         private readonly float _scaleX = 1.0f;
         private readonly float _scaleY = 1.0f;
 
-        public ShadowOutlineProvider(float radius, float scaleX, float scaleY, int shiftY)
+        public ShadowOutlineProvider(float radius, float scaleX, float scaleY, int shiftY = 0)
         {
             _rect = new Rect();
 

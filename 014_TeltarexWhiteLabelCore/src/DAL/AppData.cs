@@ -191,8 +191,8 @@ public static class AppData
         return Modules.LoadedAssemblies.SelectMany(a => a.DefinedTypes)
             .FirstOrDefault(c =>
             {
-                var attr = c.GetCustomAttribute<ExternalViewModelAttribute>();
-                return attr != null && attr.Type == type;
+                // A view model may claim several types (the page screen opens FAQ and page links).
+                return c.GetCustomAttributes<ExternalViewModelAttribute>().Any(attr => attr.Type == type);
             });
     }
 

@@ -69,8 +69,17 @@ namespace Teltarex.WhiteLabel.Core.ViewModels
         public ErrorHelper Error
         {
             get => _error;
-            private set => SetProperty(ref _error, value);
+            private set
+            {
+                if (SetProperty(ref _error, value))
+                    RaisePropertyChanged(nameof(CurrentError));
+            }
         }
+
+        /// <summary>
+        /// The error the screens' error views show (the same as <see cref="Error"/>).
+        /// </summary>
+        public ErrorHelper CurrentError => Error;
 
         public ToastHelper Toast
         {

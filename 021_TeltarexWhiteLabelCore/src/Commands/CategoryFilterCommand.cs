@@ -35,8 +35,8 @@ namespace Teltarex.WhiteLabel.Core.Commands
                 return;
 
             ViewModel.CurrentItem.RemoveCategory(Value);
-            ViewModel.UpdateCommands(true, filterChanged: true);
-            ViewModel.Toggle(Value);
+            ViewModel.UpdateCommands(true, bulkAction: true);
+            ViewModel.Toggle(Value, true);
         }
     }
 }

@@ -12,6 +12,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.File;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Utils;
 using Zaldenia.Android.UI;
+using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 
 namespace Teltarex.WhiteLabel.Android.Base.Screens.File
 {
@@ -27,12 +28,63 @@ namespace Teltarex.WhiteLabel.Android.Base.Screens.File
         private LinearLayout _indicator;
 
         /// <summary>
+        /// The files page sideways, one per screen width, under a navigation bar that names the
+        /// current one ("1 of 3"), with page dots over the bottom of the file and a close button in
+        /// the footer.
+        /// </summary>
+        protected override void CreateView()
+        {
+            _topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, Dimensions.NavigationBarHeight);
+            View.AddView(_topBar);
+
+            var frame = ViewBuilder.CreateView<RelativeLayout>(this, ViewBuilder.Match, 0);
+            View.AddView(frame);
+            frame.SetWeight(1);
+
+            _list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, ViewBuilder.Match);
+            _list.SetBackgroundColor(UI.Colors.White.ToColor());
+            var manager = new LinearLayoutManager(this, LinearLayoutManager.Horizontal, false);
+            _list.SetLayoutManager(manager);
+            new PagerSnapHelper().AttachToRecyclerView(_list);
+            _list.AddSelector(typeof(FileListItem), typeof(Core.BL.Helpers.FileHelper));
+            _listener = new ScrollListener(manager, OnPageSelected);
+            _list.AddOnScrollListener(_listener);
+            frame.AddView(_list);
+
+            _indicator = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Wrap, ViewBuilder.Wrap);
+            _indicator.Orientation = Orientation.Horizontal;
+            _indicator.Visibility = ViewStates.Gone;
+            frame.AddView(_indicator);
+            _indicator.AlignToParent(ViewProperties.XAlign.Center, ViewProperties.YAlign.Bottom);
+            _indicator.SetMarginBottom(Dimensions.Padding);
+
+            _button = ViewBuilder.CreateView<AppFooterButton>(this, ViewBuilder.Match, Dimensions.FooterButtonHeight);
+            View.AddView(_button);
+            SnackBarOffset = Dimensions.FooterButtonHeight;
+        }
+
+        protected override void Bind()
+        {
+            base.Bind();
+
+            var set = CreateBindingSet();
+            set.Bind(_list).For("ItemsSource").To(x => x.Items);
+            set.Bind(_button).For("Command").To(x => x.C_Close);
+            set.Apply();
+
+            ItemCount = ViewModel?.Items?.Count ?? 0;
+            Current = 0;
+            _topBar.Title = ViewModel?.GetDisplayTitle(1);
+        }
+
+        /// <summary>
         /// Called when scrolling settles on a new first fully visible item, so the indicator
         /// follows the list.
         /// </summary>
         private void OnPageSelected(int position)
         {
             Current = position;
+            _topBar.Title = ViewModel?.GetDisplayTitle(position + 1);
         }
 
         public int Current

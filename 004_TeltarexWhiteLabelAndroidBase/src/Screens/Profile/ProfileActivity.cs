@@ -10,6 +10,7 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.Screens.Profile
 {

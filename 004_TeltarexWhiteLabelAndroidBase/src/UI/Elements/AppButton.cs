@@ -24,6 +24,7 @@ using Zaldenia.Core.Interactions;
 using static Zaldenia.Android.UI.ViewExtensions;
 using static Zaldenia.Android.UI.ViewBuilder;
 using static Zaldenia.Android.Utils.TextUtils;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

@@ -17,6 +17,7 @@ using Zaldenia.Core.Commands;
 using Zaldenia.Core.Interactions;
 using System;
 using System.ComponentModel;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {
@@ -25,7 +26,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
     /// the icon from an icon command, the enabled state from CanExecuteResult, and the spinner from
     /// a loader command.
     /// </summary>
-    public class AppButton2 : RelativeLayout, IZaldeniaCommandBinding
+    public partial class AppButton2 : RelativeLayout, IZaldeniaCommandBinding
     {
         TextView _text;
         CircleProgressView _loader;

@@ -8,6 +8,7 @@ using Zaldenia.Android.Utils;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

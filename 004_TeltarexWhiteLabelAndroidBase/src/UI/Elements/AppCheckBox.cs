@@ -11,6 +11,7 @@ using Zaldenia.Core.Commands;
 using System;
 using System.ComponentModel;
 using Zaldenia.Android.Base.Mvx.Extensions;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

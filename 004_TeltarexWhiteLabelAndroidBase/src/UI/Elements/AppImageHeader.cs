@@ -16,7 +16,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
     /// Header view: a FrameLayout holding the header image with an overlay drawable pinned to its
     /// bottom edge. Image gravity is always set through Align.
     /// </summary>
-    public class AppImageHeader : LinearLayout
+    public partial class AppImageHeader : LinearLayout
     {
         private ImageView _image;
         private ImageView _overlay;
@@ -186,7 +186,14 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             Full,
             Icon,
             Logo,
-            Center
+            Center,
+            // Names from other versions of the code: the big/large/default header is the full one,
+            // a small one is the icon, the portal's is its logo.
+            Big = Full,
+            Large = Full,
+            Default = Full,
+            Small = Icon,
+            Portal = Logo
         }
 
         public enum XAlign

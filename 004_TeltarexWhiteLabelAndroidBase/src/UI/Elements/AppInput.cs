@@ -16,6 +16,7 @@ using Zaldenia.Android.Utils;
 using Zaldenia.Android.UI;
 using Java.Lang;
 using Color = Android.Graphics.Color;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

@@ -6,6 +6,7 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Teltarex.WhiteLabel.Core.UI;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

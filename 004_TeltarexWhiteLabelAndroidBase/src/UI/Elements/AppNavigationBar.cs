@@ -14,6 +14,7 @@ using Zaldenia.Android.Utils;
 using UIExtensions = Zaldenia.Android.Base.Mvx.Extensions.UIExtensions;
 using Color = Android.Graphics.Color;
 using View = Android.Views.View;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

@@ -8,6 +8,7 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using UIExtensions = Zaldenia.Android.Base.Mvx.Extensions.UIExtensions;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

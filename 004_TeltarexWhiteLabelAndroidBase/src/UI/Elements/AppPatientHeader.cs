@@ -18,6 +18,7 @@ using Android.Content;
 using UIExtensions = Zaldenia.Android.Base.Mvx.Extensions.UIExtensions;
 using View = Android.Views.View;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements

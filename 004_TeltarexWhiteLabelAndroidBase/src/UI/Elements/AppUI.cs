@@ -26,6 +26,7 @@ using Zaldenia.Core.Commands;
 using Google.Android.Material.Snackbar;
 using Java.Interop;
 using WebView = Android.Webkit.WebView;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

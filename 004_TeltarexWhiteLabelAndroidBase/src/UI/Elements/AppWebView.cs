@@ -3,11 +3,9 @@ using Android.Graphics;
 using Android.Views;
 using Android.Webkit;
 using Microsoft.Maui.ApplicationModel;
-using MvvmCross;
 using Teltarex.WhiteLabel.Core;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.PlatformService;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {
@@ -38,8 +36,10 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             set => LoadDataWithBaseURL(BaseUrl, value ?? string.Empty, "text/html", "UTF-8", null);
         }
 
-        private static string BaseUrl =>
-            Mvx.IoCProvider.TryResolve<IPlatformService>(out var platform) ? platform.GetBaseUrl() : "file:///android_asset/";
+        /// <summary>
+        /// The app's bundled assets folder, so relative content loads from the app.
+        /// </summary>
+        private const string BaseUrl = "file:///android_asset/";
 
         /// <summary>
         /// Hands tapped links to the app (deep links, PDFs, ...); a link the app has no action for
@@ -60,7 +60,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
                 {
                     var args = await AppUrlController.Instance.OnRequestReceived(url);
                     if (args == null || args.Action == AppLinkAction.Empty)
-                        await Launcher.OpenAsync(url);
+                        await Launcher.TryOpenAsync(url);
                 }
                 catch (Exception e)
                 {

@@ -26,5 +26,13 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             // A fresh completion source per instance, so each result object serves one evaluation.
             source = new TaskCompletionSource<string>();
         }
+
+        /// <summary>
+        /// The evaluation's result (JSON text) completes <see cref="JsResult"/>.
+        /// </summary>
+        public void OnReceiveValue(Java.Lang.Object value)
+        {
+            source.TrySetResult(value?.ToString());
+        }
     }
 }

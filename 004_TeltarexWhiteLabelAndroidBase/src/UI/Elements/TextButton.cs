@@ -15,6 +15,8 @@ using Android.Widget;
 using Android.Views;
 using Teltarex.WhiteLabel.Android.Base.Common;
 using Teltarex.WhiteLabel.Core.UI;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
+using Constants = Teltarex.WhiteLabel.Core.UI.Constants;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 {

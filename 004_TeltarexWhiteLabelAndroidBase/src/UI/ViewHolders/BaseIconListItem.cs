@@ -11,6 +11,7 @@ using Zaldenia.Core.UI;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Views = Android.Views;
 using Teltarex.WhiteLabel.Core.UI;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 {

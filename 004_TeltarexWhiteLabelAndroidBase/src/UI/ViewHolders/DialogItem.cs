@@ -9,6 +9,7 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using Zaldenia.Core.Commands;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 {  

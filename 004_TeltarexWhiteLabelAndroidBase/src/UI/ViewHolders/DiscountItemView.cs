@@ -8,6 +8,7 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 {

@@ -45,13 +45,13 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
         protected override void Bind()
         {
             var set = this.CreateBindingSet<FilterCommandItem, BaseFilterCommand>();
-            set.Bind(_filterItem).For(p => p.Text).To(p => p.Text);
+            set.Bind(_filterItem).For(nameof(FilterItem.Text)).To(p => p.Text);
             set.Bind(_filterItem).For(p => p.ShowCheck).To(p => p.ShowCheck);
             set.Bind(_filterItem).For(p => p.ShowDelete).To(p => p.ShowDelete);
             set.Bind(_filterItem).For(p => p.IsSelected).To(p => p.IsSelected);
             // Binds to the whole view-model, so a tap executes the BaseFilterCommand this row
             // shows.
-            set.Bind(_filterItem).For(p => p.Command).To(p => p);
+            set.Bind(_filterItem).For(nameof(FilterItem.Command)).To(p => p);
             // The chip is enabled only while CanExecuteResult is true.
             set.Bind(_filterItem).For(p => p.IsEnabled).To(p => p.CanExecuteResult);
             set.Apply();

@@ -49,7 +49,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
         protected override void Bind()
         {
             var set = this.CreateBindingSet<ImageListView, ImageListItem>();
-            set.Bind(this).For(p => p.Picture).To(p => p.Image);
+            set.Bind(this).For(nameof(Picture)).To(p => p.Image);
             set.Apply();
         }
 

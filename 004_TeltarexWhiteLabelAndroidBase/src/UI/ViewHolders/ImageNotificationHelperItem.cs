@@ -15,6 +15,7 @@ using Zaldenia.Android.Utils;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Zaldenia.Core.UI;
 using MvvmCross.Binding.BindingContext;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 {
@@ -137,9 +138,9 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
         protected override void Bind()
         {
             var set = this.CreateBindingSet<ImageNotificationHelperItem, ImageNotificationHelper>();
-            set.Bind(_image).For(p => p.Image).To(p => p.Image);
+            set.Bind(_image).For(nameof(ZaldeniaImageView.Image)).To(p => p.Image);
             // Binds to this holder's setter, which tints both the overlay and the card background.
-            set.Bind(this).For(p => p.BackgroundColor).To(p => p.BackgroundColor);
+            set.Bind(this).For(nameof(BackgroundColor)).To(p => p.BackgroundColor);
             set.Bind(_title).For(p => p.Text).To(p => p.Title);
             set.Bind(_button).For(p => p.Command).To(p => p.Action);
             set.Apply();

@@ -13,6 +13,7 @@ using Zaldenia.Android.Utils;
 using Zaldenia.Core.BL.Sections;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 

@@ -14,6 +14,7 @@ using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Teltarex.WhiteLabel.Core.UI;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 {

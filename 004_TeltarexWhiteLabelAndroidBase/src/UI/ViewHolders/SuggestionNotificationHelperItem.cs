@@ -15,6 +15,7 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Teltarex.WhiteLabel.Core.UI;
 using Colors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 {

@@ -9,7 +9,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.More;
 
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Teltarex.WhiteLabel.Android.Base.Common;
-using Teltarex.WhiteLabel.Android.Base.Common.Commands;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.Screens.Base;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;

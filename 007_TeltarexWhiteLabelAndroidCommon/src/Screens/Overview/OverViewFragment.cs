@@ -11,7 +11,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.Overview;
 
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Teltarex.WhiteLabel.Android.Base.Common;
-using Teltarex.WhiteLabel.Android.Base.Common.Commands;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.Screens.Base;
 using MvvmCross.Binding.BindingContext;

@@ -8,26 +8,16 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 
 using Teltarex.WhiteLabel.Android.Base;
-using Teltarex.WhiteLabel.Core.Enums.Common;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Android.Content;
-using Teltarex.WhiteLabel.Core.Api.Safari;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
 using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.Pages;
 using MvvmCross.Platforms.Android.Views;
-using static Teltarex.WhiteLabel.Core.Utils.Identifiers.Remote.RemoteIcons;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Zaldenia.Android.UI.Icons;
-using Teltarex.WhiteLabel.Core.CareCosts.ViewModels.CareCosts;
-using Microsoft.Extensions.Logging;
-using static Teltarex.WhiteLabel.Core.Utils.Identifiers.Remote.RemotePages;
-using Teltarex.WhiteLabel.Core.Extensions;
-using Teltarex.WhiteLabel.Android.Base.UI.Fragments;
 using Teltarex.WhiteLabel.Android.Common.UI.Elements.Skeleton;
-using Teltarex.WhiteLabel.Android.Base.CustomView;
 using Android.Views;
 using MvvmCross.Presenters.Attributes;
 using Android.Graphics;
@@ -35,9 +25,14 @@ using Google.Android.Material.Tabs;
 using AndroidX.ViewPager.Widget;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Zaldenia.Android.Utils;
-using Zaldenia.Android.UI.AppBar;
-using Teltarex.WhiteLabel.Core.Utils.Identifiers.Remote;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
+using Android.Widget;
+using MvvmCross.Binding.BindingContext;
+using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Zaldenia.Core.BL.List;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.Pages
 {
@@ -65,6 +60,43 @@ namespace Teltarex.WhiteLabel.Android.Common.Screens.Pages
 			// The activity is passed along with the image value so the header can load the image
 			// for this screen.
 			set { _image.SetHeaderImage(value, this); }
+		}
+
+		private AppNavigationBar _topBar;
+		private AppBaseRecyclerView _list;
+
+		/// <summary>
+		/// Navigation bar, the page picture as image header (only when the page has one) and the page text with the app version.
+		/// </summary>
+		protected override void CreateView()
+		{
+			View.Orientation = global::Android.Widget.Orientation.Vertical;
+			View.SetBackgroundColor(CoreColors.White.ToColor());
+
+			_topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+			_topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+			View.AddView(_topBar);
+
+			_image = ViewBuilder.CreateView<AppImageHeader>(this, ViewBuilder.Match, BaseResources.Dimensions.ImageHeaderHeight);
+			_image.SetBackgroundColor(CoreColors.Background.ToColor());
+			_image.Visibility = ViewStates.Gone;
+			View.AddView(_image);
+
+			_list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
+			_list.SetBackgroundColor(CoreColors.White.ToColor());
+			_list.AddSelector(typeof(HtmlItemView), typeof(HtmlListItem));
+			_list.AddSelector(typeof(BaseListItemView), typeof(BaseListItem));
+			_list.BindingContext = BindingContext;
+			View.AddView(_list);
+			_list.SetWeight(1);
+
+			var set = this.CreateBindingSet<AppInfoActivity, AppInfoViewModel>();
+			set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
+			set.Bind(this).For(nameof(HasPicture)).To(vm => vm.HasPicture);
+			set.Bind(this).For(nameof(Picture)).To(vm => vm.Picture);
+			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Sections);
+			set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
+			set.Apply();
 		}
 	}
 }

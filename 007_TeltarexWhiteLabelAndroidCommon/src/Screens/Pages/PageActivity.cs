@@ -31,11 +31,9 @@ using Android.Views;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Teltarex.WhiteLabel.Core.UI;
-using Teltarex.WhiteLabel.Android.Base.Common.Commands;
 using Zaldenia.Android.Utils;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.Common;
-using Zaldenia.Core.Mvx.Extensions;
 using System.Collections.Immutable;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.Pages

@@ -37,7 +37,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.Dialogs
 
             _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _title.SetSize(Dimensions.TextSize);
-            _title.SetFont(Fonts.Title);
+            _title.SetFont(Base.Common.Resources.Fonts.Title);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.SetPaddingBottom(Dimensions.Padding);
             container.AddView(_title);
@@ -62,14 +62,13 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.Dialogs
             _cancelButton = ViewBuilder.CreateView<AppButton2>(Context, 0, Dimensions.ButtonHeight);
             _cancelButton.OnClicked -= OnButtonClick;
             _cancelButton.OnClicked += OnButtonClick;
-            _cancelButton.ButtonType = ButtonType.Border;
-            _cancelButton.Scheme = ColorScheme.Secondary;
+            _cancelButton.SetPublicButtonType(ButtonType.Border, ColorScheme.Secondary);
             _cancelButton.SetMarginRight(Dimensions.Padding);
 
             _selectButton = ViewBuilder.CreateView<AppButton2>(Context, 0, Dimensions.ButtonHeight);
             _selectButton.OnClicked -= OnButtonClick;
             _selectButton.OnClicked += OnButtonClick;
-            _selectButton.Scheme = ColorScheme.Secondary;
+            _selectButton.SetPublicButtonType(ButtonType.Default, ColorScheme.Secondary);
 
             footer.AddView(_cancelButton);
             footer.AddView(_selectButton);

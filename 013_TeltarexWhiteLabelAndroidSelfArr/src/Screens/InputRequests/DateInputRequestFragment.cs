@@ -40,7 +40,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
             var layout = ViewBuilder.CreateView<LinearLayout>(Context!, ViewBuilder.Match, ViewBuilder.Wrap);
             layout.Orientation = Orientation.Vertical;
             layout.SetBackgroundColor(Colors.Background.ToColor());
-            layout.SetPadding(Resources.Dimensions.Padding);
+            layout.SetPadding(Base.Common.Resources.Dimensions.Padding);
             layout.SetGravity(GravityFlags.Center);
 
             var inputLayout = ViewBuilder.CreateView<LinearLayout>(Context!, ViewBuilder.Match, 48.DpToPx());
@@ -48,7 +48,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
             layout.AddView(inputLayout);
 
             _errorText = ViewBuilder.CreateView<TextView>(Context!, ViewBuilder.Match, ViewBuilder.Wrap);
-            _errorText.SetSize(Resources.Dimensions.LabelSize);
+            _errorText.SetSize(Base.Common.Resources.Dimensions.LabelSize);
             _errorText.SetTextColor(Colors.Error.ToColor());
             layout.AddView(_errorText);
             // Hidden until ErrorText receives a non-empty message, so an error-free screen takes
@@ -67,10 +67,10 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
             _calendarIcon = ViewBuilder.CreateView<ImageView>(Context!, 24.DpToPx(), 24.DpToPx());
             _calendarButton.AddView(_calendarIcon);
 
-            _calendarButton.SetMarginRight(Resources.Dimensions.Padding);
+            _calendarButton.SetMarginRight(Base.Common.Resources.Dimensions.Padding);
             inputLayout.AddView(_calendarButton);
 
-            _input.SetMarginRight(Resources.Dimensions.Padding);
+            _input.SetMarginRight(Base.Common.Resources.Dimensions.Padding);
             // The length filter blocks typing past ten characters; numeric-class input keeps the
             // soft keyboard to digits.
             _input.SetFilters(new[] { new InputFilterLengthFilter(10) });

@@ -37,8 +37,8 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.SelfArrange
         private InputRequestHost _inputHost;
         private AppObservableCollection<IMessageItem> _items;
 
-        protected override string TabLayoutResourceId => Constants.MAINACTIVITY_TABS;
-        protected override string ViewPagerResourceId => Constants.MAINACTIVITY_PAGER;
+        protected override string TabLayoutResourceId => Base.Common.Constants.MAINACTIVITY_TABS;
+        protected override string ViewPagerResourceId => Base.Common.Constants.MAINACTIVITY_PAGER;
         protected override Type ActivityHostViewModelType => typeof(MainViewModel);
         protected override bool IsMainError => true;
 

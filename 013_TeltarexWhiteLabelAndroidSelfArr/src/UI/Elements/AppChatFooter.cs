@@ -16,7 +16,6 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.UI.Elements;
 using Zaldenia.Android.Utils;
 using Zaldenia.Core.Commands;
-using Zaldenia.Core.Contracts.BL.Modules.Mvx.ViewModels;
 
 namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
 {
@@ -68,13 +67,13 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
             Input.SetPadding(Dimensions.Padding);
             Input.SetTextColor(Colors.Text.ToColor());
             Input.SetSize(Dimensions.TextSize);
-            Input.SetFont(Fonts.Regular);
+            Input.SetFont(Base.Common.Resources.Fonts.Regular);
             Input.TextChanged -= OnTextChanged;
             Input.TextChanged += OnTextChanged;
             var drawable = new GradientDrawable();
-            drawable.SetStroke(ViewExtensions.DpToPx(Constants.InputStrokeSize), Colors.SearchBorder.ToColor());
+            drawable.SetStroke(ViewExtensions.DpToPx(Core.UI.Constants.InputStrokeSize), Colors.SearchBorder.ToColor());
             drawable.SetColor((int) Colors.White.ToColor());
-            drawable.SetCornerRadius(Constants.FullyRoundedButtons ? ViewExtensions.DpToPx(24) : ViewExtensions.DpToPx(Constants.ViewCornerRadius));
+            drawable.SetCornerRadius(Core.UI.Constants.FullyRoundedButtons ? ViewExtensions.DpToPx(24) : ViewExtensions.DpToPx(Core.UI.Constants.ViewCornerRadius));
             Input.Background = drawable;
             Input.SetMarginRight(Dimensions.Padding);
             _holder.AddView(Input);
@@ -87,13 +86,13 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
             _send.AddView(_sendIcon);
 
             var sendDrawable = new GradientDrawable();
-            if (Constants.FullyRoundedButtons)
+            if (Core.UI.Constants.FullyRoundedButtons)
             {
                 sendDrawable.SetShape(ShapeType.Oval);
             }
             else
             {
-                sendDrawable.SetCornerRadius(ViewExtensions.DpToPx(Constants.ViewCornerRadius));
+                sendDrawable.SetCornerRadius(ViewExtensions.DpToPx(Core.UI.Constants.ViewCornerRadius));
             }
             sendDrawable.SetColor((int) Colors.PrimaryButton.ToColor());
             _send.Background = sendDrawable;
@@ -103,7 +102,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
 
             _count = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Match, ViewBuilder.Wrap);
             _count.SetSize(Dimensions.LabelSize);
-            _count.SetFont(Fonts.Regular);
+            _count.SetFont(Base.Common.Resources.Fonts.Regular);
             _count.SetTextColor(Colors.Gray.ToColor());
             AddView(_count);
 
@@ -211,11 +210,11 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
                 {
                     // Non-blank text gets the active stroke width in the primary color; blank or
                     // whitespace-only text restores the idle border.
-                    background.SetStroke(ViewExtensions.DpToPx(Constants.InputStrokeSizeActive), Colors.Primary.ToColor());
+                    background.SetStroke(ViewExtensions.DpToPx(Core.UI.Constants.InputStrokeSizeActive), Colors.Primary.ToColor());
                 }
                 else
                 {
-                    background.SetStroke(ViewExtensions.DpToPx(Constants.InputStrokeSize), Colors.SearchBorder.ToColor());
+                    background.SetStroke(ViewExtensions.DpToPx(Core.UI.Constants.InputStrokeSize), Colors.SearchBorder.ToColor());
                 }
 
                 Input.Background = background;

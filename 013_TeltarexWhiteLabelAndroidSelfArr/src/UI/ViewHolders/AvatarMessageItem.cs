@@ -9,8 +9,6 @@ using Teltarex.WhiteLabel.Core.DAL;
 using Android.Views;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
-using Teltarex.WhiteLabel.Android.Base.Dialogs;
-using Zaldenia.Android.Base.Utils;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;

@@ -1,6 +1,5 @@
 using Teltarex.WhiteLabel.Android.Base.Common;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.SelfArrange.UI.Common;
 using Android.Animation;
 using Android.Views;
 using Android.Widget;
@@ -113,8 +112,8 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
             _animatedIcon.Visibility = ViewStates.Gone;
             
             _userName = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
-            _userName.SetFont(Fonts.Regular);
-            _userName.SetSize(Constants.ParagraphS);
+            _userName.SetFont(Base.Common.Resources.Fonts.Regular);
+            _userName.SetSize(Core.UI.Constants.ParagraphS);
             _userName.SetTextColor(Colors.Gray.ToColor());
             header.AddView(_userName);
             _userName.SetWeight(1);
@@ -129,7 +128,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
 
             _time = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
             _time.SetTextColor(Colors.Gray.ToColor());
-            _time.SetFont(Fonts.Regular);
+            _time.SetFont(Base.Common.Resources.Fonts.Regular);
             _time.SetSize(Dimensions.TextSize);
             _time.SetMargins(4.DpToPx(), 0);
             _timeHolder.AddView(_time);

@@ -20,7 +20,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
             base.Bind();
 
             var set = this.CreateBindingSet<HtmlMessageItem, HtmlMessage>();
-            set.Bind(_item).For(v => v.Html).To(x => x.DisplayHtml);
+            set.Bind(_item).For(nameof(ChatItemView.Html)).To(x => x.DisplayHtml);
             set.Apply();
         }
     }

@@ -30,7 +30,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
             var set = this.CreateBindingSet<SecondaryNoticeMessageItem, SecondaryNoticeMessage>();
             set.Bind(_notice).For(v => v.Title).To(x => x.Title);
             set.Bind(_notice).For(v => v.Body).To(x => x.DisplayHtml);
-            set.Bind(_notice).For(v => v.Color).To(x => x.Color);
+            set.Bind(_notice).For(nameof(ChatNoticeItemView.Color)).To(x => x.Color);
             set.Bind(_notice).For(v => v.IsChatBot).To(x => x.IsChatBotMessage);
             set.Apply();
         }

@@ -38,7 +38,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
     /// Settings menu; the item list is rebuilt after loading because notification state and content
     /// pages are only known then.
     /// </summary>
-    [ExternalViewModel(ExternalViewModelType.None)]
+    [ExternalViewModel(ExternalViewModelType.AppSettings)]
     public class AppSettingsViewModel : BaseMenuItemListViewModel<IListItem>
     {        
         public bool PushNotificationsEnabled { get; private set; }

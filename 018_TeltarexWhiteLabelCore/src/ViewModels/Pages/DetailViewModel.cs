@@ -26,6 +26,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Pages
     /// contact page.
     /// </summary>
     [ExternalViewModel(ExternalViewModelType.PageDetail)]
+    [ExternalViewModel(ExternalViewModelType.FaQ)]
     public class DetailViewModel : DetailViewModel<Page>
     {
         protected override bool ShowProfile => true;

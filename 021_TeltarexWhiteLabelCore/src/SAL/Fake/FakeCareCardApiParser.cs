@@ -3,6 +3,7 @@ using Teltarex.WhiteLabel.Core.BL.Exceptions;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake.BL;
 using Xamarin.Mag;
+using CareCard = Teltarex.WhiteLabel.Core.ViewModels.Insurance.CareCard;
 
 namespace Teltarex.WhiteLabel.Core.SAL.Fake;
 

@@ -10,6 +10,7 @@ using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers;
+using Teltarex.WhiteLabel.Core.DAL;
 using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.Attributes;

@@ -11,6 +11,11 @@ namespace Zaldenia.Core.BL.Contracts
     /// </summary>
     public interface IListItem
     {
+        /// <summary>The row's title; items that name none show none.</summary>
+        string Title => null;
+
+        /// <summary>The row's identifying text (a number, an amount); items that have none show none.</summary>
+        string Id => null;
     }
 
     /// <summary>

@@ -112,6 +112,18 @@ namespace Zaldenia.Core.BL.Sections
 
     public class CheckboxSectionItem : BaseSectionItem<bool>
     {
+        private bool _isEnabled = true;
+
+        /// <summary>Whether the box can be ticked (on by default).</summary>
+        public bool IsEnabled
+        {
+            get => _isEnabled;
+            set
+            {
+                _isEnabled = value;
+                RaisePropertyChanged();
+            }
+        }
     }
 
     /// <summary>A row with a button.</summary>

@@ -29,6 +29,17 @@ namespace MvvmCross.Binding.BindingContext
 
         public MvxBindingDescription Description => _description;
 
+        /// <summary>The set this line belongs to (for chained lines: <c>...To(..).Bind(other)...Apply()</c>).</summary>
+        internal IMvxFluentBindingDescriptionSet<TSource> Set { get; set; }
+
+        /// <summary>Starts the next line of the same set.</summary>
+        public MvxFluentBindingDescription<TChildTarget, TSource> Bind<TChildTarget>(TChildTarget childTarget)
+            where TChildTarget : class =>
+            (Set ?? throw new InvalidOperationException("This binding line belongs to no binding set")).Bind(childTarget);
+
+        /// <summary>Applies the whole set this line belongs to.</summary>
+        public void Apply() => (Set ?? throw new InvalidOperationException("This binding line belongs to no binding set")).Apply();
+
         public TTarget Target => _target;
 
         public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)
@@ -136,7 +147,14 @@ namespace MvvmCross.Binding.BindingContext
     /// The lines of a binding set for one owner. Apply() makes their bindings in the owner's binding
     /// context (they then follow its DataContext); disposing the set removes the bindings it made.
     /// </summary>
-    public class MvxFluentBindingDescriptionSet<TOwningTarget, TSource> : MvxApplicable
+    /// <summary>A binding set as its lines see it, so a line can start the next one or apply the set.</summary>
+    internal interface IMvxFluentBindingDescriptionSet<TSource>
+    {
+        MvxFluentBindingDescription<TChildTarget, TSource> Bind<TChildTarget>(TChildTarget childTarget) where TChildTarget : class;
+        void Apply();
+    }
+
+    public class MvxFluentBindingDescriptionSet<TOwningTarget, TSource> : MvxApplicable, IMvxFluentBindingDescriptionSet<TSource>
         where TOwningTarget : class, IMvxBindingContextOwner
     {
         private readonly TOwningTarget _bindingContextOwner;
@@ -153,7 +171,7 @@ namespace MvvmCross.Binding.BindingContext
         public MvxFluentBindingDescription<TChildTarget, TSource> Bind<TChildTarget>(TChildTarget childTarget)
             where TChildTarget : class
         {
-            var line = new MvxFluentBindingDescription<TChildTarget, TSource>(childTarget, (_, binding) => _made.Add(binding));
+            var line = new MvxFluentBindingDescription<TChildTarget, TSource>(childTarget, (_, binding) => _made.Add(binding)) { Set = this };
             _lines.Add(line);
             return line;
         }

@@ -11,6 +11,7 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using Fonts = Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts;
 
 namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost
 {

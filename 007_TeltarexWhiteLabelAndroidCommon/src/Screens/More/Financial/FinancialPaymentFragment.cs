@@ -20,7 +20,6 @@ using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders;
 using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.BL.Api.Invoices;
 using Teltarex.WhiteLabel.Core.UI;
-using Teltarex.WhiteLabel.Core.UI.Resources;
 using Teltarex.WhiteLabel.Core.ViewModels;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial.Common;

@@ -12,7 +12,6 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
-using Zaldenia.Core.Contracts;
 using MvvmCross.Binding.BindingContext;
 using JavaObject = Java.Lang.Object;
 

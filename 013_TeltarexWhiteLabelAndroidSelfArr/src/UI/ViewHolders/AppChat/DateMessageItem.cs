@@ -10,7 +10,6 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Base;
 using Android.Views;
 using Android.Graphics;
-using Zaldenia.Android.Lists.Mvx.ViewHolders;
 
 namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders.AppChat
 {
@@ -27,7 +26,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders.AppChat
             // items.
             _date = ViewBuilder.CreateView<TextView>(itemView.Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _date.SetPadding(0, Dimensions.Padding);
-            _date.SetFont(Fonts.Regular);
+            _date.SetFont(Base.Common.Resources.Fonts.Regular);
             _date.SetSize(Dimensions.TextSize);
             _date.SetTextColor(Colors.Gray.ToColor());
             _date.Gravity = GravityFlags.CenterHorizontal;

@@ -4,7 +4,6 @@ using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Core.BL.Messages.Chat;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
-using Zaldenia.Android.Lists.Mvx.ViewHolders;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
@@ -36,7 +35,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders.AppChat
             holder.SetMargins(0, Dimensions.Padding);
 
             _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.TextSize);
             _title.SetTextColor(Colors.Primary.ToColor());
             holder.AddView(_title);

@@ -13,6 +13,7 @@ using Teltarex.WhiteLabel.Core.Common.Extensions;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Controllers.Exceptions;
 using Teltarex.WhiteLabel.Core.DAL;
+using Zaldenia.Core;
 using Teltarex.WhiteLabel.Core.Holders;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Core.Attributes;

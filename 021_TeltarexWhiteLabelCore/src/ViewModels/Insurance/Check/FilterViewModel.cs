@@ -294,7 +294,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
         {
             base.CreateCommands();
             C_ItemTapped = new Command(DoItemTapped, true, GetType().FullName + "_ItemTapped");
-            C_SelectAll = new SelectAllCommand(this)
+            C_SelectAll = new ConditionSelectAllCommand(this)
             {
                 Text = T_SelectAll
             };

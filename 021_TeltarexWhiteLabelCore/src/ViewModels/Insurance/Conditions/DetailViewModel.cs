@@ -117,7 +117,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
 
             yield return new NoticeHelper(NoticeType.Large, T_Disclaimer_Title, T_Disclaimer_Body)
             {
-                FontSize = Constants.ParagraphS,
+                FontSize = UI.Constants.ParagraphS,
             };
         }
 

@@ -37,6 +37,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
 
         private ConditionController Controller => GetService<ConditionController>();
         private DataController DataController => GetService<DataController>();
+        private ViewController ViewController => GetService<ViewController>();
 
 
         [Translate("Conditions_SearchList_Placeholder")]

@@ -6,6 +6,14 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
+using Android.Views;
+using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
+using Zaldenia.Android.UI;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Zaldenia.Core.BL.List;
+using Zaldenia.Core.BL.Sections;
 
 namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
 {
@@ -36,6 +44,47 @@ namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
             set.Bind(_list).For(v => v.ItemClick).To(x => x.C_ItemTapped);
             
             set.Apply();
+        }
+
+        /// <summary>
+        /// Navigation bar, the explanation with the two log choices, and the save and back buttons; then the bindings.
+        /// </summary>
+        protected override void CreateView()
+        {
+            View.Orientation = global::Android.Widget.Orientation.Vertical;
+            View.SetBackgroundColor(CoreColors.White.ToColor());
+
+            _topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+            _topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+            View.AddView(_topBar);
+
+            _list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
+            _list.SetBackgroundColor(CoreColors.White.ToColor());
+            _list.AddSelector(typeof(HtmlItemView), typeof(HtmlListItem));
+            _list.AddSelector(typeof(RadioButtonItem), typeof(RadioSectionItem));
+            _list.BindingContext = BindingContext;
+            View.AddView(_list);
+            _list.SetWeight(1);
+
+            var footer = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            footer.Orientation = global::Android.Widget.Orientation.Vertical;
+            footer.SetBackgroundColor(CoreColors.White.ToColor());
+            footer.SetPadding(BaseResources.Dimensions.Padding);
+            footer.Elevation = 10.DpToPx();
+            View.AddView(footer);
+
+            _saveButton = ViewBuilder.CreateView<AppButton2>(this, ViewBuilder.Match, BaseResources.Dimensions.ButtonHeight);
+            footer.AddView(_saveButton);
+
+            _backButton = ViewBuilder.CreateView<AppButton2>(this, ViewBuilder.Match, BaseResources.Dimensions.ButtonHeight);
+            footer.AddView(_backButton);
+
+            _backButton.SetPublicButtonType(Teltarex.WhiteLabel.Android.Base.Contracts.ButtonType.Border);
+            _backButton.SetMarginTop(8.DpToPx());
+            _saveButton.OnClicked += (sender, e) => Finish();
+            _backButton.OnClicked += (sender, e) => OnBackPressed();
+
+            Bind();
         }
     }
 }

@@ -8,6 +8,7 @@ using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Core.BL.Cms;
 using Teltarex.WhiteLabel.Core.UI;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
