@@ -26,7 +26,7 @@ namespace Teltarex.WhiteLabel.Android
 	[TeltarexCmsConfiguration]
 	[TeltarexAppcenterConfiguration]
 	[TeltarexFirebaseAnalyticsConfiguration]
-	public class PlatformApplication : Core.Application
+	public partial class PlatformApplication : Core.Application
 	{
 		/// <summary>
 		/// Points the base at this host assembly instead of a separate core assembly, so types are

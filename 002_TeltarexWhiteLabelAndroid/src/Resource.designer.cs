@@ -3,7 +3,7 @@
 namespace Teltarex.WhiteLabel.Android {
     /// <summary>Auto-generated class with resource types for the app. Does not include resources in referenced libraries.</summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.67")]
-    public class Resource {
+    public partial class Resource {
         /// <summary>Auto-generated class with values of attribute resources.</summary>
         public class Attribute {
             static Attribute() { global::Android.Runtime.ResourceIdManager.UpdateIdValues(); }

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Android.Content;
 
 using Teltarex.WhiteLabel.Android.AppChat;
-using Teltarex.WhiteLabel.Core.AppChat;
+using static Teltarex.WhiteLabel.Core.AppChat;
 using Zaldenia.Core.Module;
 
 namespace Teltarex.WhiteLabel.Android.AppChat

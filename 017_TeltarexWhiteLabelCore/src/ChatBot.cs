@@ -15,7 +15,6 @@ using Teltarex.WhiteLabel.Core.Controllers.Contracts;
 using Teltarex.WhiteLabel.Core.Controllers.Data;
 using Teltarex.WhiteLabel.Core.Controllers.Flows.Types;
 using Teltarex.WhiteLabel.Core.DAL;
-using Teltarex.WhiteLabel.Core.Resources;
 using Teltarex.WhiteLabel.Core.SAL;
 using Teltarex.WhiteLabel.Core.SAL.Contracts;
 using Teltarex.WhiteLabel.Core.SAL.Fake;

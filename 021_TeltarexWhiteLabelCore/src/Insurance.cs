@@ -74,6 +74,7 @@ namespace Teltarex.WhiteLabel.Core
             Mvx.IoCProvider.RegisterSingleton(() => new InsuranceRelationHolder());
             Mvx.IoCProvider.RegisterSingleton(() => new CheckRelationHolder());
             Mvx.IoCProvider.RegisterSingleton(() => new CareCardRelationHolder());
+            Mvx.IoCProvider.RegisterSingleton(() => new ConditionFilterHolder());
             
             // Do faking
             await UndoFake();

@@ -1,3 +1,4 @@
+using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Messages = Teltarex.WhiteLabel.Core.ViewModels.Messages;
 using More = Teltarex.WhiteLabel.Core.ViewModels.More;
@@ -10,7 +11,7 @@ namespace WhiteLabel.Tests
         public async Task More_menu_opens_the_letters_grouped_by_date()
         {
             await AppHost.Demo();
-            var more = await AppHost.Screen<More.MoreViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true);
+            var more = await AppHost.Screen<More.MoreViewModel>(m => m.Items?.Any() == true && !m.Items.Any(i => i is ISkeletonItem));
             var letters = more.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(Messages.ListViewModel));
 
             await AppHost.Navigation.Close<Messages.ListViewModel>();

@@ -1,7 +1,7 @@
 using Teltarex.WhiteLabel.Core.PlatformService;
 using Zaldenia.Core;
 using Zaldenia.Core.UI;
-using Zaldenia.Core.Modules;
+using static Zaldenia.Core.Modules;
 using MvvmCross;
 using System;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
@@ -35,7 +35,7 @@ namespace Teltarex.WhiteLabel.Android.Helpers {
 		public Type[] GetPlatformModules() {
 			return new[] {
 				typeof(AppChat.AppChatModule),
-				typeof(Base.AppBaseModule),
+				typeof(global::Android.WhiteLabel.Android.Base.AppBaseModule),
 				typeof(ChatBot.ChatBotModule),
 				typeof(Debug.DebugModule),
 				typeof(Common.CommonModule),
@@ -53,6 +53,24 @@ namespace Teltarex.WhiteLabel.Android.Helpers {
 		}
 
 		public bool HasInitializedNotifications { get; set; }
+
+		/// <summary>
+		/// True when the DigiD app (its package is the string resource "digid_package") is installed;
+		/// a missing package or any failure counts as not installed.
+		/// </summary>
+		public Task<bool> HasDigiDApp() {
+			try {
+				var context = MauiPlatform.AppContext;
+				var package = "digid_package".GetValue(context);
+				if (string.IsNullOrWhiteSpace(package)) return Task.FromResult(false);
+				return Task.FromResult(context.PackageManager?.GetPackageInfo(package, 0) != null);
+			} catch (global::Android.Content.PM.PackageManager.NameNotFoundException) {
+				return Task.FromResult(false);
+			} catch (Exception ex) {
+				AppData.TrackError(ex);
+				return Task.FromResult(false);
+			}
+		}
 
 		public bool HasNotificationsPermission() {
 			return NotificationUtils.NotificationsEnabled(MauiPlatform.AppContext);

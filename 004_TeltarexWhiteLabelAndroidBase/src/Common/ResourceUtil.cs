@@ -10,7 +10,6 @@ using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Android.Views;
 using Zaldenia.Android.UI;
-using Zaldenia.Android.UI.Listeners;
 using Zaldenia.Android.UI.ViewProperties;
 
 namespace Teltarex.WhiteLabel.Android.Base.Common;

@@ -24,7 +24,6 @@ using Zaldenia.Android.Utils;
 using Zaldenia.Android.Widget;
 using Zaldenia.Android.Widget.Progress;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.Mvx.Converters;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using static Zaldenia.Android.UI.ViewBuilder;
@@ -121,8 +120,8 @@ public class CareCostsOverviewFragment : BaseTabFragment<OverviewViewModel>
 		}
 	}
 
-	protected override string TabLayoutResourceId => Constants.MAINACTIVITY_TABS;
-	protected override string ViewPagerResourceId => Constants.MAINACTIVITY_PAGER;
+	protected override string TabLayoutResourceId => Teltarex.WhiteLabel.Android.Base.Common.Constants.MAINACTIVITY_TABS;
+	protected override string ViewPagerResourceId => Teltarex.WhiteLabel.Android.Base.Common.Constants.MAINACTIVITY_PAGER;
 
 	protected override Type ActivityHostViewModelType => typeof(MainViewModel);
 	protected override bool IsMainError => true;

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
-using Zaldenia.Android.UI.Elements;
 using Zaldenia.Android.Utils;
 using Zaldenia.Android.Widget.Progress;
 

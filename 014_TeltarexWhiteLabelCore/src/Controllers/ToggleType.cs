@@ -86,6 +86,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         PatientTransport = ViewPatientTransport,
         SelfArrangeRequestTransport = RequestPatientTransport,
         SelfArrangeEditTransport = EditPatientTransport,
-        CORRESPONDENCE = Correspondence
+        CORRESPONDENCE = Correspondence,
+        CONVERSATION_ENGINE = ChatBot
     }
 }

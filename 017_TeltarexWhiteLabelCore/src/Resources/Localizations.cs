@@ -1,4 +1,4 @@
-namespace Teltarex.WhiteLabel.Core.Resources
+namespace Teltarex.WhiteLabel.Core
 {
     /// <summary>
     /// Translation keys of the chat bot module (the generated resource class in its plainest form:

@@ -248,18 +248,29 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             }
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_RestartFlow_Title")]
         public string T_RestartFlow_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_RestartFlow_Body")]
         public string T_RestartFlow_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_Restart_Disabled_Title")]
         public string T_Restart_Disabled_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_Restart_Disabled_Body")]
         public string T_Restart_Disabled_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_Unknown_Action_Title")]
         public string T_Unknown_Action_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_Unknown_Action_Body")]
         public string T_Unknown_Action_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_Busy_Title")]
         public string T_Busy_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_Busy_Body")]
         public string T_Busy_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_New_Action_Title")]
         public string T_New_Action_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_New_Action_Body")]
         public string T_New_Action_Body { get; private set; }
         [Zaldenia.Core.Attributes.Translate("Common_Restart")]
         public string T_Restart { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_New_Action")]
         public string T_New_Action { get; private set; }
         [Zaldenia.Core.Attributes.Translate("Common_Resume")]
         public string T_Resume { get; private set; }

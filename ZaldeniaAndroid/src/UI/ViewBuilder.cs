@@ -13,6 +13,9 @@ namespace Zaldenia.Android.UI
         public const int Match = ViewGroup.LayoutParams.MatchParent;
         public const int Wrap = ViewGroup.LayoutParams.WrapContent;
 
+        /// <summary>Density-independent pixels to pixels (the plain form of <see cref="ViewExtensions.DpToPx(int)"/>).</summary>
+        public static int DpToPx(int dp) => dp.DpToPx();
+
         /// <summary>Creates a square view, <paramref name="size"/> wide and high.</summary>
         public static T CreateView<T>(Context context, int size) where T : View => CreateView<T>(context, size, size);
 

@@ -13,7 +13,6 @@ using Google.Android.Material.Snackbar;
 using Zaldenia.Android.Lists;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.UI.ViewProperties;
-using Zaldenia.Android.UI.Views;
 using Zaldenia.Android.Widget;
 using Zaldenia.Android.Widget.Progress;
 using MvvmCross.Platforms.Android.Views;

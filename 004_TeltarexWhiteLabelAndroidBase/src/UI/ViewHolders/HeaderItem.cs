@@ -7,7 +7,6 @@ using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
-using Zaldenia.Android.UI.Elements;
 using Zaldenia.Android.Utils;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Binding.BindingContext;

@@ -1,6 +1,5 @@
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.Base.Shared.Base;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial;
@@ -13,6 +12,10 @@ using AndroidX.RecyclerView.Widget;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
+using MvvmCross.Binding.BindingContext;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Colors = Teltarex.WhiteLabel.Core.UI.Colors;
 
 namespace Teltarex.WhiteLabel.Android.CareCosts.Screens
 {
@@ -31,6 +34,52 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.Screens
 
         private TextView _title3;
         private AppBaseRecyclerView _list3;
+
+        private AppNavigationBar _topBar;
+        private FilterFooter _footer;
+
+        /// <summary>
+        /// Navigation bar; the bills (invoice categories), period and status sections in a scroll view; the
+        /// filter footer with the apply and clear actions.
+        /// </summary>
+        protected override void CreateView()
+        {
+            View.Orientation = global::Android.Widget.Orientation.Vertical;
+            View.SetBackgroundColor(CoreColors.White.ToColor());
+
+            _topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+            _topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+            View.AddView(_topBar);
+
+            var scrollView = ViewBuilder.CreateView<AndroidX.Core.Widget.NestedScrollView>(this, ViewBuilder.Match, 0);
+            View.AddView(scrollView);
+            scrollView.SetWeight(1);
+
+            var content = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            content.Orientation = global::Android.Widget.Orientation.Vertical;
+            scrollView.AddView(content);
+            content.AddView(Bills());
+            content.AddView(Period());
+            content.AddView(Status());
+
+            _footer = ViewBuilder.CreateView<FilterFooter>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            View.AddView(_footer);
+
+            var set = this.CreateBindingSet<FilterFinancialActivity, FilterViewModel>();
+            set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
+            set.Bind(_title1).For(v => v.Text).To(vm => vm.T_ShowInvoiceCategories);
+            set.Bind(_list1).For(v => v.ItemsSource).To(vm => vm.InvoiceCategoryFilterCommands);
+            set.Bind(_title2).For(v => v.Text).To(vm => vm.T_Period);
+            set.Bind(_list2a).For(v => v.ItemsSource).To(vm => vm.DefaultPeriodFilterCommands);
+            set.Bind(_list2b).For(v => v.ItemsSource).To(vm => vm.PeriodFilterCommands);
+            set.Bind(_title3).For(v => v.Text).To(vm => vm.T_ShowInvoiceStatus);
+            set.Bind(_list3).For(v => v.ItemsSource).To(vm => vm.InvoiceStatusFilterCommands);
+            set.Bind(_footer.Button).For(v => v.Command).To(vm => vm.C_ApplyFilter);
+            set.Bind(_footer).For(nameof(FilterFooter.ButtonVisibility)).To(vm => vm.C_ApplyFilter);
+            set.Bind(_footer).For(nameof(FilterFooter.DeleteCommand)).To(vm => vm.C_ClearFilter);
+            set.Bind(_footer).For(nameof(FilterFooter.DeleteVisibility)).To(vm => vm.C_ClearFilter);
+            set.Apply();
+        }
 
         // ************************************ public methods
 

@@ -35,6 +35,10 @@ using Zaldenia.Android.Utils;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.Common;
 using System.Collections.Immutable;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page;
+using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.Page;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.Pages
 {
@@ -108,6 +112,37 @@ namespace Teltarex.WhiteLabel.Android.Common.Screens.Pages
             UnbindOnScrollTo();
 
             base.OnDestroy();
+        }
+
+        private AppNavigationBar _topBar;
+
+        /// <summary>
+        /// Navigation bar and the page list: the page's HTML and its sub pages, each shown with the cell of
+        /// its page type (contact details, a collapsible question, or a plain page row). The list follows the
+        /// page's scroll-to requests.
+        /// </summary>
+        protected override void CreateView()
+        {
+            View.Orientation = global::Android.Widget.Orientation.Vertical;
+            View.SetBackgroundColor(CoreColors.White.ToColor());
+
+            _topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+            _topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+            View.AddView(_topBar);
+
+            _list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
+            _list.SetBackgroundColor(CoreColors.White.ToColor());
+            _list.ItemTemplateSelector = new PageTemplateSelector(SelectPageTemplate);
+            _list.BindingContext = BindingContext;
+            View.AddView(_list);
+            _list.SetWeight(1);
+
+            var set = this.CreateBindingSet<PageActivity, DetailViewModel>();
+            set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
+            set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Sections);
+            set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
+            set.Bind(this).For(nameof(Sections)).To(vm => vm.Sections);
+            set.Apply();
         }
     }
 }

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Zaldenia.Android.UI;
 using Zaldenia.Shimmer.Android;
-using MvvmCross.Base.Commands;
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;

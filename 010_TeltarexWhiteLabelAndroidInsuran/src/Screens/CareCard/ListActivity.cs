@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using Zaldenia.Android.Base.Mvx.Recyclers.ViewHolders;
-using Zaldenia.Android.Lists.Mvx.DragLists;
 using Zaldenia.Android.UI;
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;

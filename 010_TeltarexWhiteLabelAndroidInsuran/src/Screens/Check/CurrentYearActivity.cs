@@ -3,12 +3,9 @@ using Android.App;
 using Android.Content.PM;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Teltarex.WhiteLabel.Android.Base;
-using Zaldenia.Android.UI.Extensions;
 using Android.Graphics.Drawables;
 using Android.Widget;
-using Teltarex.WhiteLabel.Android.Base.Views;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
-using Zaldenia.Android.Utils.AndroidX;
 using Zaldenia.Android.Base.Mvx.Extensions;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Check

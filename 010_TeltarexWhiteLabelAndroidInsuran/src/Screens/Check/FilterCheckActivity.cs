@@ -3,8 +3,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check;
 using Android.Content.PM;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Teltarex.WhiteLabel.Android.Base;
-using Zaldenia.Android.UI.Extensions;
-using Teltarex.WhiteLabel.Android.Base.Views;
 using AndroidX.RecyclerView.Widget;
 using System.Collections.ObjectModel;
 using Zaldenia.Core.BL.Contracts;

@@ -3,10 +3,8 @@ using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check;
 using Android.Content.PM;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Teltarex.WhiteLabel.Android.Base;
-using Zaldenia.Android.UI.Extensions;
 using Android.Graphics.Drawables;
 using Android.Widget;
-using Teltarex.WhiteLabel.Android.Base.Views;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Zaldenia.Android.Base.Mvx.Extensions;
 

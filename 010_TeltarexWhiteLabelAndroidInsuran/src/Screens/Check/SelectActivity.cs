@@ -16,7 +16,6 @@ using Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders;
 using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.BL.Helpers.Lottie;
 using Teltarex.WhiteLabel.Core.BL.Sections;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.BL.EventArgs;

@@ -13,10 +13,8 @@ using Zaldenia.Android.Lists.Mvx.Helpers;
 using Zaldenia.Core.BL.Contracts;
 using Android.Runtime;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.MvvmCross.BindingContext;
 using MvvmCross.Binding;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using static Teltarex.WhiteLabel.Core.Common.Constants.Constants;
 using CarePolicyLine = Teltarex.WhiteLabel.Core.BL.Api.CarePolicyLine;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Condition

@@ -19,7 +19,6 @@ using Teltarex.WhiteLabel.Core.BL;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
-using Teltarex.WhiteLabel.Core.Common.Data;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;

@@ -6,7 +6,6 @@ using Android.Runtime;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Zaldenia.Android.Base.Mvx;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
-using Teltarex.WhiteLabel.Android.Base.Common.NavBar;
 using Android.Content;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens.OwnRisk

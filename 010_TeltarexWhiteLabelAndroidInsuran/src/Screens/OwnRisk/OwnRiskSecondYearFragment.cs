@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Core.ViewModels.Insurance.OwnRisk;
 using Android.Runtime;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using static Teltarex.WhiteLabel.Core.Common.Constants.Constants;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Zaldenia.Android.Base.Mvx.Converters;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;

@@ -2,7 +2,6 @@ using System;
 
 using Zaldenia.Android.Lists.Mvx;
 
-using static Teltarex.WhiteLabel.Core.Common.Constants.Constants;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.Insurance.OwnRisk;
 using Zaldenia.Android.Base.Mvx.Converters;
@@ -18,10 +17,8 @@ using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Sections;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.MvvmCross.BindingContext;
 using MvvmCross.Binding;
 using Zaldenia.Android.Base.Mvx.Extensions;
-using Zaldenia.Android.Lists.Mvx.ItemSource;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using DebugExtensions = Zaldenia.Android.UI.DebugExtensions;

@@ -1,7 +1,6 @@
 using System;
 using Teltarex.WhiteLabel.Android.Base.Common;
 using Android.Graphics;
-using static Teltarex.WhiteLabel.Core.Common.Constants.Constants;
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
@@ -23,7 +22,6 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx.Helpers;
 using Zaldenia.Android.UI;
 using Zaldenia.Core.BL.List;
-using Zaldenia.Core.MvvmCross.BindingContext;
 using MvvmCross.Binding;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Teltarex.WhiteLabel.Core.ViewModels.Insurance;

@@ -4,15 +4,13 @@ using Android.Views;
 using Teltarex.WhiteLabel.Android.Base.Common;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
-using Teltarex.WhiteLabel.Core.Common.Constants;
+using static Teltarex.WhiteLabel.Core.Common.Constants;
 using Zaldenia.Android.Base.Mvx.Converters;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.Lists.Mvx.Helpers;
 using Zaldenia.Core.BL.Contracts;
-using Zaldenia.Core.MvvmCross.BindingContext;
 using MvvmCross.Binding;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using static Teltarex.WhiteLabel.Core.Common.Constants.Constants;
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Screens.Base;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
@@ -23,12 +21,8 @@ using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Zaldenia.Android.UI;
 using Teltarex.WhiteLabel.Core.Common;
 using Zaldenia.Android.Base.Mvx.Extensions;
-using Zaldenia.Android.Lists.Mvx.ItemSource;
-using Zaldenia.Android.Lists.Mvx.ItemSource.Helpers;
-using Teltarex.WhiteLabel.Android.Base.UI.Common;
 using Teltarex.WhiteLabel.Core.Extensions;
 using DebugExtensions = Zaldenia.Android.UI.DebugExtensions;
-using JoinType = Teltarex.WhiteLabel.Core.ViewModels.Insurance.Policies.JoinType;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Policy
 {

@@ -1,10 +1,7 @@
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Collapsable;
-using Teltarex.WhiteLabel.Android.Base.UI.Extensions;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
-using Teltarex.WhiteLabel.Android.Insurance.UI.Activities;
-using Teltarex.WhiteLabel.Android.Insurance.UI.Fragments;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.UI;
 using Android.Content;

@@ -13,7 +13,7 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
-using Zaldenia.Core.Extensions;
+using static Zaldenia.Core.Extensions;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;

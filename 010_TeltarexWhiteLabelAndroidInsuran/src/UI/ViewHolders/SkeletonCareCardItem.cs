@@ -1,4 +1,3 @@
-using Teltarex.WhiteLabel.Android.Base.Common.Helpers;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Android.Animation;

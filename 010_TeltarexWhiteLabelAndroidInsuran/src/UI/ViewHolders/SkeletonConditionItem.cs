@@ -1,7 +1,6 @@
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
-using Teltarex.WhiteLabel.Android.Insurance.Common.Resources;
 using Teltarex.WhiteLabel.Android.Insurance.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.Common.Extensions;

@@ -1,6 +1,5 @@
 using System;
 using Teltarex.WhiteLabel.Android.Base.Common;
-using Teltarex.WhiteLabel.Android.Base.Mvx.Bindings;
 using Teltarex.WhiteLabel.Android.Base.Screens.Base;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
@@ -15,7 +14,6 @@ using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthorizations;
 using Zaldenia.Android.Base.Mvx.Converters;
 using Zaldenia.Android.Base.Mvx.Extensions;
-using Zaldenia.Android.Base.Mvx.Listeners;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using Zaldenia.Core.BL.List;

@@ -1,8 +1,6 @@
 using System;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.Base.Mvx.Bindings;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
-using Teltarex.WhiteLabel.Android.SelfArrange.Common;
 using Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.InputRequests;

@@ -13,7 +13,6 @@ using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
-using Zaldenia.Android.UI.Elements;
 using Zaldenia.Android.Utils;
 using Zaldenia.Core.Commands;
 

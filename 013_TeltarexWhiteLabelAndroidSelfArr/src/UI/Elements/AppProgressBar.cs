@@ -7,7 +7,6 @@ using Android.Animation;
 using Android.Views.Animations;
 using Zaldenia.Android.Utils;
 using Zaldenia.Android.UI;
-using Zaldenia.Android.UI.Elements;
 
 namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
 {

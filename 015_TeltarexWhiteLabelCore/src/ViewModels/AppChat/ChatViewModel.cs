@@ -413,9 +413,13 @@ public class ChatViewModel : BaseChatViewModel, IChatViewModel, IFlowContainer, 
 
     #region Translations
 
+    [Zaldenia.Core.Attributes.Translate("AppChat_ConnectWithChatFailed_Title")]
     public string T_ConnectWithChatFailed_Title { get; private set; }
+    [Zaldenia.Core.Attributes.Translate("AppChat_ConnectWithChatFailed_Body")]
     public string T_ConnectWithChatFailed_Body { get; private set; }
+    [Zaldenia.Core.Attributes.Translate("AppChat_NotificationWarning_Title")]
     public string T_NotificationWarning_Title { get; private set; }
+    [Zaldenia.Core.Attributes.Translate("AppChat_NotificationWarning_Body")]
     public string T_NotificationWarning_Body { get; private set; }
     
     [Translate("AppChat_CloseChat")]
@@ -426,12 +430,17 @@ public class ChatViewModel : BaseChatViewModel, IChatViewModel, IFlowContainer, 
     public string T_AskQuestion { get; private set; }
     
     //Disconnecting message
+    [Zaldenia.Core.Attributes.Translate("AppChat_Disconnected_Title")]
     public string T_Disconnected_Title { get; private set; }
+    [Zaldenia.Core.Attributes.Translate("AppChat_Disconnected_Body")]
     public string T_Disconnected_Body { get; private set; }
     
     //Header message
+    [Zaldenia.Core.Attributes.Translate("AppChat_Header_Title")]
     public string T_Header_Title { get; private set; }
+    [Zaldenia.Core.Attributes.Translate("AppChat_Header_Body")]
     public string T_Header_Body { get; private set; }
+    [Zaldenia.Core.Attributes.Translate("AppChat_Header_Body_Alternative")]
     public string T_Header_Body_Alternative { get; private set; }
 
     [Translate("AppChat_NotAvailable_Title")]

@@ -31,10 +31,14 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
 
         private BaseResponse LatestResponse { get; set; }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_ChatBotFlow_ConnectError_Title")]
         public string T_ConnectError_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_ChatBotFlow_ConnectError_Body")]
         public string T_ConnectError_Body { get; private set; }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_ChatBotFlow_GeneralError_Title")]
         public string T_GeneralError_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_ChatBotFlow_GeneralError_Body")]
         public string T_GeneralError_Body { get; private set; }
 
         private string MessageToBeSend { get; set; }

@@ -52,6 +52,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.ChatBot
             await NavigationService.Close<MainViewModel>();
         }
 
+        [Zaldenia.Core.Attributes.Translate("ChatBot_FeedBackResult_Title")]
         public string T_FeedBackResult_Title { get; private set; }
 
         [Translate("ChatBot_CloseChat")]

@@ -130,11 +130,17 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.ChatBot
             Navigate<FeedbackResultViewModel>();
         }
 
+        [Zaldenia.Core.Attributes.Translate("ChatBot_Feedback_Positive_Title")]
         public string T_Positive_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("ChatBot_Feedback_Positive_Body")]
         public string T_Positive_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("ChatBot_Feedback_Negative_Title")]
         public string T_Negative_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("ChatBot_Feedback_Negative_Body")]
         public string T_Negative_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("ChatBot_Feedback_Placeholder")]
         public string T_Placeholder { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("ChatBot_Feedback_Send")]
         public string T_Send { get; private set; }
     }
 }

@@ -19,60 +19,70 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
     {
         #region Translations
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Introduction1")]
         public string T_Introduction1
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Introduction2")]
         public string T_Introduction2
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Introduction3")]
         public string T_Introduction3
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_StartRequest")]
         public string T_StartRequest
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Error_Title")]
         public string T_Error_Title
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Error_Body")]
         public string T_Error_Body
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Status_Pending")]
         public string T_Status_Pending
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Status_Approved")]
         public string T_Status_Approved
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Status_Rejected")]
         public string T_Status_Rejected
         {
             get;
             private set;
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Status_EndProcess")]
         public string T_Status_EndProcess
         {
             get;

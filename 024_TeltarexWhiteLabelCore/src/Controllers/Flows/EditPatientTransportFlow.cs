@@ -16,6 +16,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
     {
         #region Translations
 
+        [Zaldenia.Core.Attributes.Translate("Flows_EditPatientTransportFlow_Back")]
         public string T_Back
         {
             get;

@@ -31,11 +31,17 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
         /// </summary>
         public override bool CanEdit => !SentAnswer || base.CanEdit;
 
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Me")]
         public string T_Me { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Request_Title")]
         public string T_Request_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Request_Body")]
         public string T_Request_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_Request_Question")]
         public string T_Request_Question { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_BackToSelfArrange")]
         public string T_BackToSelfArrange { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_PatientTransportFlow_ShowTransportAuthorizations")]
         public string T_ShowTransportAuthorizations { get; private set; }
 
         async Task<bool> StartRequest()

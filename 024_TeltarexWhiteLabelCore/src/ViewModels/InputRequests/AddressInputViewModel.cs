@@ -140,21 +140,30 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 			return base.Validate();
 		}
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_ZipCodePlaceholder")]
 		public string T_ZipCodePlaceholder { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_HouseNumberPlaceholder")]
 		public string T_HouseNumberPlaceholder { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_HouseNumberSuffixPlaceholder")]
 		public string T_HouseNumberSuffixPlaceholder { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_ZipCodeRequired")]
 		public string T_ZipCodeRequired { get; private set; }
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_ZipCodeInvalid")]
 		public string T_ZipCodeInvalid { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_HouseNumberRequired")]
 		public string T_HouseNumberRequired { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_HouseNumberInvalid")]
 		public string T_HouseNumberInvalid { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_HouseNumberLengthInvalid")]
 		public string T_HouseNumberLengthInvalid { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_Address_HouseNumberSuffixInvalid")]
 		public string T_HouseNumberSuffixInvalid { get; private set; }
 	}
 }

@@ -40,10 +40,13 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 			return !HasValidationError;
 		}
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_PhoneNumber_TenNumbers")]
 		public string T_TenNumbers { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_PhoneNumber_FirstNeedsToBeZero")]
 		public string T_FirstNeedsToBeZero { get; private set; }
 
+		[Zaldenia.Core.Attributes.Translate("InputRequests_PhoneNumber_SecondNeedsToBeNotZero")]
 		public string T_SecondNeedsToBeNotZero { get; private set; }
 	}
 }

@@ -26,7 +26,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport
         {
             // Shows the error only if the lookup succeeded and returned false. A faulted lookup
             // still loads the flow.
-            if (await ToggleController.IsToggleEnabled(ToggleType.SelfArrangeEditTransport).ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.Result))
+            if (!await ToggleController.IsToggleEnabled(ToggleType.SelfArrangeEditTransport).ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.Result))
                 ShowError(new ErrorHelper(T_NotAvailable_Title, T_NotAvailable_Body, false));
 
             else await base.Load();

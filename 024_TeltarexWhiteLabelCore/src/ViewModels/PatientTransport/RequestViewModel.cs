@@ -16,7 +16,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport
         {
             // The error appears only after a successful lookup that returned false. A faulted
             // lookup falls through to base.Load().
-            if (await ToggleController.IsToggleEnabled(ToggleType.SelfArrangeRequestTransport).ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.Result))
+            if (!await ToggleController.IsToggleEnabled(ToggleType.SelfArrangeRequestTransport).ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.Result))
                 ShowError(new ErrorHelper(T_NotAvailable_Title, T_NotAvailable_Body, false));
 
             else await base.Load();

@@ -17,6 +17,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport
             HtmlBody = T_Body;
         }
 
+        [Zaldenia.Core.Attributes.Translate("PatientTransport_Terms_Body")]
         public string T_Body { get; private set; }
     }
 }

@@ -47,7 +47,9 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
             });
         }
 
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_NoInsured_Title")]
         public string T_NoInsured_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("Flows_Common_NoInsured_Body")]
         public string T_NoInsured_Body { get; private set; }
 
         protected BaseIntroductionFlow()

@@ -12,8 +12,11 @@ public class MainFlow : BaseFlow
     [Translate("Flows_Common_GoodAfternoon")] private string T_GoodAfternoon { get; set; }
     [Translate("Flows_Common_GoodEvening")] private string T_GoodEvening { get; set; }
 
+    [Zaldenia.Core.Attributes.Translate("Flows_MainFlow_ChatBot_Welcome_Line2")]
     private string T_ChatBot_Welcome_Line2 { get; set; }
+    [Zaldenia.Core.Attributes.Translate("Flows_MainFlow_User_Welcome_Line1")]
     private string T_User_Welcome_Line1 { get; set; }
+    [Zaldenia.Core.Attributes.Translate("Flows_MainFlow_ChatBot_RestartQuestion")]
     private string T_ChatBot_RestartQuestion { get; set; }
 
     /// <summary>

@@ -89,6 +89,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Dialogs
 
         #region Translations
 
+        [Zaldenia.Core.Attributes.Translate("Dialogs_DatePicker_SelectDate")]
         public string T_SelectDate { get; private set; }
 
         #endregion //Translations

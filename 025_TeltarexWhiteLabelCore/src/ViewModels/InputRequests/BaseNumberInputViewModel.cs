@@ -49,10 +49,13 @@ public abstract class BaseNumberInputViewModel<T> : BaseValidationViewModel<T> w
 
     #region Translations
 
+    [Zaldenia.Core.Attributes.Translate("InputRequests_Number_Placeholder")]
     public string T_Placeholder { get; private set; }
 
+    [Zaldenia.Core.Attributes.Translate("InputRequests_Number_Required")]
     public string T_Required { get; private set; }
 
+    [Zaldenia.Core.Attributes.Translate("InputRequests_Number_OnlyNumbers")]
     public string T_OnlyNumbers { get; private set; }
 
     #endregion

@@ -95,9 +95,13 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 
         #region Translations
 
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Search_Placeholder")]
         public string T_Placeholder { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Search_Required")]
         public string T_Required { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Search_NoSearchResults_Title")]
         public string T_NoSearchResults_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Search_NoSearchResults_Body")]
         public string T_NoSearchResults_Body { get; private set; }
 
         #endregion //Translations

@@ -195,11 +195,17 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 
         #region Translations
 
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Date_Placeholder")]
         public string T_Placeholder { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Date_Invalid")]
         public string T_Invalid { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Date_Required")]
         public string T_Required { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Date_GreaterThan")]
         public string T_GreaterThan { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Date_LessThan")]
         public string T_LessThan { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Date_InBetween")]
         public string T_InBetween { get; private set; }
 
         #endregion //Translations

@@ -102,6 +102,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 
         #region Translations
 
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Text_Placeholder")]
         public string T_Placeholder { get; private set; }
 
         #endregion Translations

@@ -131,6 +131,7 @@ public abstract class BaseChatViewModel : ListViewModel<IMessageItem>
 
     #region Translations
 
+    [Zaldenia.Core.Attributes.Translate("SelfArrange_Chat_Placeholder")]
     public string T_Placeholder { get; private set; }
 
     #endregion

@@ -178,8 +178,10 @@ public abstract class BaseFlowViewModel : ListViewModel<IMessageItem>
 
     #region Translations
 
+    [Zaldenia.Core.Attributes.Translate("SelfArrange_Flow_Close_Title")]
     public string T_Close_Title { get; private set; }
 
+    [Zaldenia.Core.Attributes.Translate("SelfArrange_Flow_Close_Body")]
     public string T_Close_Body { get; private set; }
 
     #endregion

@@ -64,7 +64,7 @@ namespace Google.Android.Material.Tabs
         public void AddTab(Tab tab) => AddTab(tab, _tabs.Count, _tabs.Count == 0);
         public void AddTab(Tab tab, bool setSelected) => AddTab(tab, _tabs.Count, setSelected);
         public void AddTab(Tab tab, int position) => AddTab(tab, position, _tabs.Count == 0);
-        public void AddTab(Tab tab, int position, bool setSelected)
+        public virtual void AddTab(Tab tab, int position, bool setSelected)
         {
             if (tab.Parent != this) throw new Java.Lang.IllegalArgumentException("Tab belongs to a different TabLayout.");
             position = Math.Clamp(position, 0, _tabs.Count);
@@ -123,7 +123,7 @@ namespace Google.Android.Material.Tabs
 
         /// <summary>One tab a page of the pager's adapter (titles from GetPageTitle); pager and tabs follow each other.</summary>
         public void SetupWithViewPager(global::AndroidX.ViewPager.Widget.ViewPager viewPager) => SetupWithViewPager(viewPager, true);
-        public void SetupWithViewPager(global::AndroidX.ViewPager.Widget.ViewPager viewPager, bool autoRefresh)
+        public virtual void SetupWithViewPager(global::AndroidX.ViewPager.Widget.ViewPager viewPager, bool autoRefresh)
         {
             if (_pager != null) _pager.PageSelected -= OnPagerPageSelected;
             _pager = viewPager;

@@ -59,7 +59,7 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders
             _title = ViewBuilder.CreateView<TextView>(mycontext, 0, ViewBuilder.Wrap);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.SetMaxLines(1);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.Ellipsize = TextUtils.TruncateAt.End;
             _title.SetMarginRight(Dimensions.Padding);
             _title.SetSize(Dimensions.TextSize);
@@ -69,7 +69,7 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders
             _title.SetWeight(1);
 
             _amount = ViewBuilder.CreateView<TextView>(mycontext, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            _amount.SetFont(Fonts.Regular);
+            _amount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _amount.SetSize(Dimensions.TextSize);
             _amount.SetTextColor(Colors.Text.ToColor());
             _amount.Gravity = GravityFlags.CenterVertical | GravityFlags.Right;

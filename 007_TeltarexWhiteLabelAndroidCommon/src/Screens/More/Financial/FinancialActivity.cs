@@ -27,6 +27,11 @@ using Zaldenia.Android.Base.Mvx;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
 using Zaldenia.Android.Lists.Mvx.Helpers;
 using Android.Graphics.Drawables;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Teltarex.WhiteLabel.Android.Common.UI.Elements.Skeleton;
+using Teltarex.WhiteLabel.Core.BL;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.More.Financial
 {
@@ -90,6 +95,126 @@ namespace Teltarex.WhiteLabel.Android.Common.Screens.More.Financial
                 _split.Visibility = value ? ViewStates.Visible : ViewStates.Gone;
                 _header.Visibility = value ? ViewStates.Gone : ViewStates.Visible;
             }
+        }
+
+        private TextView _title;
+        private TextView _amount;
+        private TextView _subTitle;
+        private AmountHolder _paid;
+        private AmountHolder _open;
+
+        /// <summary>
+        /// Navigation bar; a header with the invoice (icon, title and amount, or the tag as subtitle) that is
+        /// replaced by a paid/open split for a partial payment and by a skeleton while loading; then the
+        /// invoice lines.
+        /// </summary>
+        protected override void CreateView()
+        {
+            View.Orientation = global::Android.Widget.Orientation.Vertical;
+            View.SetBackgroundColor(CoreColors.White.ToColor());
+
+            _topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+            _topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+            View.AddView(_topBar);
+
+            var headerContainer = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            headerContainer.Orientation = global::Android.Widget.Orientation.Vertical;
+            headerContainer.SetBackgroundColor(CoreColors.Background.ToColor());
+            headerContainer.SetPadding(BaseResources.Dimensions.Padding);
+            View.AddView(headerContainer);
+
+            _skeletonHeader = ViewBuilder.CreateView<SkeletonHeader>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            _skeletonHeader.Visibility = ViewStates.Gone;
+            headerContainer.AddView(_skeletonHeader);
+
+            // Single header: icon, title and amount on one row, the subtitle row below it.
+            _header = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            _header.Orientation = global::Android.Widget.Orientation.Vertical;
+            headerContainer.AddView(_header);
+
+            var titleRow = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            titleRow.Orientation = global::Android.Widget.Orientation.Horizontal;
+            titleRow.SetGravity(GravityFlags.CenterVertical);
+            _header.AddView(titleRow);
+
+            _titleIcon = ViewBuilder.CreateView<ImageView>(this, BaseResources.Dimensions.ButtonIconSize, BaseResources.Dimensions.ButtonIconSize);
+            _titleIcon.SetMarginRight(8.DpToPx());
+            titleRow.AddView(_titleIcon);
+
+            _title = ViewBuilder.CreateView<TextView>(this, 0, ViewBuilder.Wrap);
+            _title.SetFont(BaseResources.Fonts.Bold);
+            _title.SetSize(BaseResources.Dimensions.ValueSize);
+            _title.SetTextColor(CoreColors.Text.ToColor());
+            titleRow.AddView(_title);
+            _title.SetWeight(1);
+
+            _amount = ViewBuilder.CreateView<TextView>(this, ViewBuilder.Wrap, ViewBuilder.Wrap);
+            _amount.SetFont(BaseResources.Fonts.Bold);
+            _amount.SetSize(BaseResources.Dimensions.ValueSize);
+            _amount.SetTextColor(CoreColors.TotalPriceText.ToColor());
+            titleRow.AddView(_amount);
+
+            _subTitleContainer = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            _subTitleContainer.Orientation = global::Android.Widget.Orientation.Horizontal;
+            _subTitleContainer.SetGravity(GravityFlags.CenterVertical);
+            _subTitleContainer.SetMarginTop(4.DpToPx());
+            _subTitleContainer.Visibility = ViewStates.Gone;
+            _header.AddView(_subTitleContainer);
+
+            _subTitleIcon = ViewBuilder.CreateView<ImageView>(this, BaseResources.Dimensions.ButtonIconSize, BaseResources.Dimensions.ButtonIconSize);
+            _subTitleIcon.SetMarginRight(8.DpToPx());
+            _subTitleIcon.Visibility = ViewStates.Gone;
+            _subTitleContainer.AddView(_subTitleIcon);
+
+            _subTitle = ViewBuilder.CreateView<TextView>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+            _subTitle.SetFont(BaseResources.Fonts.Regular);
+            _subTitle.SetSize(BaseResources.Dimensions.LabelSize);
+            _subTitle.SetTextColor(CoreColors.Text.ToColor());
+            _subTitleContainer.AddView(_subTitle);
+
+            // Partial payment: what is paid and what is still open, side by side.
+            _split = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, 56.DpToPx());
+            _split.Orientation = global::Android.Widget.Orientation.Horizontal;
+            _split.Visibility = ViewStates.Gone;
+            headerContainer.AddView(_split);
+
+            _paid = new AmountHolder(this);
+            _split.AddView(_paid);
+            _paid.LayoutParameters = new LinearLayout.LayoutParams(0, ViewBuilder.Match) { Weight = 1 };
+
+            var divider = new Divider(this);
+            _split.AddView(divider);
+            divider.LayoutParameters = new LinearLayout.LayoutParams(1.DpToPx(), ViewBuilder.Match);
+
+            _open = new AmountHolder(this);
+            _split.AddView(_open);
+            _open.LayoutParameters = new LinearLayout.LayoutParams(0, ViewBuilder.Match) { Weight = 1 };
+
+            _list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
+            _list.SetBackgroundColor(CoreColors.White.ToColor());
+            _list.AddSelector(typeof(HeaderItem), typeof(HeaderListItem));
+            _list.AddSelector(typeof(BaseListItemView), typeof(BaseListItem));
+            _list.AddSelector(typeof(SkeletonFinancialDetailItem), typeof(SkeletonFinancialDetail));
+            _list.BindingContext = BindingContext;
+            View.AddView(_list);
+            _list.SetWeight(1);
+
+            var set = this.CreateBindingSet<FinancialActivity, DetailViewModel>();
+            set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
+            set.Bind(this).For(nameof(IsLoading)).To(vm => vm.IsLoading);
+            set.Bind(this).For(nameof(ShowIcon)).To(vm => vm.CurrentItem.DetailIcon);
+            set.Bind(this).For(nameof(HasSubtitle)).To(vm => vm.CurrentItem.HasTag);
+            set.Bind(this).For(nameof(IsPartialPayment)).To(vm => vm.CurrentItem.IsPartialPayment);
+            set.Bind(_title).For(v => v.Text).To(vm => vm.CurrentItem.Title);
+            set.Bind(_amount).For(v => v.Text).To(vm => vm.CurrentItem.Amount);
+            set.Bind(_subTitle).For(v => v.Text).To(vm => vm.CurrentItem.Tag);
+            set.Bind(_paid).For(v => v.Amount).To(vm => vm.CurrentItem.AmountPaid);
+            set.Bind(_paid).For(v => v.Subtitle).To(vm => vm.T_AmountPaid);
+            set.Bind(_open).For(v => v.Amount).To(vm => vm.CurrentItem.AmountOpen);
+            set.Bind(_open).For(v => v.Subtitle).To(vm => vm.T_AmountOpen);
+            set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items);
+            set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
+            set.Apply();
         }
     }
 

@@ -9,6 +9,11 @@ using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Core.ViewModels.Financial;
 using Zaldenia.Android.UI;
 using Zaldenia.Core.Common;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using Android.Widget;
+using MvvmCross.Binding.BindingContext;
+using Zaldenia.Android.Base.Mvx.Extensions;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.More.Financial;
 
@@ -21,6 +26,55 @@ public class FinancialTabActivity : AppActivity<OverviewViewModel>
     private AppCommonRoundedTabBar _tabBar;
     private AndroidX.ViewPager.Widget.ViewPager _pager;
     private AppNoDataFull _noData;
+
+    /// <summary>
+    /// Navigation bar, the rounded tab bar (not paid / paid) over the pager the tab fragments are shown
+    /// in, a skeleton of the tab bar while loading and a no-data notice when financial data is disabled.
+    /// The tab bar and pager carry the ids the payment fragments present themselves in.
+    /// </summary>
+    protected override void CreateView()
+    {
+        View.Orientation = global::Android.Widget.Orientation.Vertical;
+        View.SetBackgroundColor(CoreColors.White.ToColor());
+
+        _topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+        _topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+        View.AddView(_topBar);
+
+        var tabContainer = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+        tabContainer.Orientation = global::Android.Widget.Orientation.Vertical;
+        tabContainer.SetBackgroundColor(CoreColors.Background.ToColor());
+        tabContainer.SetPadding(BaseResources.Dimensions.Padding, 8.DpToPx());
+        View.AddView(tabContainer);
+
+        _skeletonBar = ViewBuilder.CreateView<SkeletonTabView>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+        _skeletonBar.Visibility = ViewStates.Gone;
+        tabContainer.AddView(_skeletonBar);
+
+        _tabBar = ViewBuilder.CreateView<AppCommonRoundedTabBar>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+        _tabBar.Id = Teltarex.WhiteLabel.Android.Base.Common.Constants.PAYMENT_TABS.Id();
+        _tabBar.TabSelected += OnTabSelected;
+        tabContainer.AddView(_tabBar);
+
+        _pager = ViewBuilder.CreateView<AndroidX.ViewPager.Widget.ViewPager>(this, ViewBuilder.Match, 0);
+        _pager.Id = Teltarex.WhiteLabel.Android.Base.Common.Constants.PAYMENT_PAGER.Id();
+        View.AddView(_pager);
+        _pager.SetWeight(1);
+
+        _noData = ViewBuilder.CreateView<AppNoDataFull>(this, ViewBuilder.Match, 0);
+        _noData.Visibility = ViewStates.Gone;
+        View.AddView(_noData);
+        _noData.SetWeight(1);
+
+        var set = this.CreateBindingSet<FinancialTabActivity, OverviewViewModel>();
+        set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
+        set.Bind(_noData).For(v => v.Title).To(vm => vm.T_FinancialDisabled_Title);
+        set.Bind(_noData).For(v => v.Body).To(vm => vm.T_FinancialDisabled_Body);
+        set.Bind(this).For(nameof(DisplayNotPaidWithAmount)).To(vm => vm.DisplayNotPaidWithAmount);
+        set.Bind(this).For(nameof(IsLoading)).To(vm => vm.IsLoading);
+        set.Bind(this).For(nameof(IsDisabled)).To(vm => vm.FinancialDisabled);
+        set.Apply();
+    }
 
     /// <summary>
     /// Title for the first (unpaid) tab, including the amount.

@@ -69,6 +69,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.ChatBot.InputRequests
 
         #endregion
 
+        [Zaldenia.Core.Attributes.Translate("InputRequests_Feedback_Question")]
         public string T_Question { get; private set; }
     }
 }

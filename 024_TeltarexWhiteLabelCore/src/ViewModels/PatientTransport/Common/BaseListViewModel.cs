@@ -178,7 +178,9 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.Common
 			});
 		}
 
+		[Zaldenia.Core.Attributes.Translate("TransportAuthorizations_List_Explanation_Title")]
 		public string T_Explanation_Title { get; private set; }
+		[Zaldenia.Core.Attributes.Translate("TransportAuthorizations_List_Explanation_Body")]
 		public string T_Explanation_Body { get; private set; }
 
 		[Translate("TransportAuthorizations_CanNotViewAuthorizations_Title")]

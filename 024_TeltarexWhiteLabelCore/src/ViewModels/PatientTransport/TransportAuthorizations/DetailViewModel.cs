@@ -158,16 +158,27 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthoriz
                     });
         }
 
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_AlmostExpired_Title")]
         public string T_AlmostExpired_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_AlmostExpired_Body")]
         public string T_AlmostExpired_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_StartDate")]
         public string T_StartDate { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_EndDate")]
         public string T_EndDate { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_Description")]
         public string T_Description { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_ZipCodeFrom")]
         public string T_ZipCodeFrom { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_ZipCodeTo")]
         public string T_ZipCodeTo { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_RoundTrip")]
         public string T_RoundTrip { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_PerformanceCode")]
         public string T_PerformanceCode { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_NumberOfRides")]
         public string T_NumberOfRides { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Detail_Edit")]
         public string T_Edit { get; private set; }
 
         public ZaldeniaCommand C_Edit

@@ -285,11 +285,16 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthoriz
 
         #region Localizations
 
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Overview_Disabled_Title")]
         public string T_Disabled_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Overview_Disabled_Body")]
         public string T_Disabled_Body { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Overview_NoInsured_Title")]
         public string T_NoInsured_Title { get; private set; }
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Overview_NoInsured_Body")]
         public string T_NoInsured_Body { get; private set; }
 
+        [Zaldenia.Core.Attributes.Translate("TransportAuthorizations_Overview_Request")]
         public string T_Request { get; private set; }
 
         public ZaldeniaCommand C_Request

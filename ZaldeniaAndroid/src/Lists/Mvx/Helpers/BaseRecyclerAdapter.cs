@@ -10,7 +10,8 @@ namespace Zaldenia.Android.Lists.Mvx.Helpers
 {
     /// <summary>
     /// Makes each cell from the template selector's view-holder type: the cell gets a vertical
-    /// LinearLayout as item view and its own binding context, whose data context is the item.
+    /// LinearLayout as item view (unless it makes its own) and its own binding context, whose data
+    /// context is the item.
     /// </summary>
     public class BaseRecyclerAdapter : MvxRecyclerAdapter
     {
@@ -52,7 +53,10 @@ namespace Zaldenia.Android.Lists.Mvx.Helpers
                 LayoutParameters = new ViewGroup.MarginLayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)
             };
             var context = new MvxAndroidBindingContext(parent.Context);
-            var holder = (global::AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder)Activator.CreateInstance(holderType, itemView, context);
+            // Cells take (item view, binding context); a cell that makes its own item view takes (Android context, binding context).
+            var holder = (global::AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder)(holderType.GetConstructor(new[] { typeof(ViewGroup), typeof(IMvxAndroidBindingContext) }) is { } withView
+                ? withView.Invoke(new object[] { itemView, context })
+                : Activator.CreateInstance(holderType, parent.Context, context));
             if (holder is IMvxRecyclerViewHolder mvxHolder)
             {
                 mvxHolder.Click = ItemClick;
