@@ -27,9 +27,10 @@ namespace Teltarex.WhiteLabel.Android.Common
             // Without these entries navigation to these view models finds no view.
             var viewsContainers = Mvx.IoCProvider.Resolve<IMvxViewsContainer>();
             viewsContainers.Add<MoreViewModel, MoreListFragment>();
-            viewsContainers.Add<DetailViewModel, OverViewFragment>();
+            viewsContainers.Add<Teltarex.WhiteLabel.Core.ViewModels.Overview.DetailViewModel, OverViewFragment>();
             viewsContainers.Add<NotPaidListViewModel, NotPaidFragment>();
             viewsContainers.Add<PaidListViewModel, PaidFragment>();
+            viewsContainers.Add<Teltarex.WhiteLabel.Core.ViewModels.Common.PrivacyViewModel, UI.Dialogs.PrivacyDialog>();
         
             return true;
         }

@@ -21,7 +21,7 @@ namespace Teltarex.WhiteLabel.Android.Helpers
         {
             try
             {
-                PackageManager? packageManager = Platform.AppContext.PackageManager;
+                PackageManager? packageManager = global::Microsoft.Maui.ApplicationModel.Platform.AppContext.PackageManager;
                 // A missing package manager yields false rather than throwing.
                 return packageManager?.HasSystemFeature(PackageManager.FeatureTelephony) ?? false;
             }
@@ -47,7 +47,7 @@ namespace Teltarex.WhiteLabel.Android.Helpers
                 // not from an activity.
                 const ActivityFlags intentFlags = ActivityFlags.NewTask | ActivityFlags.ClearTop;
                 intent.SetFlags(intentFlags);
-                Platform.AppContext.StartActivity(intent);
+                global::Microsoft.Maui.ApplicationModel.Platform.AppContext.StartActivity(intent);
             });
         }
     }

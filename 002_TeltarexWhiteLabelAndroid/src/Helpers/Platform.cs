@@ -19,7 +19,6 @@ using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Abstractions.Modules.Notifications;
 using Zaldenia.Android.Modules.Notifications.Utils;
 using Microsoft.Maui.ApplicationModel;
-using Zaldenia.Core.Common.Modules;
 using MauiPlatform = Microsoft.Maui.ApplicationModel.Platform;
 
 namespace Teltarex.WhiteLabel.Android.Helpers {

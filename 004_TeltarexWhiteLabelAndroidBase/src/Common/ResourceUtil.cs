@@ -23,7 +23,7 @@ public static class ResourceUtil
     /// <summary>
     /// Defaults to Full.
     /// </summary>
-    public static AppImageHeader.Size HeaderSize(Context context) => 
+    public static AppImageHeader.Size HeaderSize(this Context context) => 
         UIExtensions.GetValue("onboarding_header_size", context) switch
         {
             "full" => AppImageHeader.Size.Full,
@@ -34,7 +34,7 @@ public static class ResourceUtil
     /// <summary>
     /// Unlike HeaderSize, this defaults to Icon.
     /// </summary>
-    public static AppImageHeader.Size HeaderAltSize(Context context) => 
+    public static AppImageHeader.Size HeaderAltSize(this Context context) => 
         UIExtensions.GetValue("onboarding_header_alt_size", context) switch
         {
             "full" => AppImageHeader.Size.Full,

@@ -139,7 +139,7 @@ public class CareCostsOverviewFragment : BaseTabFragment<OverviewViewModel>
 		set.Bind(_header).For(v => v.Name).To(vm => vm.CurrentItem.DisplayName);
 		set.Bind(_header).For(v => v.RelationNumber).To(vm => vm.CurrentItem.DisplayRelationnumber);
 		// The patient switch is enabled only while the switch command can execute.
-		set.Bind(_header).For(v => v.IsEnabled).To(vm => vm.C_SwitchRelation.CanExecuteResult);
+		set.Bind(_header).For("IsEnabled").To(vm => vm.C_SwitchRelation.CanExecuteResult);
 
 		// The view model exposes grouped items; the converter flattens them into a single sequence
 		// of date headers and cost lines for the recycler view.
@@ -152,10 +152,10 @@ public class CareCostsOverviewFragment : BaseTabFragment<OverviewViewModel>
 		set.Bind(_footer.Button).For(v => v.Command).To(vm => vm.C_Filter);
 		// The filter button's visibility follows the command itself, presumably hidden when the
 		// command is null.
-		set.Bind(_footer).For(v => v.ButtonVisibility).To(vm => vm.C_Filter);
-		set.Bind(_footer).For(v => v.DeleteCommand).To(vm => vm.C_ClearFilter);
+		set.Bind(_footer).For("ButtonVisibility").To(vm => vm.C_Filter);
+		set.Bind(_footer).For("DeleteCommand").To(vm => vm.C_ClearFilter);
 		// The clear-filter control is shown or hidden the same way, following its command.
-		set.Bind(_footer).For(v => v.DeleteVisibility).To(vm => vm.C_ClearFilter);
+		set.Bind(_footer).For("DeleteVisibility").To(vm => vm.C_ClearFilter);
 
 		set.Apply();
 	}

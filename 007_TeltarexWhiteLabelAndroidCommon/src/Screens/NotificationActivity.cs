@@ -33,6 +33,7 @@ using Zaldenia.Core.BL.List;
 using Zaldenia.Core.BL.Sections;
 using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders;
 using Teltarex.WhiteLabel.Android.Common.UI.Elements.Skeleton;
+using Teltarex.WhiteLabel.Core.BL.Sections;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens
 {

@@ -8,7 +8,6 @@ using Zaldenia.Android.Base.Mvx.Extensions;
 using Teltarex.WhiteLabel.Android.Base.UI;
 using Teltarex.WhiteLabel.Core;
 using Teltarex.WhiteLabel.Core.UI;
-using PageView = Teltarex.WhiteLabel.Android.Base.UI.Views.PageView;
 using UIExtensions = Zaldenia.Android.Base.Mvx.Extensions.UIExtensions;
 
 namespace Teltarex.WhiteLabel.Android.Declarations.UI

@@ -21,6 +21,7 @@ using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Common;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
+using Zaldenia.Core.ViewModels.Contracts;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens
 {
@@ -72,12 +73,12 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens
             _content.AddView(tabLayout);
             // The tab bar and the pager get ids from these constants. These ids differ from the
             // MAINACTIVITY ids returned by TabLayoutResourceId and ViewPagerResourceId below.
-            tabLayout.Id = Constants.INSURANCEOVERVIEW_TABS.Id();
+            tabLayout.Id = Teltarex.WhiteLabel.Android.Base.Common.Constants.INSURANCEOVERVIEW_TABS.Id();
             tabLayout.TabSelected += OnTabSelected;
             tabLayout.OnLogTab += OnLogTab;
 
             var viewPager = ViewBuilder.CreateView<ViewPager>(Context, height: 0);
-            viewPager.Id = Constants.INSURANCEOVERVIEW_PAGER.Id();
+            viewPager.Id = Teltarex.WhiteLabel.Android.Base.Common.Constants.INSURANCEOVERVIEW_PAGER.Id();
             // Keeps two pages on each side of the current one alive, so switching between nearby
             // tabs does not rebuild them.
             viewPager.OffscreenPageLimit = 2;
@@ -102,8 +103,8 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens
 
         #region (Data)Bindings
 
-        protected override string TabLayoutResourceId => Constants.MAINACTIVITY_TABS;
-        protected override string ViewPagerResourceId => Constants.MAINACTIVITY_PAGER;
+        protected override string TabLayoutResourceId => Teltarex.WhiteLabel.Android.Base.Common.Constants.MAINACTIVITY_TABS;
+        protected override string ViewPagerResourceId => Teltarex.WhiteLabel.Android.Base.Common.Constants.MAINACTIVITY_PAGER;
         protected override Type ActivityHostViewModelType => typeof(MainViewModel);
         protected override bool IsMainError => true;
 

@@ -236,14 +236,17 @@ namespace Zaldenia.Core.Services
             var result = new List<(MemberInfo, string)>();
             var names = new HashSet<string>();
 
-            void Collect(Type owner, Type source)
+            // Keys named by [Translate] come first; a "T_<Name>" member without one takes the key
+            // "<namespace's last part>_<class name less ViewModel>_<Name>" of the class that declares
+            // it (for members of a [TranslateOn] class: that class's key).
+            void Collect(Type owner, Type source, bool byConvention)
             {
                 for (var current = source; current != null && current != typeof(object); current = current.BaseType)
                 {
                     foreach (var member in current.GetMembers(flags).Where(m => m is PropertyInfo or FieldInfo))
                     {
-                        var key = member.GetCustomAttribute<TranslateAttribute>(true)?.Key;
-                        if (string.IsNullOrEmpty(key) || !names.Add(member.Name))
+                        var key = byConvention ? ConventionKey(current, member.Name) : member.GetCustomAttribute<TranslateAttribute>(true)?.Key;
+                        if (string.IsNullOrEmpty(key) || names.Contains(member.Name))
                             continue;
 
                         // Members found on a [TranslateOn] class are set on the owner's member of the
@@ -253,15 +256,33 @@ namespace Zaldenia.Core.Services
                             result.Add((p, key));
                         else if (target is FieldInfo { FieldType: var fieldType, IsInitOnly: false } f && fieldType == typeof(string))
                             result.Add((f, key));
+                        else
+                            continue;
+                        names.Add(member.Name);
                     }
                 }
             }
 
-            Collect(type, type);
-            foreach (var translateOn in type.GetCustomAttributes<TranslateOnAttribute>(false).Where(a => a.Type != null))
-                Collect(type, translateOn.Type);
+            var translateOn = type.GetCustomAttributes<TranslateOnAttribute>(false).Where(a => a.Type != null).Select(a => a.Type).ToArray();
+            foreach (var byConvention in new[] { false, true })
+            {
+                Collect(type, type, byConvention);
+                foreach (var source in translateOn)
+                    Collect(type, source, byConvention);
+            }
 
             return result.ToArray();
+        }
+
+        private static string ConventionKey(Type declaringType, string memberName)
+        {
+            if (!memberName.StartsWith("T_") || memberName.Length == 2)
+                return null;
+            var className = declaringType.Name.Split('`')[0];
+            if (className.EndsWith("ViewModel") && className.Length > "ViewModel".Length)
+                className = className[..^"ViewModel".Length];
+            var area = declaringType.Namespace?.Split('.').Last();
+            return $"{area}_{className}_{memberName[2..]}";
         }
 
         private static MemberInfo FindMember(Type type, string name)

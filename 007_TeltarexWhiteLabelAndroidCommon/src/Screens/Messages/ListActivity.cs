@@ -16,6 +16,8 @@ using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems;
 using Teltarex.WhiteLabel.Android.Common.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost;
 using Zaldenia.Core.BL.List;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
+using Teltarex.WhiteLabel.Core.BL.Api;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.Messages;
 

@@ -18,6 +18,7 @@ using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.BL.Sections;
 using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
 namespace Teltarex.WhiteLabel.Android.Common.Screens.More
 {
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]

@@ -16,6 +16,7 @@ using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.BL.Sections;
 using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders;
+using Teltarex.WhiteLabel.Core.BL.Sections;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.More
 {

@@ -47,9 +47,9 @@ namespace Teltarex.WhiteLabel.Android.Common.Screens.Overview
             // added last, which makes it the fallback for items no earlier selector claims.
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.SkeletonNotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.SkeletonNotificationHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.TileButtonHelperItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.TileButtonHelper));
-            _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.NotificationTitleHelperItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.NotificationTitleHelper));
+            _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.NotificationTitleHelperItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.NotificationTitleHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.NotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.NotificationHelper));
-            _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.OneToAllNotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.OneToAllNotificationHelper));
+            _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.OneToAllNotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.OneToAllNotificationHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.OwnRiskNotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.OwnRiskNotificationHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.ImageNotificationHelperItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.ImageNotificationHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.HtmlItemView), typeof(Zaldenia.Core.BL.List.HtmlListItem));

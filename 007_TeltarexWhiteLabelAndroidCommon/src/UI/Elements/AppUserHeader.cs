@@ -117,7 +117,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.Elements
 
             _salutation = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             
-            TextUtils.SetFont(_salutation, Fonts.Title);
+            TextUtils.SetFont(_salutation, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Title);
             TextUtils.SetSize(_salutation, (float)Dimensions.OverviewTitleSize);
             _salutation.SetTextColor(Colors.White.ToColor());
 
@@ -128,7 +128,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.Elements
 
             _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
 
-            TextUtils.SetFont(_title, Fonts.Title);
+            TextUtils.SetFont(_title, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Title);
             TextUtils.SetSize(_title, (float)Dimensions.OverviewTitleSize);
             _title.SetTextColor(Colors.White.ToColor());
             // Long policyholder names are limited to two lines and end in an ellipsis, so the
@@ -141,7 +141,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.Elements
 
             _subTitle = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
 
-            TextUtils.SetFont(_subTitle, Fonts.Regular);
+            TextUtils.SetFont(_subTitle, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             TextUtils.SetSize(_subTitle, (float)Dimensions.TextSize);
             _subTitle.SetTextColor(Colors.White.ToColor());
 

@@ -77,7 +77,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.Elements
 
             _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
             TextUtils.SetSize(_title, (float)Dimensions.ValueSize);
-            TextUtils.SetFont(_title, Fonts.Regular);
+            TextUtils.SetFont(_title, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.SetMaxLines(1);
             _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;

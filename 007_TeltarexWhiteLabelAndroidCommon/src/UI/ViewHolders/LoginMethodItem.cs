@@ -45,7 +45,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders
       _title = ctx.CreateView<TextView>(0, Util.Match);
       _title.SetTextColor(Colors.Text.ToColor());
       _title.SetMaxLines(1);
-      _title.SetFont(Fonts.Regular);
+      _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
       _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
       _title.SetMarginRight(Dimensions.Padding);
       _title.SetSize(Dimensions.TextSize);

@@ -45,12 +45,12 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders
 
       _title = _context.CreateView<TextView>(Util.Match, Util.Wrap);
       _title.SetSize(Dimensions.TextSize);
-      _title.SetFont(Fonts.Bold);
+      _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
       _title.SetTextColor(Colors.Text.ToColor());
 
       _subTitle = _context.CreateView<TextView>(Util.Match, Util.Wrap);
       _subTitle.SetSize(Dimensions.ValueSize);
-      _subTitle.SetFont(Fonts.Regular);
+      _subTitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
       _subTitle.SetTextColor(Colors.Text.ToColor());
       _subTitle.SetMaxLines(4);
 

@@ -27,7 +27,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders
     {
       var set = this.CreateBindingSet<TileItem, Zaldenia.Core.Commands.ZaldeniaCommand>();
 
-      set.Bind(_tile).For(x => x.Command).To(x => x);
+      set.Bind(_tile).For("Command").To(x => x);
 
       set.Apply();
     }

@@ -33,7 +33,7 @@ namespace Teltarex.WhiteLabel.Android.Debug.UI.ViewHolders
             _text = ViewBuilder.CreateView<TextView>(_context, 0, ViewBuilder.Wrap);
             _text.SetTextColor(Colors.Text.ToColor());
             _text.SetSize(Dimensions.TextSize);
-            _text.SetFont(Fonts.Regular);
+            _text.SetFont(Base.Common.Resources.Fonts.Regular);
             container.AddView(_text);
             // Weight is set after AddView so it applies to the layout params the container
             // assigned.

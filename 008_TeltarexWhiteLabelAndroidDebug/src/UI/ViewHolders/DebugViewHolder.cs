@@ -40,7 +40,7 @@ namespace Teltarex.WhiteLabel.Android.Debug.UI.ViewHolders
             _title = ViewBuilder.CreateView<TextView>(ctx, 0, ViewBuilder.Match);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.SetMaxLines(1);
-            _title.SetFont(Fonts.Regular);
+            _title.SetFont(Base.Common.Resources.Fonts.Regular);
             _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
             _title.SetMarginRight(Dimensions.Padding);
             _title.SetSize(Dimensions.TextSize);

@@ -7,7 +7,6 @@ using Zaldenia.Android.Utils;
 using Android.Views;
 using Android.Content;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.Base.UI.TextWatcher;
 using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;

@@ -13,8 +13,6 @@ using Teltarex.WhiteLabel.Android.Base.UI;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
-using Teltarex.WhiteLabel.Core.BL.RestitutionDeclaration.Helpers;
-using Teltarex.WhiteLabel.Core.BL.RestitutionDeclaration.Helpers.Costs;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.RestitutionDeclaration;
 using Zaldenia.Android.Lists.Mvx;
@@ -23,7 +21,6 @@ using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
-using MvvmCross.Foundation;
 using Zaldenia.Android.Base.Mvx;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
@@ -41,7 +38,7 @@ using MvvmCross.Platforms.Android.Presenters;
 namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaration
 {
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
-    public class DetailActivity : AppActivity<DetailViewModel>
+    public partial class DetailActivity : AppActivity<DetailViewModel>
     {
         private SkeletonListHeader _skeletonHeader;
 

@@ -20,22 +20,13 @@ using AndroidX.RecyclerView.Widget;
 using System;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
-using Teltarex.WhiteLabel.Android.Base.Adapters;
-using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.RestitutionDeclaration;
 using MvvmCross.Platforms.Android;
 using Android.Runtime;
-using Teltarex.WhiteLabel.Android.Base.UI.Elements.Declaration;
-using Zaldenia.Android.UI.Elements;
 using Android.Text;
-using Zaldenia.Android.UI.Extensions;
-using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.Declaration;
 using Zaldenia.Android.Lists.Mvx;
 using Zaldenia.Android.Lists.Mvx.Helpers;
 using Zaldenia.Core.BL.Data;
-using Zaldenia.Core.Extensions;
-using Teltarex.WhiteLabel.Core.Contracts.Declarations;
-using Teltarex.WhiteLabel.Core.BL.Declarations.Helpers;
-using Teltarex.WhiteLabel.Core.BL.Extensions;
+using static Zaldenia.Core.Extensions;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using MvvmCross.Platforms.Android.Presenters;
 using IListItem = Zaldenia.Core.BL.Contracts.IListItem;
@@ -43,7 +34,7 @@ using IListItem = Zaldenia.Core.BL.Contracts.IListItem;
 namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaration
 {
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
-    public class LineDetailActivity : AppActivity<LineDetailViewModel>
+    public partial class LineDetailActivity : AppActivity<LineDetailViewModel>
     {
         // View
         private TextView _name;

@@ -32,9 +32,6 @@ using IO.Lorvovo.Sdk.Contourdetector;
 using IO.Lorvovo.Sdk.Core.Contourdetector;
 using IO.Lorvovo.Sdk.UI;
 using IO.Lorvovo.Sdk.UI.Camera;
-using IO.Lorvovo.Sdk.UI.Camera.Config;
-using IO.Lorvovo.Sdk.UI.View.Camera;
-using IO.Lorvovo.Sdk.UI.View.Camera.Configuration;
 
 namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
 {

@@ -10,8 +10,6 @@ using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.Contracts;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
-using Teltarex.WhiteLabel.Android.Base.Utils.Ext;
-using Teltarex.WhiteLabel.Android.SelfArrange.Guide;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.SelfArrange;
 using Zaldenia.Android.Base.Mvx.Extensions;
@@ -24,12 +22,7 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Commands;
 using Teltarex.WhiteLabel.Core.ViewModels.Lorvovo;
-using Teltarex.WhiteLabel.Core.BL.SelfArrange.Helpers;
 using AndroidX.ConstraintLayout.Widget;
-using DocumentSDK.Droid;
-using Teltarex.WhiteLabel.Android.Base.Common.Presentation.Attributes;
-using Teltarex.WhiteLabel.Android.SelfArrange.Guide.Scan;
-using Teltarex.WhiteLabel.Core.BL.SelfArrange.Helper;
 using MvvmCross.Platforms.Android.Presenters;
 
 namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange

@@ -6,21 +6,17 @@ using Android.Views;
 using Android.Widget;
 using Teltarex.WhiteLabel.Android.Base.Common;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
-using Teltarex.WhiteLabel.Android.Base.Utils;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
-using Teltarex.WhiteLabel.Core.BL.SelfArrange.Helpers;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.SelfArrange;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
-using Zaldenia.Android.UI.PlaceholderView;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using MvvmCross.Commands;
 using Zaldenia.Android.Utils;
 using Teltarex.WhiteLabel.Android.Base.Screens.Base;
-using Teltarex.WhiteLabel.Android.Base.Utils.Ext;
 
 namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
 {

@@ -23,6 +23,16 @@ using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check;
 using Zaldenia.Core.BL.Contracts;
 using Zaldenia.Core.Commands;
 using AppObservableCollection = Teltarex.WhiteLabel.Core.Common.AppObservableCollection<Zaldenia.Core.BL.Contracts.IListItem>;
+using Android.Views;
+using Android.Widget;
+using MvvmCross.Binding.BindingContext;
+using Zaldenia.Android.UI;
+using Zaldenia.Android.Base.Mvx.Extensions;
+using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
+using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
+using BVH = Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
+using IVH = Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders;
+using CoreHelpers = Teltarex.WhiteLabel.Core.BL.Helpers;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Check
 {
@@ -85,6 +95,58 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Check
 			// Back runs the view model's close command instead of the default finish; if the
 			// command is null, back does nothing.
 			ViewModel.C_Close?.Execute();
+		}
+
+		private AppNavigationBar _topBar;
+		private AppButton2 _searchButton;
+		private FilterFooter _footer;
+
+		/// <summary>
+		/// Navigation bar, the conditions to check (selected ones first; the list follows the view model's scroll-to requests), a button to search for another condition and the filter footer that continues.
+		/// </summary>
+		protected override void CreateView()
+		{
+			View.Orientation = global::Android.Widget.Orientation.Vertical;
+			View.SetBackgroundColor(CoreColors.White.ToColor());
+
+			_topBar = ViewBuilder.CreateView<AppNavigationBar>(this, ViewBuilder.Match, BaseResources.Dimensions.NavigationBarHeight);
+			_topBar.SetBackgroundColor(CoreColors.Background.ToColor());
+			View.AddView(_topBar);
+
+			_list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
+			_list.SetBackgroundColor(CoreColors.White.ToColor());
+			_list.AddSelector(typeof(IVH.SkeletonCheckConditionItemWrapper), typeof(CoreHelpers.SkeletonCheckConditionWrapper));
+			_list.AddSelector(typeof(IVH.CheckConditionItemWrapper), typeof(CoreHelpers.CheckConditionWrapper));
+			_list.AddSelector(typeof(IVH.SubTitleListItem), typeof(CoreHelpers.SubTitleListItem));
+			_list.AddSelector(typeof(IVH.VerticalButtonListItem), typeof(CoreHelpers.VerticalButtonListItem));
+			_list.AddSelector(typeof(BVH.CheckBoxListItem), typeof(Zaldenia.Core.BL.Sections.CheckboxSectionItem));
+			_list.AddSelector(typeof(BVH.HtmlItemView), typeof(Zaldenia.Core.BL.List.HtmlListItem));
+			_list.BindingContext = BindingContext;
+			View.AddView(_list);
+			_list.SetWeight(1);
+
+			var searchBar = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+			searchBar.SetPadding(BaseResources.Dimensions.Padding, 8.DpToPx());
+			searchBar.SetBackgroundColor(CoreColors.White.ToColor());
+			View.AddView(searchBar);
+			_searchButton = ViewBuilder.CreateView<AppButton2>(this, ViewBuilder.Match, BaseResources.Dimensions.ButtonHeight);
+			_searchButton.SetPublicButtonType(Teltarex.WhiteLabel.Android.Base.Contracts.ButtonType.Border);
+			_searchButton.OnClicked += OnFooterButtonClick;
+			searchBar.AddView(_searchButton);
+
+			_footer = ViewBuilder.CreateView<FilterFooter>(this, ViewBuilder.Match, ViewBuilder.Wrap);
+			View.AddView(_footer);
+
+			var set = this.CreateBindingSet<SelectActivity, SelectViewModel>();
+			set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
+			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Sections);
+			set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
+			set.Bind(this).For(nameof(Sections)).To(vm => vm.Sections);
+			set.Bind(this).For(nameof(SearchCondition)).To(vm => vm.C_SearchCondition);
+			set.Bind(_searchButton).For(v => v.Command).To(vm => vm.C_SearchCondition);
+			set.Bind(_footer.Button).For(v => v.Command).To(vm => vm.C_ApplyFilter);
+			set.Bind(_footer).For(nameof(FilterFooter.ButtonVisibility)).To(vm => vm.C_ApplyFilter);
+			set.Apply();
 		}
 	}
 }

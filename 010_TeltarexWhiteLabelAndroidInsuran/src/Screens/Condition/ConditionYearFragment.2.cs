@@ -93,11 +93,11 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Condition
 				.Bind(Search).For(s => s.IsEnabled).To(x => x.C_Search.CanExecuteResult)
 				.Bind(List).For(s => s.ItemsSource).To(x => x.Items)
 				.WithConversion(new FlattenListConverter())
-				.Bind(this).For(s => s.ShowData).To(x => x.HasItems)
-				.Bind(this).For(s => s.ShowSearch).To(x => x.C_Search)
+				.Bind(this).For(nameof(ShowData)).To(x => x.HasItems)
+				.Bind(this).For(nameof(ShowSearch)).To(x => x.C_Search)
 				.Bind(NoData).For(s => s.Title).To(x => x.DisplayNoData)
 				.Bind(NoData).For(s => s.Body).To(x => x.DisplayNoDataBody)
-				.Bind(this).For(s => s.ShowHeader).To(x => x.MultipleTabs)
+				.Bind(this).For(nameof(ShowHeader)).To(x => x.MultipleTabs)
 				.Bind(Header).For(s => s.Text).To(x => x.Title)
 				.Apply();
 		}

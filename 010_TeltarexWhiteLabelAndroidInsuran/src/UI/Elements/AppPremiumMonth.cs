@@ -38,14 +38,14 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             // Zero width together with weight 1 below makes the label take all the space the
             // amount does not use.
             _text = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
-            _text.SetFont(Fonts.Regular);
+            _text.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _text.SetSize(Dimensions.TextSize);
             _text.SetTextColor(Colors.Text.ToColor());
             _text.SetMarginRight(Dimensions.Padding);
             _text.Gravity = GravityFlags.Left;
             
             _amount = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            _amount.SetFont(Fonts.Bold);
+            _amount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _amount.SetSize(Dimensions.TextSize);
             _amount.SetTextColor(Colors.TotalPriceText.ToColor());
 

@@ -35,6 +35,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
 
         public bool IsEnabled
         {
+            get => Alpha >= 1;
             // Only fades the control; it still takes taps and text.
             set => Alpha = value ? 1 : 0.5F;
         }
@@ -92,7 +93,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             _text.SetPadding(Dimensions.Padding, 0);
             _text.SetTextColor(Colors.Text.ToColor());
             _text.SetHintTextColor(Colors.Gray.ToColor());
-            _text.SetFont(Fonts.Regular);
+            _text.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _text.SetSize(Dimensions.TextSize);
             // The EditText's own underline is removed so only the rounded border drawable shows.
             _text.Background = null;

@@ -30,19 +30,19 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
 
             _subtitle = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _subtitle.SetSize(Dimensions.LabelSize);
-            _subtitle.SetFont(Fonts.Regular);
+            _subtitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _subtitle.SetTextColor(Colors.Text.ToColor());
             AddView(_subtitle);
 
             _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _title.SetSize(Dimensions.ValueSize);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetTextColor(Colors.Text.ToColor());
             AddView(_title);
 
             _value = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _value.SetSize(Dimensions.ValueSize);
-            _value.SetFont(Fonts.Bold);
+            _value.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _value.SetTextColor(Colors.Text.ToColor());
             AddView(_value);
         }

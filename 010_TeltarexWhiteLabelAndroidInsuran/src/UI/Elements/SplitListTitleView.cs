@@ -30,7 +30,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             // text length.
             _left = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
             _left.SetSize(Dimensions.ValueSize);
-            _left.SetFont(Fonts.Regular);
+            _left.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _left.SetTextColor(Colors.Text.ToColor());
             // Bottom padding is half the rest, tightening the gap to the content below.
             _left.SetPadding(Dimensions.Padding, Dimensions.Padding, Dimensions.Padding, Dimensions.Padding / 2);
@@ -38,7 +38,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             
             _right = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
             _right.SetSize(Dimensions.ValueSize);
-            _right.SetFont(Fonts.Bold);
+            _right.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _right.SetTextColor(Colors.Text.ToColor());
             _right.SetPadding(Dimensions.Padding, Dimensions.Padding, Dimensions.Padding, Dimensions.Padding / 2);
             AddView(_right);

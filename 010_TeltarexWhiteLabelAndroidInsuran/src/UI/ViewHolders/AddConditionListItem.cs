@@ -43,7 +43,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             icon.SetMarginRight(Dimensions.Padding);
 
             _title = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.TextSize);
             _title.SetTextColor(Core.UI.Colors.Primary.ToColor());
             itemView.AddView(_title);

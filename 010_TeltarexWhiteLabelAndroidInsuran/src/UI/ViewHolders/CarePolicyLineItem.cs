@@ -49,12 +49,12 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             // Created before the title and added first, so the smaller caption sits above the bold
             // line.
             _subTitle = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _subTitle.SetFont(Fonts.Regular);
+            _subTitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _subTitle.SetSize(Dimensions.TabTitleSize);
             _subTitle.SetTextColor(Colors.Text.ToColor());
 
             _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.TextSize);
             _title.SetTextColor(Colors.Text.ToColor());
 
@@ -62,7 +62,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             textContainer.AddView(_title);
 
             _amount = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            _amount.SetFont(Fonts.Regular);
+            _amount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _amount.SetSize(Dimensions.TextSize);
             _amount.SetTextColor(Colors.Text.ToColor());
             _amount.Gravity = GravityFlags.CenterVertical | GravityFlags.Right;

@@ -41,7 +41,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             // Width 0 with weight 1 lets the title fill the width the value leaves and wrap inside
             // it.
             _title = ViewBuilder.CreateView<TextView>(_context, 0, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.TextSize);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.Gravity = GravityFlags.Top | GravityFlags.Left;
@@ -49,7 +49,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             _title.SetPaddingRight(16.DpToPx());
 
             _amount = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            _amount.SetFont(Fonts.Bold);
+            _amount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _amount.SetSize(Dimensions.TextSize);
             _amount.SetTextColor(Colors.Text.ToColor());
             _amount.Gravity = GravityFlags.Top | GravityFlags.Right;

@@ -41,13 +41,13 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             _title.SetTextColor(Colors.Text.ToColor());
             _title.SetMarginRight(Dimensions.Padding);
             _title.SetSize(Dimensions.TextSize);
-            _title.SetFont(Fonts.Regular);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             area.AddView(_title);
 
             _subtitle = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _subtitle.SetTextColor(Colors.Text.ToColor());
             _subtitle.SetSize(Dimensions.TextSize);
-            _subtitle.SetFont(Fonts.Regular);
+            _subtitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             area.AddView(_subtitle);
 
             // The divider is always visible in this row, unlike the policy line, where a binding

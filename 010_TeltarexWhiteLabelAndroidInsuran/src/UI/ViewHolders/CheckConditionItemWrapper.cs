@@ -44,14 +44,14 @@ public class CheckConditionItemWrapper : BaseViewHolder<CheckConditionWrapper>
         _title.SetTextColor(Colors.Text.ToColor());
         _title.SetMarginRight(Dimensions.Padding);
         _title.SetSize(Dimensions.TextSize);
-        _title.SetFont(Fonts.Regular);
+        _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
 
         layout.AddView(_title);
 
         _subtitle = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
         _subtitle.SetTextColor(Colors.Text.ToColor());
         _subtitle.SetSize(Dimensions.TextSize);
-        _subtitle.SetFont(Fonts.Bold);
+        _subtitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
 
         layout.AddView(_subtitle);
 

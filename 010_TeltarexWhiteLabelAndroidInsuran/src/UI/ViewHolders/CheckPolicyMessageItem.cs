@@ -135,7 +135,7 @@ public class CheckPolicyHeaderView : LinearLayout
         textLayout.AddView(firstRow);
         _title = ViewBuilder.CreateView<TextView>(context,0, ViewBuilder.Wrap);
         _title.SetSize(Dimensions.ValueSize);
-        _title.SetFont(Fonts.Bold);
+        _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
         _title.SetTextColor(Colors.Text.ToColor());
         _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
         firstRow.AddView(_title);
@@ -145,7 +145,7 @@ public class CheckPolicyHeaderView : LinearLayout
 
         _nextAmount = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Wrap, ViewBuilder.Wrap);
         _nextAmount.SetSize(Dimensions.ValueSize);
-        _nextAmount.SetFont(Fonts.Bold);
+        _nextAmount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
         _nextAmount.SetTextColor(Colors.Text.ToColor());
         firstRow.AddView(_nextAmount);
 
@@ -157,7 +157,7 @@ public class CheckPolicyHeaderView : LinearLayout
         secondRow.SetMarginTop(Dimensions.Padding);
         _subTitle = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Match, ViewBuilder.Wrap);
         _subTitle.SetSize(Dimensions.ValueSize);
-        _subTitle.SetFont(Fonts.Regular);
+        _subTitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
         _subTitle.SetTextColor(Colors.Text.ToColor());
         _subTitle.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
         secondRow.AddView(_subTitle);
@@ -165,7 +165,7 @@ public class CheckPolicyHeaderView : LinearLayout
 
         _currentAmount = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Wrap, ViewBuilder.Wrap);
         _currentAmount.SetSize(Dimensions.ValueSize);
-        _currentAmount.SetFont(Fonts.Regular);
+        _currentAmount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
         _currentAmount.SetTextColor(Colors.Text.ToColor());
         secondRow.AddView(_currentAmount);
 

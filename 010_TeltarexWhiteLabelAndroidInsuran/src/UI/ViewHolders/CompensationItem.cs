@@ -40,13 +40,13 @@ public class CompensationItem : BaseViewHolder<Compensation>
         layout.SetPadding(Dimensions.Padding * 2, Dimensions.Padding);
 
         _subTitle = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-        _subTitle.SetFont(Fonts.Regular);
+        _subTitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
         _subTitle.SetSize(Dimensions.TabTitleSize);
         _subTitle.SetTextColor(Colors.Text.ToColor());
 
         _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
         _title.SetSize(Dimensions.TextSize);
-        _title.SetFont(Fonts.Bold);
+        _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
         _title.SetTextColor(Colors.Text.ToColor());
 
         layout.AddView(_subTitle);

@@ -35,7 +35,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
 
             _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
             _title.SetSize(Dimensions.ValueSize);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetTextColor(Colors.Text.ToColor());
             // The title is kept to one line and cut with an ellipsis at the end so the header
             // keeps a fixed height.
@@ -196,7 +196,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             // amount off.
             _title = ViewBuilder.CreateView<TextView>(context, 0, ViewBuilder.Wrap);
             _title.SetSize(Dimensions.ValueSize);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.Ellipsize = TruncateAt.End;
             titles.AddView(_title);
@@ -204,7 +204,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
 
             _nextAmount = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Wrap, ViewBuilder.Wrap);
             _nextAmount.SetSize(Dimensions.ValueSize);
-            _nextAmount.SetFont(Fonts.Bold);
+            _nextAmount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _nextAmount.SetTextColor(Colors.Text.ToColor());
             titles.AddView(_nextAmount);
 
@@ -218,7 +218,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             // amounts in a right-aligned column.
             _subTitle = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Match, ViewBuilder.Wrap);
             _subTitle.SetSize(Dimensions.ValueSize);
-            _subTitle.SetFont(Fonts.Regular);
+            _subTitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _subTitle.SetTextColor(Colors.Text.ToColor());
             _subTitle.Ellipsize = TruncateAt.End;
             subs.AddView(_subTitle);
@@ -226,7 +226,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
 
             _currentAmount = ViewBuilder.CreateView<TextView>(context, ViewBuilder.Wrap, ViewBuilder.Wrap);
             _currentAmount.SetSize(Dimensions.ValueSize);
-            _currentAmount.SetFont(Fonts.Regular);
+            _currentAmount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _currentAmount.SetTextColor(Colors.Text.ToColor());
             subs.AddView(_currentAmount);
             AddView(texts);

@@ -42,14 +42,14 @@ public class ConditionDetailHeaderHelperItem : BaseViewHolder<ConditionDetailHea
         _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, 80.DpToPx());
         _title.SetBackgroundColor(Colors.Background.ToColor());
         _title.SetSize(Dimensions.TextSize);
-        _title.SetFont(Fonts.Bold);
+        _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
         _title.SetTextColor(Colors.Text.ToColor());
         _title.Gravity = GravityFlags.Center;
         _title.SetPadding(Dimensions.Padding, 0);
         itemView.AddView(_title);
 
         _description = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, 88.DpToPx());
-        _description.SetFont(Fonts.Title);
+        _description.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Title);
         _description.SetSize(Dimensions.TextSize);
         _description.SetTextColor(Colors.Text.ToColor());
         _description.Gravity = GravityFlags.Center;

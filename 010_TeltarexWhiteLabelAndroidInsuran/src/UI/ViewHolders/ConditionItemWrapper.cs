@@ -40,7 +40,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
       _title.SetTextColor(Colors.Text.ToColor());
       _title.SetMarginRight(Dimensions.Padding);
       _title.SetSize(Dimensions.TextSize);
-      _title.SetFont(Fonts.Regular);
+      _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
       _holder.AddView(_title);
       // Weight is applied after AddView, presumably because it needs the layout params the parent
       // assigns.

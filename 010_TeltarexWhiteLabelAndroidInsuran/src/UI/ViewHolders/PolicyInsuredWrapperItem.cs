@@ -77,12 +77,12 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             lniear.SetPaddingRight(Dimensions.Padding);
 
             _subTitle = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _subTitle.SetFont(Fonts.Regular);
+            _subTitle.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _subTitle.SetSize(Dimensions.TabTitleSize);
             _subTitle.SetTextColor(Core.UI.Colors.Text.ToColor());
 
             _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.TextSize);
             _title.SetTextColor(Core.UI.Colors.Text.ToColor());
             _title.SetMaxLines(1);
@@ -93,7 +93,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             lniear.AddView(_title);
             
             _amount = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            _amount.SetFont(Fonts.Regular);
+            _amount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _amount.SetSize(Dimensions.TextSize);
             _amount.SetTextColor(Core.UI.Colors.Text.ToColor());
             

@@ -42,7 +42,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
 
             _title = ViewBuilder.CreateView<TextView>(Context,ViewBuilder.Match, ViewBuilder.Wrap);
             _title.SetSize(Dimensions.ValueSize);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetTextColor(Colors.Text.ToColor());
             _title.SetMaxLines(1);
             _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;

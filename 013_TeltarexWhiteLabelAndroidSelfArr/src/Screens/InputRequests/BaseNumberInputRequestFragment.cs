@@ -100,8 +100,8 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
             var set = CreateBindingSet();
             set.Bind(_input).For(x => x.Text).To(x => x.Input).TwoWay();
             set.Bind(_input).For(x => x.Hint).To(x => x.T_Placeholder).OneWay();
-            set.Bind(_input).For(x => x.ValidationError).To(x => x.HasValidationError).OneWay();
-            set.Bind(_input).For(x => x.Typed).To(x => x.Input);
+            set.Bind(_input).For(nameof(AppInput.ValidationError)).To(x => x.HasValidationError).OneWay();
+            set.Bind(_input).For(nameof(AppInput.Typed)).To(x => x.Input);
             // This binds a "Text" property that this class does not declare here; the error line
             // itself is driven by the ErrorText binding on the next line.
             set.Bind(this).For("Text").To(x => x.ValidationError).OneWay();

@@ -109,11 +109,11 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests
             var set = CreateBindingSet();
 
             set.Bind(_input).For(v => v.Text).To(x => x.Input).TwoWay();
-            set.Bind(_input).For(v => v.ValidationError).To(x => x.HasValidationError).OneWay();
+            set.Bind(_input).For(nameof(AppInput.ValidationError)).To(x => x.HasValidationError).OneWay();
             set.Bind(_input).For(v => v.CursorPosition).To(x => x.CursorPosition).TwoWay();
             set.Bind(_input).For(v => v.InputSetByViewModel).To(x => x.InputSetByViewModel);
             set.Bind(_input).For(v => v.Hint).To(x => x.T_Placeholder);
-            set.Bind(_input).For(v => v.Typed).To(x => x.Input);
+            set.Bind(_input).For(nameof(AppInput.Typed)).To(x => x.Input);
 
             // There is no Text property on this fragment, so this binding has no target here;
             // ErrorText below shows the message.

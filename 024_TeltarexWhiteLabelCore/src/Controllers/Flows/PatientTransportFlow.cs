@@ -105,7 +105,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                 .ThenExecuteAction(ResetEditInsured)
                 .FollowedBySecondaryNotice(T_Request_Title, T_Request_Body)
                 .FollowedByMessage(T_Request_Question)
-                .ThenWaitForPatientTransportUserAction(1, Insured?.Select(q => new UserInputAction { ActionText = q.IsCurrentUser ? T_Me : q.DisplayName, Action = async _ => SelectedRelation = q.Relationnumber })
+                .ThenWaitForPatientTransportUserAction(1, Insured?.Select((q, i) => new UserInputAction { Identifier = (i + 1).ToString(), ActionText = q.IsCurrentUser ? T_Me : q.DisplayName, Action = async _ => SelectedRelation = q.Relationnumber })
                     .ToArray())
                 .DisableEditing()
                 .BranchIn(EditRequestedFlow, StartRequestFlow);

@@ -30,3 +30,23 @@ namespace Mag.AuthorizationHelper
         public static PendingIntent LastCompletionIntent { get; private set; }
     }
 }
+
+namespace Android.Widget
+{
+    // Stand-in for Android's VideoView (not served here): keeps the video it is given and whether it
+    // plays; nothing is decoded or drawn.
+    public class VideoView : Android.Views.View
+    {
+        public VideoView(Android.Content.Context context) : base(context) { }
+
+        /// <summary>The path or URI of the video set last.</summary>
+        public string VideoPath { get; private set; }
+        public bool IsPlaying { get; private set; }
+
+        public void SetVideoPath(string path) { VideoPath = path; IsPlaying = false; }
+        public void SetVideoURI(Android.Net.Uri uri) => SetVideoPath(uri?.ToString());
+        public void Start() { if (VideoPath != null) IsPlaying = true; }
+        public void Pause() => IsPlaying = false;
+        public void StopPlayback() => IsPlaying = false;
+    }
+}

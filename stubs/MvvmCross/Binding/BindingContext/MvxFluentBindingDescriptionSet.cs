@@ -37,8 +37,13 @@ namespace MvvmCross.Binding.BindingContext
             where TChildTarget : class =>
             (Set ?? throw new InvalidOperationException("This binding line belongs to no binding set")).Bind(childTarget);
 
-        /// <summary>Applies the whole set this line belongs to.</summary>
-        public void Apply() => (Set ?? throw new InvalidOperationException("This binding line belongs to no binding set")).Apply();
+        /// <summary>Applies the whole set this line belongs to and returns it (callers may discard it: <c>_ = ...Apply()</c>).</summary>
+        public object Apply()
+        {
+            var set = Set ?? throw new InvalidOperationException("This binding line belongs to no binding set");
+            set.Apply();
+            return set;
+        }
 
         public TTarget Target => _target;
 

@@ -45,12 +45,12 @@ public class AnimatingFooter : LinearLayout
         _open = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
         _open.SetTextColor(UIExtensions.ToColor(Colors.Text));
         _open.SetSize(Dimensions.LabelSize);
-        _open.SetFont(Fonts.Regular);
+        _open.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
 
         _amount = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
         _amount.SetTextColor(UIExtensions.ToColor(Colors.Text));
         _amount.SetSize(Dimensions.TextSize);
-        _amount.SetFont(Fonts.Bold);
+        _amount.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
 
         labelHolder.AddView(_open);
         labelHolder.AddView(_amount);

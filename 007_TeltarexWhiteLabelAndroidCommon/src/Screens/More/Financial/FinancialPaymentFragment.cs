@@ -144,7 +144,7 @@ public abstract class FinancialPaymentFragment<T> : BaseTabFragment<T>
         }
     }
 
-    protected override string TabLayoutResourceId => Constants.PAYMENT_TABS;
-    protected override string ViewPagerResourceId => Constants.PAYMENT_PAGER;
+    protected override string TabLayoutResourceId => Teltarex.WhiteLabel.Android.Base.Common.Constants.PAYMENT_TABS;
+    protected override string ViewPagerResourceId => Teltarex.WhiteLabel.Android.Base.Common.Constants.PAYMENT_PAGER;
     protected override Type ActivityHostViewModelType => typeof(OverviewViewModel);
 }

@@ -14,6 +14,7 @@ using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Core.ViewModels.Contracts;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.More.Financial;
 

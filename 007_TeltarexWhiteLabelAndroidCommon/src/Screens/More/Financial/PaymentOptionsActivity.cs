@@ -15,6 +15,7 @@ using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using Zaldenia.Core.BL.List;
 using Zaldenia.Core.BL.Sections;
+using Teltarex.WhiteLabel.Core.BL.Sections;
 
 namespace Teltarex.WhiteLabel.Android.Common.Screens.More.Financial;
 

@@ -68,7 +68,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems
             _text.SetMinimumHeight(20.DpToPx());
             _text.SetTextColor(Colors.Text.ToColor());
             TextUtils.SetSize(_text, (float)Dimensions.LabelSize);
-            TextUtils.SetFont(_text, Fonts.Regular);
+            TextUtils.SetFont(_text, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _text.Gravity = GravityFlags.Center;
 
             content.AddView(_text);

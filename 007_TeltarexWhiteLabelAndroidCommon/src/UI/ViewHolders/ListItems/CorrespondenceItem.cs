@@ -64,7 +64,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems
                 ViewBuilder.Match,
                 ViewBuilder.Wrap);
 
-            TextUtils.SetFont(_title, Fonts.Bold);
+            TextUtils.SetFont(_title, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             TextUtils.SetSize(_title, (float)Dimensions.TextSize);
             _title.SetTextColor(Colors.Text.ToColor());
 
@@ -73,7 +73,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems
                 ViewBuilder.Match,
                 ViewBuilder.Wrap);
 
-            TextUtils.SetFont(_subTitle, Fonts.Regular);
+            TextUtils.SetFont(_subTitle, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             TextUtils.SetSize(_subTitle, (float)Dimensions.LabelSize);
             _subTitle.SetTextColor(Colors.Text.ToColor());
 
@@ -86,7 +86,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems
               ViewBuilder.Wrap,
               ViewBuilder.Wrap);
 
-            TextUtils.SetFont(_view, Fonts.Bold);
+            TextUtils.SetFont(_view, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             TextUtils.SetSize(_view, (float)Dimensions.TextSize);
             _view.SetTextColor(Colors.Primary.ToColor());
 

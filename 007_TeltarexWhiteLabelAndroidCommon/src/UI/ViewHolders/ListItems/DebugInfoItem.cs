@@ -38,13 +38,13 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems
             layout.Orientation = Orientation.Vertical;
 
             _title = ViewBuilder.CreateView<TextView>(context1, ViewBuilder.Match, ViewBuilder.Wrap);
-            TextUtils.SetFont(_title, Fonts.Bold);
+            TextUtils.SetFont(_title, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetTextColor(Colors.Text.ToColor());
             TextUtils.SetSize(_title, (float)Dimensions.TextSize);
             _title.SetMaxLines(1);
 
             _value = ViewBuilder.CreateView<TextView>(context1, ViewBuilder.Match, ViewBuilder.Wrap);
-            TextUtils.SetFont(_value, Fonts.Regular);
+            TextUtils.SetFont(_value, Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _value.SetTextColor(Colors.Text.ToColor());
             TextUtils.SetSize(_value, (float)Dimensions.TextSize);
             _value.SetMaxLines(1);

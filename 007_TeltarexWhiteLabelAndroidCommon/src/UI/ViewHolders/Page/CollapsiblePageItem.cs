@@ -91,8 +91,8 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.Page
     {
       var set = this.CreateBindingSet<CollapsiblePageItem, global::Teltarex.WhiteLabel.Core.BL.Cms.Page>();
 
-      set.Bind(_header).For(x => x.Title).To(x => x.TranslatedTitle);
-      set.Bind(_header).For(x => x.Value).To(x => x.TranslatedSubTitle);
+      set.Bind(_header).For("Title").To(x => x.TranslatedTitle);
+      set.Bind(_header).For("Value").To(x => x.TranslatedSubTitle);
 
       set.Bind(_webView).For(x => x.Data).To(x => x.DisplayHtml);
 
@@ -101,10 +101,10 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.Page
       // collapse change.
       set.Bind(this).For("IsCollapsed").To(x => x.Collapsed);
       set.Bind(this).For("CanCollapse").To(x => x.CanToggleCollapse);
-      set.Bind(_header).For(x => x.Collapsable).To(x => x.CanToggleCollapse);
+      set.Bind(_header).For("Collapsable").To(x => x.CanToggleCollapse);
       set.Bind(_header).For(x => x.IsCollapsed).To(x => x.Collapsed);
 
-      set.Bind(_footer).For(x => x.Title).To(x => x.T_HideAnswer);
+      set.Bind(_footer).For("Title").To(x => x.T_HideAnswer);
 
       set.Apply();
     }

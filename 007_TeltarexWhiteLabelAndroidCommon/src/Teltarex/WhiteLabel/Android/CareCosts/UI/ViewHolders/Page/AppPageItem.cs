@@ -37,7 +37,7 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page
         public AppPageItem(ViewGroup itemView, IMvxAndroidBindingContext context) : base(itemView, context)
         {
             _context = itemView.Context;
-            itemView.Orientation = Orientation.Vertical;
+            ((LinearLayout)itemView).Orientation = Orientation.Vertical;
             _holder = _holder = ViewBuilder.CreateView<LinearLayout>(_context, ViewBuilder.Match,
                 Dimensions.MenuItemHeight);
             _holder.SetGravity(GravityFlags.Left | GravityFlags.CenterVertical);
@@ -59,7 +59,7 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page
             _title.SetTextColor(Colors.Text.ToColor());
             // Single line with end ellipsis keeps long titles inside the fixed MenuItemHeight row.
             _title.SetMaxLines(1);
-            _title.SetFont(Fonts.Regular);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
             _title.SetMarginRight(Dimensions.Padding);
             _title.SetSize(Dimensions.TextSize);
@@ -101,7 +101,7 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page
         {
             var set = this.CreateBindingSet<AppPageItem, global::Teltarex.WhiteLabel.Core.BL.Cms.Page>();
 
-            set.Bind(this).For(v => v.Icon).To(x => x.DisplayIcon);
+            set.Bind(this).For("Icon").To(x => x.DisplayIcon);
             
             set.Bind(_title).For(v => v.Text).To(x => x.TranslatedTitle);
             

@@ -35,7 +35,7 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page
         public ContactPageItem(ViewGroup itemView, IMvxAndroidBindingContext context) : base(itemView, context)
         {
             _context = itemView.Context;
-            itemView.Orientation = Orientation.Vertical;
+            ((LinearLayout)itemView).Orientation = Orientation.Vertical;
             var holder = ViewBuilder.CreateView<LinearLayout>(_context, ViewBuilder.Match, ViewExtensions.DpToPx(80));
             holder.SetBackgroundColor(global::Android.Graphics.Color.White);
             holder.SetPadding(Dimensions.Padding, 0);
@@ -53,18 +53,18 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page
             textHolder.SetMarginLeft(Dimensions.Padding);
 
             _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Bold);
+            _title.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             _title.SetSize(Dimensions.ValueSize);
             _title.SetTextColor(Colors.Text.ToColor());
 
             _open = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            _open.SetFont(Fonts.Regular);
+            _open.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Regular);
             _open.SetSize(Dimensions.TextSize);
             _open.SetTextColor(Colors.Text.ToColor());
 
             // This view is styled but never added to a layout, so it is not shown.
             var close = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap);
-            close.SetFont(Fonts.Bold);
+            close.SetFont(Teltarex.WhiteLabel.Android.Base.Common.Resources.Fonts.Bold);
             close.SetSize(Dimensions.ValueSize);
             close.SetTextColor(Colors.Text.ToColor());
             close.SetBackgroundColor(Colors.Gray.ToColor());
@@ -121,13 +121,13 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders.Page
         {
             var set = this.CreateBindingSet<ContactPageItem, global::Teltarex.WhiteLabel.Core.BL.Cms.Page>();
             
-            set.Bind(this).For(v => v.Icon).To(x => x.DisplayIcon);
+            set.Bind(this).For("Icon").To(x => x.DisplayIcon);
             
             set.Bind(_title).For(v => v.Text).To(x => x.TranslatedTitle);
             // Subtitle text and its visibility both come from TranslatedSubTitle, so they change
             // together.
             set.Bind(_open).For(v => v.Text).To(x => x.TranslatedSubTitle);
-            set.Bind(this).For(v => v.OpenVisibility).To(x => x.TranslatedSubTitle);
+            set.Bind(this).For("OpenVisibility").To(x => x.TranslatedSubTitle);
             
             set.Apply();
         }
