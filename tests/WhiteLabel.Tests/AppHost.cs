@@ -85,6 +85,7 @@ namespace WhiteLabel.Tests
             typeof(AppCore),
             typeof(AppChat),
             typeof(CareCosts),
+            typeof(ChatBot),
             typeof(CommonCore),
             typeof(TeltarexDebug),
             typeof(Onboarding),

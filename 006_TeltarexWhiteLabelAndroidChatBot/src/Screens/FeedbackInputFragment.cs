@@ -6,7 +6,6 @@ using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.ChatBot.InputRequests;
-using Zaldenia.Android.Base.Mvx.Attributes;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
@@ -41,7 +40,7 @@ public class FeedbackInputFragment : BaseInputRequestFragment<FeedbackInputViewM
         
         // Label
         var text = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Wrap);
-        text.SetFont(Fonts.Bold);
+        text.SetFont(Base.Common.Resources.Fonts.Bold);
         text.SetTextColor(Colors.Text.ToColor());
         text.SetSize(Dimensions.TextSize);
         result.AddView(text);

@@ -7,7 +7,6 @@ using Android.Widget;
 using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Zaldenia.Android.Base.Mvx;
-using Zaldenia.Android.Base.Mvx.Attributes;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;

@@ -54,14 +54,14 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         // Uploaded tiles are filled with the dark primary colour and show the
                         // count badge in place of the content.
                         _overlay.SetColor((int)Colors.PrimaryDark.ToColor());
-                        _overlay.SetStroke(Constants.ViewStrokeSize.DpToPx(), Colors.PrimaryDark.ToColor());
+                        _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Colors.PrimaryDark.ToColor());
                         _icon.Visibility = ViewStates.Gone;
                         _count.Visibility = ViewStates.Visible;
                         _pages.Visibility = ViewStates.Gone;
                         break;
                     case DeclarationFileHelperType.New:
                         _overlay.SetColor((int)Color.Transparent);
-                        _overlay.SetStroke(Constants.ViewStrokeSize.DpToPx(), Color.Transparent);
+                        _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Color.Transparent);
                         _icon.Visibility = ViewStates.Gone;
                         // Only the New state resets the loader, keeping its layout space; the
                         // other states leave loader visibility untouched.
@@ -71,7 +71,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         break;
                     case DeclarationFileHelperType.Pdf:
                         _overlay.SetColor((int)Color.Transparent);
-                        _overlay.SetStroke(Constants.ViewStrokeSize.DpToPx(), Color.Transparent);
+                        _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Color.Transparent);
                         _icon.Visibility = ViewStates.Gone;
                         _count.Visibility = ViewStates.Gone;
                         _pages.Visibility = ViewStates.Gone;
@@ -80,7 +80,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         // The AddNew tile is the only state that shows the pages label, next to
                         // the add icon.
                         _overlay.SetColor((int)Colors.Background.ToColor());
-                        _overlay.SetStroke(Constants.ViewStrokeSize.DpToPx(), Colors.Primary.ToColor());
+                        _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Colors.Primary.ToColor());
                         _icon.SetImageDrawable(Images.IconAdd.ToDrawable());
                         _icon.Visibility = ViewStates.Visible;
                         _count.Visibility = ViewStates.Gone;
@@ -89,7 +89,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                     case DeclarationFileHelperType.Upload:
                         // Upload looks like AddNew but has a white fill and no pages label.
                         _overlay.SetColor((int)Colors.White.ToColor());
-                        _overlay.SetStroke(Constants.ViewStrokeSize.DpToPx(), Colors.Primary.ToColor());
+                        _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Colors.Primary.ToColor());
                         _icon.SetImageDrawable(Images.IconAdd.ToDrawable());
                         _icon.Visibility = ViewStates.Visible;
                         _count.Visibility = ViewStates.Gone;
@@ -97,7 +97,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         break;
                     case DeclarationFileHelperType.Invalid:
                         _overlay.SetColor((int)Colors.Black.ToColor().SetTransparency(15));
-                        _overlay.SetStroke(Constants.ViewStrokeSize.DpToPx(), Colors.Black.ToColor().SetTransparency(5));
+                        _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Colors.Black.ToColor().SetTransparency(5));
                         _icon.Visibility = ViewStates.Gone;
                         _count.Visibility = ViewStates.Gone;
                         _pages.Visibility = ViewStates.Gone;

@@ -112,7 +112,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens
         {
             var bindingSet = this.CreateBindingSet<InsuranceOverviewFragment, OverviewViewModel>();
 
-            bindingSet.Bind(_header).For(v => v.IsEnabled).To(x => x.C_SwitchRelation.CanExecuteResult);
+            bindingSet.Bind(_header).For("IsEnabled").To(x => x.C_SwitchRelation.CanExecuteResult);
             bindingSet.Bind(_header).For(v => v.CurrentItem).To(x => x.CurrentItem);
 
             // Binds by name to the setter-only IsLoading property below, which switches between

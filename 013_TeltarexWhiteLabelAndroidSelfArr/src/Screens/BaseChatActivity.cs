@@ -5,6 +5,7 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using Teltarex.WhiteLabel.Android.Base;
+using Teltarex.WhiteLabel.Android.Base.Common;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests;
@@ -50,6 +51,12 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens
         /// Name of the view id of the input container.
         /// </summary>
         protected virtual string ContainerId => "input_" + GetType().Name;
+
+        /// <summary>
+        /// The screen closes through the view model's close command (the cross on the navigation
+        /// bar, or back), not with a plain back arrow.
+        /// </summary>
+        protected override CloseType CloseType => CloseType.None;
 
         protected override void CreateView()
         {

@@ -3,6 +3,7 @@ using Android.Views;
 using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using Teltarex.WhiteLabel.Android.Base;
+using Teltarex.WhiteLabel.Android.Base.Common;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.SelfArrange.Screens.InputRequests;
@@ -38,6 +39,12 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens
         /// Name of the view id of the container the input request fragments are placed in.
         /// </summary>
         protected abstract string ContainerId { get; }
+
+        /// <summary>
+        /// The screen closes through the view model's close command (the cross on the navigation
+        /// bar, or back), not with a plain back arrow.
+        /// </summary>
+        protected override CloseType CloseType => CloseType.None;
 
         /// <summary>
         /// The view holders of the flow's own message types, added after the common chat ones.

@@ -51,7 +51,34 @@ namespace Teltarex.WhiteLabel.Core.Commands
         public Command() { }
 
         // Shorter forms from another version; a given name or key turns tracking on.
-        public Command(Action<object?> execute, string? name = null, string? key = null) : this(execute, (name ?? key) != null, name ?? key) { }
+        public Command(Action<object?> execute, string? name = null, string? key = null, string? text = null, ZaldeniaImage? icon = null)
+            : this(execute, (name ?? key ?? text) != null, name ?? key ?? text)
+        {
+            if (text != null) Text = text;
+            if (icon != null) Icon = icon;
+        }
+
+        /// <summary>
+        /// Initializer forms from another version: Id names the command for tracking (and turns
+        /// tracking on); CanBeExecuted false keeps the command from running.
+        /// </summary>
+        public string? Id
+        {
+            get => TrackingKey;
+            init => SetupTracking(!string.IsNullOrWhiteSpace(value), value);
+        }
+
+        public bool CanBeExecuted
+        {
+            get => canBeExecuted;
+            init
+            {
+                canBeExecuted = value;
+                if (!value) _CanExecute = _ => false;
+            }
+        }
+
+        private readonly bool canBeExecuted = true;
 
         public Command(Action<object?> execute, Func<object?, bool> canExecute) : this(canExecute, execute, false) { }
 

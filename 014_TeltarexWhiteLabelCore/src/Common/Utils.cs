@@ -72,7 +72,7 @@ namespace Teltarex.WhiteLabel.Core.Common
             return regex.Replace(text, string.Empty);
         }
 
-        public static bool IsPDF(string filename)
+        public static bool IsPDF(this string filename)
         {
             // Checks the name for the "#PDF" marker only; IsPdf below checks the file bytes.
             return filename.Contains("#PDF");

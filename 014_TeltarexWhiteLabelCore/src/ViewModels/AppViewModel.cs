@@ -373,6 +373,13 @@ namespace Teltarex.WhiteLabel.Core.ViewModels
             => AppData.GenerateHtml(sender, templateName, title, body, padding, center, backgroundColor, data);
 
         /// <summary>
+        /// Html from a template of the core assembly with one text: isBold sets it in bold,
+        /// removeMargins drops the padding, replacements fill the template's own markers.
+        /// </summary>
+        protected string GenerateHtml(object sender, string templateName, string text = null, bool isBold = false, bool removeMargins = false, ZaldeniaColor backgroundColor = null, Dictionary<string, string> replacements = null)
+            => AppData.GenerateHtml(sender, templateName, null, isBold && !string.IsNullOrEmpty(text) ? "<b>" + text + "</b>" : text, !removeMargins, false, backgroundColor, replacements);
+
+        /// <summary>
         /// Html from the check template, the one with a check mark in front of every list item.
         /// </summary>
         protected string GenerateCheckHtml(string title = null, string body = null, bool withBodyStyling = true, bool alignCenter = false)

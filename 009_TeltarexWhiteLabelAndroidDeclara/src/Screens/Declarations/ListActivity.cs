@@ -47,7 +47,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.Declarations
             _list.SetBackgroundColor(Colors.White.ToColor());
             _list.AddSelector(typeof(SkeletonListTitleItem), typeof(SkeletonListTitle));
             _list.AddSelector(typeof(SkeletonRestitutionDeclarationItem), typeof(SkeletonRestitutionDeclaration));
-            _list.AddSelector(typeof(RestitutionDeclarationItem), typeof(RestitutionDeclaration));
+            _list.AddSelector(typeof(RestitutionDeclarationItem), typeof(Core.BL.Api.RestitutionDeclaration));
             _list.AddSelector(typeof(DateListHeaderItem), typeof(DateListItem));
             _list.AddSelector(typeof(HtmlItemView), typeof(HtmlListItem));
             _list.BindingContext = BindingContext;

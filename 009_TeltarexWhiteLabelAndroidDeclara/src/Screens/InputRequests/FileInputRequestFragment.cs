@@ -122,7 +122,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.InputRequests
             recyclerView.ItemTemplateSelector = selector;
 
             var errorView = ViewBuilder.CreateView<ColorTextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap);
-            errorView.SetFont(Fonts.Bold);
+            errorView.SetFont(Base.Common.Resources.Fonts.Bold);
             errorView.SetSize(Dimensions.TextSize);
             errorView.SetPadding(ViewExtensions.DpToPx(20), ViewExtensions.DpToPx(20), ViewExtensions.DpToPx(20), 0);
             _view.AddView(errorView);

@@ -8,6 +8,7 @@ using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Costs;
+using Teltarex.WhiteLabel.Core.BL.Api.Costs;
 using Teltarex.WhiteLabel.Core.ViewModels.RestitutionDeclaration;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;

@@ -180,7 +180,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
             loader.SetColor(Colors.White.ToColor());
             loader.SetMarginBottom(Dimensions.Padding);
             _loaderText = Zaldenia.Android.UI.ViewBuilder.CreateView<TextView>(this, Zaldenia.Android.UI.ViewBuilder.Wrap);
-            _loaderText.SetFont(Fonts.Title);
+            _loaderText.SetFont(Base.Common.Resources.Fonts.Title);
             _loaderText.SetSize(Dimensions.FontH3);
             _loaderText.SetTextColor(Colors.White.ToColor());
             loaderContainer.AddView(loader);

@@ -70,7 +70,6 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Check
 
 			var set = this.CreateBindingSet<SearchCheckActivity, SearchViewModel>();
 			set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
-			set.Bind(_search).For(v => v.Text).To(vm => vm.SearchTerm).TwoWay();
 			set.Bind(_search).For(nameof(IE.AppSearch.Typed)).To(vm => vm.SearchTerm);
 			set.Bind(_search).For(v => v.SearchCommand).To(vm => vm.C_Search);
 			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items);

@@ -131,7 +131,6 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Check
 			View.AddView(searchBar);
 			_searchButton = ViewBuilder.CreateView<AppButton2>(this, ViewBuilder.Match, BaseResources.Dimensions.ButtonHeight);
 			_searchButton.SetPublicButtonType(Teltarex.WhiteLabel.Android.Base.Contracts.ButtonType.Border);
-			_searchButton.OnClicked += OnFooterButtonClick;
 			searchBar.AddView(_searchButton);
 
 			_footer = ViewBuilder.CreateView<FilterFooter>(this, ViewBuilder.Match, ViewBuilder.Wrap);

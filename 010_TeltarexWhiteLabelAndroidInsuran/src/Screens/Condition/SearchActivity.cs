@@ -56,6 +56,8 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Condition
 			_search.SetPadding(BaseResources.Dimensions.Padding, 8.DpToPx());
 			_search.SetBackgroundColor(CoreColors.Background.ToColor());
 			View.AddView(_search);
+			// Each change of the typed text is handed to the view model, which searches on it.
+			_search.SearchCommand = new Teltarex.WhiteLabel.Core.Commands.Command(text => ViewModel.SearchTerm = text as string);
 
 			_list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
 			_list.SetBackgroundColor(CoreColors.White.ToColor());
@@ -74,7 +76,6 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Condition
 
 			var set = this.CreateBindingSet<SearchActivity, SearchListViewModel>();
 			set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
-			set.Bind(_search).For(v => v.Text).To(vm => vm.SearchTerm).TwoWay();
 			set.Bind(_search).For(nameof(IE.AppSearch.Typed)).To(vm => vm.SearchTerm);
 			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items);
 			set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);

@@ -50,7 +50,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
         protected override void Bind()
         {
             var set = this.CreateBindingSet<ConditionCategoryListItem, Core.BL.Helpers.ConditionCategoryListItem>();
-            set.Bind(_header).For(v => v.Collapsable).To(x => x.CanToggleCollapse);
+            set.Bind(_header).For("Collapsable").To(x => x.CanToggleCollapse);
             set.Bind(_header).For(v => v.Collapsed).To(x => x.Collapsed);
             set.Bind(_title).For(v => v.Text).To(x => x.Title);
             set.Apply();

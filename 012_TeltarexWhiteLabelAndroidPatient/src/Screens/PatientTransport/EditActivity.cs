@@ -2,7 +2,9 @@ using Android.App;
 using Android.Content.PM;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
+using Teltarex.WhiteLabel.Android.PatientTransport.UI.ViewHolders;
 using Teltarex.WhiteLabel.Android.SelfArrange.Screens;
+using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport;
 using Zaldenia.Core.BL.List;
@@ -20,6 +22,7 @@ namespace Teltarex.WhiteLabel.Android.PatientTransport.Screens.PatientTransport
 
         protected override void AddListSelectors()
         {
+            List.AddSelector<RadioOptionsMessageItem, RadioOptionsMessage>();
             List.AddSelector<HtmlItemView, HtmlListItem>();
             List.AddSelector<SecondaryNoticeHelperItem, SecondaryNoticeHelper>();
         }

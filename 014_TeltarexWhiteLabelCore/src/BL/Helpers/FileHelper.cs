@@ -94,5 +94,14 @@ namespace Teltarex.WhiteLabel.Core.BL.Helpers
                 MainThread.BeginInvokeOnMainThread(() => RaisePropertyChanged(nameof(DisplayHtml)));
             }
         }
+
+        /// <summary>Stores Bytes as a new file of the given type; true when it was stored.</summary>
+        protected virtual Task<bool> AddFile(FileType type) => Task.FromResult(false);
+
+        /// <summary>Loads Bytes for FileName; true when bytes came back.</summary>
+        protected virtual Task<bool> LoadFile() => Task.FromResult(false);
+
+        /// <summary>Removes the stored file FileName; true when it was removed.</summary>
+        protected virtual Task<bool> RemoveFile() => Task.FromResult(false);
     }
 }

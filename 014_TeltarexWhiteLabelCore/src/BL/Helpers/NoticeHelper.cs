@@ -19,7 +19,7 @@ namespace Teltarex.WhiteLabel.Core.BL.Helpers
         public string SubTitle { get; set; }
         public int FontSize { get; set; } = Constants.ParagraphL;
 
-        public NoticeHelper(NoticeType type, string title, string subTitle)
+        public NoticeHelper(NoticeType type, string title, string subTitle = null)
         {
             NoticeType = type;
             Title = title;

@@ -2,8 +2,9 @@
 // document camera (009 Declarations CameraActivity) calls that no binding folder binds: the camera view,
 // the polygon overlay, the contour detector's frame handler and its result handlers, auto-snapping and
 // the picture callback. There is no camera on this host: the camera view opens at once (its open
-// callback runs when it is attached) and a picture is whatever the driver of the screen (a test or the
-// host) put in LorvovoCameraXView.NextPicture; no preview frames come, so no contour is ever detected.
+// callback runs when it is attached) and a picture is what the host's camera delivers
+// (Android.App.DeviceCamera.TakePicture: the host's picture file, else a blank page); no preview frames
+// come, so no contour is ever detected.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -230,8 +231,8 @@ namespace IO.Lorvovo.Sdk.UI
 namespace IO.Lorvovo.Sdk.UI.Camera
 {
 	/// <summary>
-	/// The camera preview. Taking a picture hands NextPicture (set by whoever drives the screen) to the
-	/// picture callbacks; with none set no picture comes, as when the shutter fails.
+	/// The camera preview. Taking a picture hands what the device camera delivers
+	/// (<see cref="Android.App.DeviceCamera.TakePicture"/>) to the picture callbacks.
 	/// </summary>
 	public class LorvovoCameraXView : FrameLayout
 	{
@@ -242,11 +243,8 @@ namespace IO.Lorvovo.Sdk.UI.Camera
 		{
 		}
 
-		/// <summary>The next picture the camera takes (JPEG bytes); used once.</summary>
-		public static byte[] NextPicture { get; set; }
-
-		/// <summary>Orientation reported with the next picture.</summary>
-		public static int NextPictureOrientation { get; set; }
+		/// <summary>Orientation reported with the pictures (degrees clockwise).</summary>
+		public static int PictureOrientation { get; set; }
 
 		public bool IsPreviewing { get; private set; }
 
@@ -298,11 +296,10 @@ namespace IO.Lorvovo.Sdk.UI.Camera
 
 		public void TakePicture (bool acquireFocus)
 		{
-			var picture = NextPicture;
+			var picture = global::Android.App.DeviceCamera.TakePicture ();
 			if (picture == null)
 				return;
-			NextPicture = null;
-			var info = new CaptureInfo (NextPictureOrientation);
+			var info = new CaptureInfo (PictureOrientation);
 			foreach (var callback in pictureCallbacks.ToArray ())
 				callback.OnPictureTaken (picture, info);
 		}

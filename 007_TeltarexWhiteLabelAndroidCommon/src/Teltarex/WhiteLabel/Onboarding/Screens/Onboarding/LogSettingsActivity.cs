@@ -47,7 +47,7 @@ namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
         }
 
         /// <summary>
-        /// Navigation bar, the explanation with the two log choices, and the save and back buttons; then the bindings.
+        /// Navigation bar and the explanation with the two log choices (saved on selection); then the bindings.
         /// </summary>
         protected override void CreateView()
         {
@@ -66,23 +66,21 @@ namespace Teltarex.WhiteLabel.Onboarding.Screens.Onboarding
             View.AddView(_list);
             _list.SetWeight(1);
 
+            // The choice is saved as soon as it is selected (with a toast), so the save and back
+            // buttons of the older screen stay in the footer but are not shown.
             var footer = ViewBuilder.CreateView<LinearLayout>(this, ViewBuilder.Match, ViewBuilder.Wrap);
             footer.Orientation = global::Android.Widget.Orientation.Vertical;
             footer.SetBackgroundColor(CoreColors.White.ToColor());
             footer.SetPadding(BaseResources.Dimensions.Padding);
-            footer.Elevation = 10.DpToPx();
+            footer.Visibility = ViewStates.Gone;
             View.AddView(footer);
 
             _saveButton = ViewBuilder.CreateView<AppButton2>(this, ViewBuilder.Match, BaseResources.Dimensions.ButtonHeight);
             footer.AddView(_saveButton);
 
             _backButton = ViewBuilder.CreateView<AppButton2>(this, ViewBuilder.Match, BaseResources.Dimensions.ButtonHeight);
-            footer.AddView(_backButton);
-
-            _backButton.SetPublicButtonType(Teltarex.WhiteLabel.Android.Base.Contracts.ButtonType.Border);
             _backButton.SetMarginTop(8.DpToPx());
-            _saveButton.OnClicked += (sender, e) => Finish();
-            _backButton.OnClicked += (sender, e) => OnBackPressed();
+            footer.AddView(_backButton);
 
             Bind();
         }
