@@ -88,6 +88,8 @@ namespace WhiteLabel.Tests
             typeof(ChatBot),
             typeof(CommonCore),
             typeof(TeltarexDebug),
+            typeof(DeclarationModule),
+            typeof(Insurance),
             typeof(Onboarding),
             typeof(PatientTransport),
             typeof(SelfArrangeModule),
