@@ -1,0 +1,94 @@
+using System.Globalization;
+using MvvmCross;
+using Teltarex.WhiteLabel.Core;
+using Teltarex.WhiteLabel.Core.Controllers;
+using Teltarex.WhiteLabel.Core.ViewModels.Common;
+using Teltarex.WhiteLabel.Core.ViewModels.Onboarding;
+using Zaldenia.Core.BL.Sections;
+using Zaldenia.Core.ViewModels;
+using More = Teltarex.WhiteLabel.Core.ViewModels.More;
+
+namespace WhiteLabel.Tests
+{
+    public class SettingsTests
+    {
+        private static string Language => Mvx.IoCProvider.Resolve<CultureInfo>().TwoLetterISOLanguageName;
+
+        /// <summary>Taps the language's radio on the language screen and restarts as its dialog asks.</summary>
+        private static async Task<MainViewModel> SwitchTo(int radio)
+        {
+            var before = await AppHost.Demo();
+            await AppHost.Navigation.Navigate<More.LanguageViewModel>();
+            var screen = await AppHost.Screen<More.LanguageViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
+            screen.Sections.OfType<RadioSectionItem>().ElementAt(radio).Value = true;
+
+            var restart = await AppHost.Screen<DialogViewModel>();
+            restart.Commands.Single().Execute(null);
+            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<MainViewModel>(), m => m != null && m != before);
+            Assert.Null(AppHost.Navigation.GetViewModel<More.LanguageViewModel>());
+            return await AppHost.Demo();
+        }
+
+        [Fact]
+        public async Task Language_screen_switches_to_english_and_back_to_dutch_restarting_main()
+        {
+            await SwitchTo(1);
+            Assert.Equal("en", Language);
+
+            await SwitchTo(0);
+            Assert.Equal("nl", Language);
+        }
+
+        [Fact]
+        public async Task Leaving_demo_mode_goes_back_to_the_wizard_and_preview_enters_it_again()
+        {
+            var main = await AppHost.Demo();
+            main.C_LeaveDemoModus.Execute(null);
+
+            var wizard = await AppHost.Screen<WizardViewModel>(w => w.C_Preview != null);
+            Assert.Null(AppHost.Navigation.GetViewModel<MainViewModel>());
+            Assert.Equal(DemoMode.Off, LoginController.Instance.DemoModusActive);
+
+            var again = await AppHost.Demo();
+            Assert.NotSame(main, again);
+            Assert.True(again.DemoModusActive);
+            Assert.Same(wizard, AppHost.Wizard);
+        }
+        [Fact]
+        public async Task Log_settings_radio_gives_and_takes_back_the_consent_to_log_the_relation_number()
+        {
+            await AppHost.Demo();
+            var log = Mvx.IoCProvider.Resolve<LogController>();
+            foreach (var consent in new[] { !log.LogRelationNumber, log.LogRelationNumber })
+            {
+                await AppHost.Navigation.Navigate<More.LogSettingsViewModel>();
+                var screen = await AppHost.Screen<More.LogSettingsViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
+                var radios = screen.Sections.OfType<RadioSectionItem>().ToList();
+
+                radios[consent ? 1 : 0].Value = true;
+
+                Assert.Equal(consent, log.LogRelationNumber);
+                Assert.False(radios[consent ? 0 : 1].Value);
+                await AppHost.Navigation.Close<More.LogSettingsViewModel>();
+            }
+        }
+
+        [Theory]
+        [InlineData("teltarex-wla-internal://tooltip?text=Eigen%20risico%3A%20385%20euro&viewX=12&viewY=340", "Eigen risico: 385 euro")]
+        [InlineData("teltarex-wla-internal://tooltip?text=Eigen%20risico&viewX=links&viewY=340", null)]
+        [InlineData("teltarex-wla-internal://tooltip?viewX=12&viewY=340", null)]
+        public async Task A_tooltip_link_in_html_opens_the_tooltip_only_when_text_and_position_are_given(string link, string shown)
+        {
+            await AppHost.Demo();
+            await AppUrlController.Instance.ShowToolTip(link);
+
+            var tip = AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Dialogs.ToolTipViewModel>();
+            Assert.Equal(shown, tip?.ToolTip.Text);
+            if (tip != null)
+            {
+                Assert.Equal((12, 340), (tip.ToolTip.ViewX, tip.ToolTip.ViewY));
+                await AppHost.Navigation.Close(tip);
+            }
+        }
+    }
+}
