@@ -26,6 +26,9 @@ static class Program
 
     static string _lastPrinted;
     static int _externalSeen;
+    static bool _printedInStep;
+    static int _resumedInStep;
+    const int MaxPrintsPerStep = 12;
 
     static int Main(string[] args)
     {
@@ -70,11 +73,19 @@ static class Program
         // This thread is the app's main thread: awaits there come back through the main looper.
         MainThreadContext.Install();
         var input = ReadInput();
+        // Each screen the user gets to see is printed as it comes up (the splash, then what it opens).
+        EventHandler<Android.App.Activity> printOnResume = (_, activity) =>
+        {
+            // An app that keeps starting screens in one step would flood the console: say so once instead.
+            if (++_resumedInStep <= MaxPrintsPerStep) Print(force: false);
+            else if (_resumedInStep == MaxPrintsPerStep + 1) Console.WriteLine($"[host] more than {MaxPrintsPerStep} screens came up in this step (the app may be looping); not printing the rest");
+        };
+        ActivityHost.ActivityResumed += printOnResume;
 
         Step($"start {applicationType.Name}", () => ActivityHost.StartApplication(applicationType));
         Step($"launch {launcherType.Name}", () => ActivityHost.Launch(launcherType));
         Settle();
-        Print(force: true);
+        Print(force: !_printedInStep);
 
         while (true)
         {
@@ -86,6 +97,8 @@ static class Program
             var command = (space < 0 ? line : line[..space]).ToLowerInvariant();
             var rest = space < 0 ? "" : line[(space + 1)..].Trim();
             Console.WriteLine($"> {line}");
+            _printedInStep = false;
+            _resumedInStep = 0;
 
             if (command is "quit" or "exit") break;
             switch (command)
@@ -98,10 +111,11 @@ static class Program
                 default: Console.WriteLine("[host] commands: tap TEXT | type TEXT | back | wait [S] | screen | quit"); continue;
             }
             Settle();
-            Print(force: true);
+            Print(force: !_printedInStep);
             if (ActivityHost.Current == null) { Console.WriteLine("[host] the app's task is empty: the app has closed"); break; }
         }
 
+        ActivityHost.ActivityResumed -= printOnResume;
         Step("quit", () => { foreach (var a in ActivityHost.Activities.Reverse()) a.Finish(); });
         return 0;
     }
@@ -153,16 +167,16 @@ static class Program
         return null;
     }
 
+    /// <summary>Runs a stand-in script with the console as its output (not a pipe: servers it leaves running must not hold one open).</summary>
     static int Run(string script, string arguments, bool quiet)
     {
-        var psi = new ProcessStartInfo("bash") { RedirectStandardOutput = true, RedirectStandardError = true };
+        var psi = new ProcessStartInfo("bash") { RedirectStandardInput = true, RedirectStandardOutput = quiet, RedirectStandardError = quiet };
         psi.ArgumentList.Add(script);
         foreach (var a in arguments.Split(' ', StringSplitOptions.RemoveEmptyEntries)) psi.ArgumentList.Add(a);
         using var p = Process.Start(psi);
-        var output = p.StandardOutput.ReadToEndAsync();
-        var error = p.StandardError.ReadToEndAsync();
+        p.StandardInput.Close();
+        if (quiet) { _ = p.StandardOutput.ReadToEndAsync(); _ = p.StandardError.ReadToEndAsync(); }
         p.WaitForExit();
-        if (!quiet) foreach (var l in (output.Result + error.Result).Split('\n', StringSplitOptions.RemoveEmptyEntries)) Console.WriteLine("[cms] " + l);
         return p.ExitCode;
     }
 
@@ -259,6 +273,7 @@ static class Program
         var screen = Dump();
         if (!force && screen == _lastPrinted) return;
         _lastPrinted = screen;
+        _printedInStep = true;
         Console.WriteLine(new string('-', 72));
         Console.Write(screen.Length > 0 ? screen : "(nothing on screen)\n");
         var external = ActivityHost.ExternalIntents;

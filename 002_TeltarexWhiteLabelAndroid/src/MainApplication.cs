@@ -1,3 +1,4 @@
+using System.Reflection;
 using Android.App;
 using Android.Runtime;
 using MvvmCross.Platforms.Android.Core;
@@ -27,5 +28,15 @@ namespace Teltarex.WhiteLabel.Android
 	public class Setup : MvxAndroidSetup<Core.Application>
 	{
 		protected override Core.Application CreateApp() => new PlatformApplication();
+
+		/// <summary>
+		/// The screens live in this assembly and in the Android parts, whose assemblies may not be
+		/// loaded yet when the views are looked up: they are named here through their modules.
+		/// </summary>
+		protected override IEnumerable<Assembly> GetViewAssemblies() =>
+			base.GetViewAssemblies()
+				.Concat(new Helpers.Platform().GetPlatformModules().Select(type => type.Assembly))
+				.Append(typeof(Setup).Assembly)
+				.Distinct();
 	}
 }

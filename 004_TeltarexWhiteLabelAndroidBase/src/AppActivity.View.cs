@@ -11,6 +11,7 @@ using Teltarex.WhiteLabel.Core.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Utils;
+using MvvmCross.Binding.BindingContext;
 
 namespace Teltarex.WhiteLabel.Android.Base
 {
@@ -25,9 +26,10 @@ namespace Teltarex.WhiteLabel.Android.Base
         #region Navigation
         /// <summary>
         /// How the screen is left from its navigation: a back arrow on the left (Back), a cross on the
-        /// right (Close), or not from the screen at all (None).
+        /// right (Close), or not from the screen at all (None). By default a back arrow, unless the
+        /// view model offers no way back.
         /// </summary>
-        protected virtual CloseType CloseType => CloseType.Back;
+        protected virtual CloseType CloseType => ViewModel?.CanGoBack == false ? CloseType.None : CloseType.Back;
         /// <summary>
         /// Shows the view model's title in the navigation bar the base adds.
         /// </summary>
@@ -112,6 +114,14 @@ namespace Teltarex.WhiteLabel.Android.Base
 
             CreateView();
 
+            if (NavigationBar != null && ShowTitle)
+            {
+                // The title follows the view model (it is often set once the screen has loaded).
+                var set = this.CreateBindingSet<AppActivity<T>, T>();
+                set.Bind(NavigationBar).For(nameof(AppNavigationBar.Title)).To(vm => vm.Title);
+                set.Apply();
+            }
+
             NavigationBar ??= FindNavigationBar(View);
             SetCloseAction(NavigationBar);
 
@@ -120,8 +130,11 @@ namespace Teltarex.WhiteLabel.Android.Base
 
             StatusBarBackground = ViewBuilder.CreateView<View>(this, ViewBuilder.Match, ScreenUtils.GetStatusBarHeight());
             StatusBarBackground.SetBackgroundColor(StatusColor);
-            // Shown while nothing scrolls under it; screens with content under the status bar fade it in.
-            StatusBarBackground.Alpha = ShowFloatingNavigation && !ShowNavigationBar ? 0 : 1;
+            // Only screens whose content scrolls under the status bar (image screens with floating
+            // navigation) use it: they fade it in while scrolling. Elsewhere it stays out of the way.
+            StatusBarBackground.Alpha = 0;
+            if (!ShowFloatingNavigation || ShowNavigationBar)
+                StatusBarBackground.Visibility = ViewStates.Gone;
             RootView.AddView(StatusBarBackground);
 
             _error = ViewBuilder.CreateView<ErrorView>(this, ViewBuilder.Match, ViewBuilder.Match);
@@ -139,7 +152,7 @@ namespace Teltarex.WhiteLabel.Android.Base
 
         /// <summary>
         /// Puts the close action on <paramref name="bar"/>: a back arrow on the left or a cross on the
-        /// right, as <see cref="CloseType"/> says. A side the screen already uses is left alone.
+        /// right, as <see cref="CloseType"/> says (read when the screen is built).
         /// </summary>
         private void SetCloseAction(AppNavigationBar bar)
         {
@@ -154,9 +167,6 @@ namespace Teltarex.WhiteLabel.Android.Base
                     bar.SetRightAction(Images.IconNavigationClose.ToDrawable(), OnBackPressed);
                     break;
             }
-
-            if (ShowTitle && bar == NavigationBar && ViewModel != null)
-                bar.Title = ViewModel.Title;
         }
 
         private void AddFloatingNavigation()

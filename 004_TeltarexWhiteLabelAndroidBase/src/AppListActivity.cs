@@ -33,6 +33,7 @@ namespace Teltarex.WhiteLabel.Android.Base
 		protected virtual Expression<Func<T,object>> ItemsSource => vm => vm.Sections;
 		protected virtual bool BindItemTapped => true;
 		protected virtual bool WithConversion => false;
+		protected override bool ShowNavigationBar => true;
 
 		protected override void CreateView ()
 		{	

@@ -22,7 +22,7 @@ namespace WhiteLabel.Tests
         private static bool Loaded<T>(IEnumerable<T> items) => items?.Any() == true && !items.Any(i => i is ISkeletonItem);
 
         /// <summary>Selects the insurance tab and then its inner tab <typeparamref name="TTab"/>, as the tab hosts do.</summary>
-        internal static async Task<TTab> OpenInsuranceTab<TTab>() where TTab : Ins.Common.BaseSubTabWrapperViewModel
+        private static async Task<TTab> OpenInsuranceTab<TTab>() where TTab : Ins.Common.BaseSubTabWrapperViewModel
         {
             var main = await AppHost.Demo();
             var insurance = await AppHost.Screen<Ins.OverviewViewModel>();
@@ -41,7 +41,8 @@ namespace WhiteLabel.Tests
         {
             await OpenInsuranceTab<Ins.PolicyTabViewModel>();
             var year = await AppHost.Screen<Ins.Policies.FirstYearDetailViewModel>(y => Loaded(y.Items));
-            await AppHost.Screen<Ins.Policies.SecondYearDetailViewModel>(y => Loaded(y.Items));
+            var next = await AppHost.Screen<Ins.Policies.SecondYearDetailViewModel>(y => Loaded(y.Items));
+            Assert.True(next.IsNextYear && !year.IsNextYear);
 
             Assert.True(year.CurrentItem.IsCurrentUser);
             Assert.Equal(4, year.Items.OfType<CarePolicyLine>().Count());

@@ -90,5 +90,31 @@ namespace WhiteLabel.Tests
                 await AppHost.Navigation.Close(tip);
             }
         }
+        [Fact]
+        public async Task Push_settings_main_switch_hides_and_shows_the_declaration_and_chat_switches()
+        {
+            await AppHost.Demo();
+            var push = Mvx.IoCProvider.Resolve<Teltarex.WhiteLabel.Core.Controllers.Contracts.ITeltarexNotificationController>();
+            // The OS grants the permission when asked, as the Android activity reports it.
+            var interactions = (Zaldenia.Core.Services.InteractionsService)Zaldenia.Core.DiResolver.InteractionsService;
+            EventHandler<Zaldenia.Core.Services.Events.RequestPermissionEventArgs> grant = (_, e) => e.Callback(e.PermissionTypes);
+            interactions.OnRequestPermission += grant;
+            await AppHost.Navigation.Navigate<More.NotificationsViewModel>();
+            var screen = await AppHost.Screen<More.NotificationsViewModel>();
+            screen.ViewAppeared();
+            await AppHost.WaitFor(() => screen.Items, i => i?.Any() == true && !i.Any(x => x is Teltarex.WhiteLabel.Core.BL.Contracts.ISkeletonItem));
+            var all = screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().First();
+            var wasOn = push.NotificationsEnabled;
+
+            foreach (var on in new[] { !wasOn, wasOn })
+            {
+                all.Value = on;
+                Assert.Equal(on, push.NotificationsEnabled);
+                // The demo account has the declaration and app-chat categories: two more switches while push is on.
+                Assert.Equal(on ? 3 : 1, screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count());
+            }
+            interactions.OnRequestPermission -= grant;
+            await AppHost.Navigation.Close<More.NotificationsViewModel>();
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace Teltarex.WhiteLabel.Android.AppChat.Screens
             var set = CreateBindingSet();
 
             set.Bind(_collapse).For(v => v.ChatHeader).To(x => x.Header);
-            set.Bind(_input).For(v => v.CloseCommand).To(x => x.C_CloseChat);
+            set.Bind(_input).For(nameof(AppChatFooter.CloseCommand)).To(x => x.C_CloseChat);
             set.Bind(this).For(nameof(IsDisconnected)).To(x => x.ShowDisconnect);
 
             set.Bind(_disconnected).For(v => v.Title).To(x => x.T_Disconnected_Title);
@@ -55,7 +55,7 @@ namespace Teltarex.WhiteLabel.Android.AppChat.Screens
             set.Bind(_disconnected).For(v => v.Command).To(x => x.C_Reconnect);
             // ShowDisconnect feeds both the warning bar and the input, so the bar and the input's
             // disconnected state always switch together.
-            set.Bind(_input).For(v => v.IsDisconnected).To(x => x.ShowDisconnect);
+            set.Bind(_input).For(nameof(AppChatFooter.IsDisconnected)).To(x => x.ShowDisconnect);
 
             set.Apply();
         }

@@ -35,7 +35,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
         {
             switch (value)
             {
-                case DeclarationFileHelperType.New: return CoreFileType.Base64Image;
+                case DeclarationFileHelperType.Image: return CoreFileType.Base64Image;
                 case DeclarationFileHelperType.Pdf: return CoreFileType.Base64Pdf;
                 default: return CoreFileType.Invalid;
             }
@@ -50,7 +50,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                 this.Type = ConvertToFileType(value);
                 switch (value)
                 {
-                    case DeclarationFileHelperType.Uploaded:
+                    case DeclarationFileHelperType.Summary:
                         // Uploaded tiles are filled with the dark primary colour and show the
                         // count badge in place of the content.
                         _overlay.SetColor((int)Colors.PrimaryDark.ToColor());
@@ -59,7 +59,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         _count.Visibility = ViewStates.Visible;
                         _pages.Visibility = ViewStates.Gone;
                         break;
-                    case DeclarationFileHelperType.New:
+                    case DeclarationFileHelperType.Image:
                         _overlay.SetColor((int)Color.Transparent);
                         _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Color.Transparent);
                         _icon.Visibility = ViewStates.Gone;
@@ -76,7 +76,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         _count.Visibility = ViewStates.Gone;
                         _pages.Visibility = ViewStates.Gone;
                         break;
-                    case DeclarationFileHelperType.AddNew:
+                    case DeclarationFileHelperType.Plus:
                         // The AddNew tile is the only state that shows the pages label, next to
                         // the add icon.
                         _overlay.SetColor((int)Colors.Background.ToColor());
@@ -86,7 +86,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         _count.Visibility = ViewStates.Gone;
                         _pages.Visibility = ViewStates.Visible;
                         break;
-                    case DeclarationFileHelperType.Upload:
+                    case DeclarationFileHelperType.PlusPage:
                         // Upload looks like AddNew but has a white fill and no pages label.
                         _overlay.SetColor((int)Colors.White.ToColor());
                         _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Colors.Primary.ToColor());
@@ -95,7 +95,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.UI
                         _count.Visibility = ViewStates.Gone;
                         _pages.Visibility = ViewStates.Gone;
                         break;
-                    case DeclarationFileHelperType.Invalid:
+                    case DeclarationFileHelperType.None:
                         _overlay.SetColor((int)Colors.Black.ToColor().SetTransparency(15));
                         _overlay.SetStroke(Core.UI.Constants.ViewStrokeSize.DpToPx(), Colors.Black.ToColor().SetTransparency(5));
                         _icon.Visibility = ViewStates.Gone;

@@ -21,7 +21,6 @@ using Zaldenia.Core.Attributes;
 using Zaldenia.Core.Common;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using Zaldenia.Core.ViewModels.Contracts;
 
 namespace Teltarex.WhiteLabel.Android.Insurance.Screens
 {

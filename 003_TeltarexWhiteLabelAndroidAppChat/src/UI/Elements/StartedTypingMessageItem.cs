@@ -33,7 +33,7 @@ namespace Teltarex.WhiteLabel.Android.AppChat.UI.Elements
             // Zero width plus weight 1 lets the title take whatever space the 32dp icon leaves,
             // wrapping instead of pushing the icon off screen.
             _title = ViewBuilder.CreateView<TextView>(Context, 0, ViewBuilder.Wrap);
-            _title.SetFont(Fonts.Regular);
+            _title.SetFont(Base.Common.Resources.Fonts.Regular);
             _title.SetSize(Constants.ParagraphS);
             _title.SetTextColor(Colors.Gray.ToColor());
 

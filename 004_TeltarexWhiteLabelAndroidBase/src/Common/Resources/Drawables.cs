@@ -26,6 +26,7 @@ public static class Drawables
 
     public static Drawable Logo = "Logo".ToDrawable()!;
     public static Drawable IconBackspace = "IconBackspace".ToDrawable()!;
+    public static Drawable VerticalOverlay = "VerticalOverlay".ToDrawable()!;
     /// <summary>
     /// Returns a fresh drawable each time, so callers may change it without affecting other
     /// screens.

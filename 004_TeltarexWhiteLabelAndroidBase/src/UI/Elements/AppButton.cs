@@ -182,7 +182,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
                     _iconColor = textColor;
                     _icon?.SetColorFilter(_iconColor);
 
-                    this.SetPadding(ViewExtensions.DpToPx(20), 0);
+                    this.SetPadding(DpToPx(20), 0);
                     break;
                 case ButtonType.Border:
                     _drawable.SetColor(Color.Transparent);
@@ -193,7 +193,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
                     _iconColor = textColor;
                     _icon?.SetColorFilter(_iconColor);
 
-                    this.SetPadding(ViewExtensions.DpToPx(20), 0);
+                    this.SetPadding(DpToPx(20), 0);
                     break;
                 case ButtonType.Text:
                     _drawable.SetColor(Color.Transparent);
@@ -345,12 +345,12 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
                 // the icon.
                 if (_type == ButtonType.Text)
                 {
-                    _text.SetPaddingRight(Constants.ButtonIconAlignLeft ? 0 : ViewExtensions.DpToPx(8));
-                    _text.SetPaddingLeft(Constants.ButtonIconAlignLeft ? ViewExtensions.DpToPx(8) : 0);
+                    _text.SetPaddingRight(Constants.ButtonIconAlignLeft ? 0 : DpToPx(8));
+                    _text.SetPaddingLeft(Constants.ButtonIconAlignLeft ? DpToPx(8) : 0);
                     return;
                 }
                 
-                _text.SetPaddingRight(ViewExtensions.DpToPx(8));
+                _text.SetPaddingRight(DpToPx(8));
                 _text.SetPaddingLeft(0);
 
                 (_loader.LayoutParameters as RelativeLayout.LayoutParams)?.RemoveRule(LayoutRules.AlignParentLeft);

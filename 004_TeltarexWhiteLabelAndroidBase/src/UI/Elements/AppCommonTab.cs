@@ -44,6 +44,35 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 
         public TabViewModelAttribute Attribute { get; set; }
 
+        private TextView _new;
+
+        /// <summary>
+        /// A badge after the title (such as "new" for next year's tab); empty hides it.
+        /// </summary>
+        public string New
+        {
+            get => _new?.Text;
+            set
+            {
+                if (_new == null)
+                {
+                    _new = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Wrap, ViewBuilder.Wrap);
+                    _new.SetFont(Fonts.Bold);
+                    _new.SetSize(Dimensions.TabTitleSize);
+                    _new.SetTextColor(Colors.White.ToColor());
+                    var badge = new GradientDrawable();
+                    badge.SetColor(Colors.Secondary.ToColor());
+                    badge.SetCornerRadius(Dimensions.Padding / 2f);
+                    _new.Background = badge;
+                    _new.SetPadding(Dimensions.Padding / 4, 0);
+                    AddView(_new);
+                    _new.SetMarginLeft(Dimensions.Padding / 4);
+                }
+                _new.Text = value;
+                _new.Visibility = string.IsNullOrEmpty(value) ? ViewStates.Gone : ViewStates.Visible;
+            }
+        }
+
         /// <summary>
         /// Draws the tab as a rounded pill, filled while chosen.
         /// </summary>
@@ -108,6 +137,11 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
         }
 
         protected override TabViewModelAttribute AttributeOf(View tabView) => (tabView as AppCommonTab)?.Attribute;
+
+        protected override void SetTabTitle(View tabView, string title)
+        {
+            if (tabView is AppCommonTab tab && !string.IsNullOrEmpty(title)) tab.Title = title;
+        }
     }
 
     /// <summary>

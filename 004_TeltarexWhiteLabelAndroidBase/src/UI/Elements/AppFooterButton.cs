@@ -49,6 +49,11 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             Visibility = Command != null ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone;
         }
 
+        /// <summary>
+        /// A tap on the bar runs the button's command.
+        /// </summary>
+        public void OnClick(object sender, EventArgs e) => _button.OnClick(sender, e);
+
         public void OnExecuteChanged(object sender, EventArgs e) => _button.OnExecuteChanged(sender, e);
 
         public void OnPropertyChanged(object sender, PropertyChangedEventArgs e) => _button.OnPropertyChanged(sender, e);

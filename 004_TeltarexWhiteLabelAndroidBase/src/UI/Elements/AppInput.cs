@@ -110,12 +110,15 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             }
         }
 
+        private bool _validationError;
+
         /// <summary>
         /// This only drives the border and does not change Text. Null, empty and whitespace-only
         /// values all count as empty.
         /// </summary>
         public string Typed
         {
+            get => _typed;
             set
             {
                 _typed = value;
@@ -139,8 +142,10 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
         /// </summary>
         public bool ValidationError
         {
+            get => _validationError;
             set
             {
+                _validationError = value;
                 if (value)
                 {
                     _background.SetStroke(

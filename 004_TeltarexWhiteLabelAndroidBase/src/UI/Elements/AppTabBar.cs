@@ -33,5 +33,14 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
         }
 
         protected override TabViewModelAttribute AttributeOf(View tabView) => (tabView as AppTab)?.Attribute;
+
+        protected override void SetTabTitle(View tabView, string title)
+        {
+            if (tabView is not AppTab tab || string.IsNullOrEmpty(title)) return;
+            var attribute = tab.Attribute;
+            tab.SetContent(title, attribute?.TabIconName?.ToDrawable(), (attribute?.TabSelectedIconName ?? attribute?.TabIconName)?.ToDrawable());
+            if (tab.Parent?.Parent is ViewGroup && SelectedTabPosition >= 0 && GetTabAt(SelectedTabPosition)?.CustomView == tab)
+                tab.Select();
+        }
     }
 }

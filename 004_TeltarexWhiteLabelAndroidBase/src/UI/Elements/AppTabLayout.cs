@@ -43,6 +43,11 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 
         protected abstract TabViewModelAttribute AttributeOf(View tabView);
 
+        /// <summary>
+        /// Shows the page's (new) title on its tab view.
+        /// </summary>
+        protected abstract void SetTabTitle(View tabView, string title);
+
         public override void SetupWithViewPager(ViewPager viewPager, bool autoRefresh)
         {
             _pager = viewPager;
@@ -52,7 +57,15 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
         public override void AddTab(Tab tab, int position, bool setSelected)
         {
             if (tab.CustomView == null)
-                tab.SetCustomView(CreateTabView(tab, tab.Text, AttributeOfPage(position)));
+            {
+                var attribute = AttributeOfPage(position);
+                // The page's title is its view model's, which usually arrives once the page has loaded.
+                var title = attribute?.ViewModel?.Title;
+                var view = CreateTabView(tab, string.IsNullOrEmpty(title) ? tab.Text : title, attribute);
+                tab.SetCustomView(view);
+                if (attribute?.ViewModel is { } viewModel)
+                    FollowTitle(viewModel, view);
+            }
             base.AddTab(tab, position, setSelected);
             SetTabSelected(tab.CustomView, tab.IsSelected);
         }
@@ -73,6 +86,23 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             attribute.ViewModel = viewModel as Zaldenia.Core.ViewModels.ViewModel;
             attribute.ViewModelType = viewModel.GetType();
             return attribute;
+        }
+
+        private void FollowTitle(Zaldenia.Core.ViewModels.ViewModel viewModel, View view)
+        {
+            var tabView = new WeakReference<View>(view);
+            System.ComponentModel.PropertyChangedEventHandler handler = null;
+            handler = (_, e) =>
+            {
+                if (e.PropertyName != nameof(viewModel.Title)) return;
+                if (!tabView.TryGetTarget(out var target))
+                {
+                    viewModel.PropertyChanged -= handler;
+                    return;
+                }
+                Microsoft.Maui.ApplicationModel.MainThread.BeginInvokeOnMainThread(() => SetTabTitle(target, viewModel.Title));
+            };
+            viewModel.PropertyChanged += handler;
         }
 
         private void OnTabSelectedChanged(object sender, TabSelectedEventArgs e)

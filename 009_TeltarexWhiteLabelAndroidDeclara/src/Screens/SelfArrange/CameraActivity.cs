@@ -403,39 +403,39 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
             if (JavaSystem.CurrentTimeMillis() - _lastUserGuidanceHint < 400)
                 return;
 
-            var scanType = LorvovoScanType.UserGuidanceScanning;
+            var scanType = LorvovoScanType.None;
 
             if (detectionResult == DetectionStatus.Ok)
             {
-                scanType = LorvovoScanType.UserGuidanceOK;
+                scanType = LorvovoScanType.Ok;
             }
             else if (detectionResult == DetectionStatus.OkButTooSmall)
             {
-                scanType = LorvovoScanType.UserGuidanceOffsetTooSmall;
+                scanType = LorvovoScanType.OkButTooSmall;
             }
             else if (detectionResult == DetectionStatus.OkButBadAngles)
             {
-                scanType = LorvovoScanType.UserGuidanceUnderLowAngles;
+                scanType = LorvovoScanType.OkButBadAngles;
             }
             else if (detectionResult == DetectionStatus.OkButBadAspectRatio)
             {
-                scanType = LorvovoScanType.UserGuidanceUnableToDetectExactPolygon;
+                scanType = LorvovoScanType.OkButBadAspectRatio;
             }
             else if (detectionResult == DetectionStatus.OkOffCenter)
             {
-                scanType = LorvovoScanType.UserGuidanceOffCenter;
+                scanType = LorvovoScanType.OkButOffCenter;
             }
             else if (detectionResult == DetectionStatus.ErrorNothingDetected)
             {
-                scanType = LorvovoScanType.UserGuidanceNothingDetected;
+                scanType = LorvovoScanType.ErrorNothingDetected;
             }
             else if (detectionResult == DetectionStatus.ErrorTooNoisy)
             {
-                scanType = LorvovoScanType.UserGuidanceToMoveCloser;
+                scanType = LorvovoScanType.ErrorTooNoisy;
             }
             else if (detectionResult == DetectionStatus.ErrorTooDark)
             {
-                scanType = LorvovoScanType.UserGuidancePoorLight;
+                scanType = LorvovoScanType.ErrorTooDark;
 
             }
 

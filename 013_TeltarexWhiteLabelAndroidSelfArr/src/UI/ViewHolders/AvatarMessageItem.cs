@@ -64,25 +64,25 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
         private void UpdateImage()
         {
             if (_icon != null)
-                _icon.Visibility = (_type == AvatarImageType.Image) ? ViewStates.Visible : ViewStates.Gone;
+                _icon.Visibility = (_type == AvatarImageType.ProfilePicture) ? ViewStates.Visible : ViewStates.Gone;
 
             if (_animatedIcon != null)
-                _animatedIcon.Visibility = (_type != AvatarImageType.Image) ? ViewStates.Visible : ViewStates.Gone;
+                _animatedIcon.Visibility = (_type != AvatarImageType.ProfilePicture) ? ViewStates.Visible : ViewStates.Gone;
 
             switch (_type)
             {
-                case AvatarImageType.ProfilePicture:
+                case AvatarImageType.AnimationUrl:
                     if (!string.IsNullOrWhiteSpace(AnimationUrl))
                     {
                         _animatedIcon?.SetAnimationUrl(AnimationUrl);
                         _animatedIcon?.Play(0d, 1d, true);
                     }
                     break;
-                case AvatarImageType.Sarah:
+                case AvatarImageType.LocalAnimation:
                     _animatedIcon?.SetAnimationNamed("chatbot_animated");
                     _animatedIcon?.Play(0, 116, true);
                     break;
-                case AvatarImageType.Image:
+                case AvatarImageType.ProfilePicture:
                     if (ProfilePicture != null)
                         _icon?.SetImageDrawable(ProfilePicture.ToDrawable());
                     break;

@@ -47,6 +47,8 @@ namespace Zaldenia.Core.Services
         private readonly object _sync = new();
         private readonly List<IMvxViewModel> _stack = new();
         private readonly List<IMvxViewModel> _tabs = new();
+        // Android shows an open view model again in a new activity on top; closing that one leaves the first.
+        private readonly List<IMvxViewModel> _reshown = new();
         private IMvxNavigationService _navigation;
 
         public ZaldeniaNavigationService() : this(null)
@@ -142,7 +144,16 @@ namespace Zaldenia.Core.Services
         public Task<bool> Navigate<TViewModel, TParameter>(TParameter param) where TViewModel : IMvxViewModel<TParameter>
             => Navigation.Navigate<TViewModel, TParameter>(param);
 
-        public Task<bool> Navigate(IMvxViewModel viewModel) => Navigation.Navigate(viewModel);
+        public Task<bool> Navigate(IMvxViewModel viewModel)
+        {
+            lock (_sync)
+                if (viewModel != null && _stack.Contains(viewModel))
+                {
+                    _reshown.Add(viewModel);
+                    return Task.FromResult(true);
+                }
+            return Navigation.Navigate(viewModel);
+        }
 
         public Task<bool> Navigate<TParameter>(IMvxViewModel<TParameter> viewModel, TParameter param) => Navigation.Navigate(viewModel, param);
 
@@ -158,6 +169,9 @@ namespace Zaldenia.Core.Services
         {
             if (viewModel == null)
                 return Task.FromResult(false);
+            lock (_sync)
+                if (_reshown.Remove(viewModel))
+                    return Task.FromResult(true);
             return Navigation.Close(viewModel);
         }
 
