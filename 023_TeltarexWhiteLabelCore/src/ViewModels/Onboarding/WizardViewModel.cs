@@ -55,6 +55,10 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
         {
             base.ViewAppeared();
 
+            // The language is chosen once: the wizard SetDutch opens again, and a later start, keep it.
+            if (GetService<Microsoft.Maui.Storage.IPreferences>().ContainsKey(Teltarex.WhiteLabel.Core.Common.Constants.LanguageSetting))
+                return;
+
             // Offers the language choice only when English is enabled and the device culture is
             // English; otherwise the wizard goes straight to Dutch. Cancelling the dialog also
             // selects Dutch.

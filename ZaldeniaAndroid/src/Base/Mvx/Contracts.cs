@@ -15,6 +15,7 @@ namespace Zaldenia.Android.Base.Mvx.Contracts
         void CommandSet();
         void OnExecuteChanged(object sender, EventArgs e);
         void OnPropertyChanged(object sender, PropertyChangedEventArgs e);
+        void OnClick(object sender, EventArgs e);
     }
 
     /// <summary>A view with its own binding context, bound through its DataContext.</summary>

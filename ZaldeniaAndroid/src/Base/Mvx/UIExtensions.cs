@@ -80,7 +80,8 @@ namespace Zaldenia.Android.Base.Mvx.Extensions
         /// <summary>
         /// Subscribes the view to its current command: can-execute changes go to
         /// <see cref="IZaldeniaCommandBinding.OnExecuteChanged"/>, property changes (text, loading) to
-        /// <see cref="IZaldeniaCommandBinding.OnPropertyChanged"/>. A previous command's subscription ends.
+        /// <see cref="IZaldeniaCommandBinding.OnPropertyChanged"/>, taps to <see cref="IZaldeniaCommandBinding.OnClick"/>.
+        /// A previous command's subscription ends.
         /// </summary>
         public static void BindCommand(this IZaldeniaCommandBinding view)
         {
@@ -93,6 +94,12 @@ namespace Zaldenia.Android.Base.Mvx.Extensions
             }
             if (view.Command != null)
                 Subscriptions.Add(view, new CommandSubscription(view, view.Command));
+            // A tap on the view runs its command (once, however often the command is bound).
+            if (view is View tapped)
+            {
+                tapped.Click -= view.OnClick;
+                tapped.Click += view.OnClick;
+            }
         }
 
         /// <summary>Gives the view its own binding context (its DataContext is then bindable).</summary>
