@@ -13,7 +13,6 @@
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Collections.Concurrent;
 using Android.App;
 using Android.Views;
@@ -70,6 +69,8 @@ static class Program
             return 1;
         }
 
+        // As on a device, an exception nobody catches off the main thread ends the app's process (here: the host).
+        AppDomain.CurrentDomain.UnhandledException += (_, e) => Console.WriteLine($"[host] the app crashed: {e.ExceptionObject}");
         // This thread is the app's main thread: awaits there come back through the main looper.
         MainThreadContext.Install();
         var input = ReadInput();
@@ -285,11 +286,12 @@ static class Program
         Console.WriteLine(new string('-', 72));
     }
 
-    /// <summary>The views the user can touch, top first: the newest dialog, then the activity's window.</summary>
+    /// <summary>The window the user can touch: the newest dialog (dialogs are modal), else the top activity's.</summary>
     static IEnumerable<View> Roots()
     {
-        foreach (var d in ActivityHost.Dialogs.Reverse()) yield return d.Window.DecorView;
-        if (ActivityHost.Current is { } top) yield return top.Window.DecorView;
+        var dialog = ActivityHost.Dialogs.LastOrDefault();
+        if (dialog != null) yield return dialog.Window.DecorView;
+        else if (ActivityHost.Current is { } top) yield return top.Window.DecorView;
     }
 
     static bool Tap(string text)

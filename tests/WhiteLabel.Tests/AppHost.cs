@@ -15,7 +15,6 @@ namespace WhiteLabel.Tests
     public static class AppHost
     {
         private static Task _started;
-        private static object _appeared;
 
         /// <summary>The wizard the splash opened for a new user, whose preview started the demo.</summary>
         public static Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel Wizard { get; private set; }
@@ -24,11 +23,59 @@ namespace WhiteLabel.Tests
 
         public static Task Start() => _started ??= DoStart();
 
-        private static async Task DoStart()
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new();
+
+        /// <summary>The screens (activities) in the order they came up.</summary>
+        public static readonly List<string> Resumed = new();
+
+        /// <summary>
+        /// Starts the app on its own main thread, as the launcher does: the app's [Application]
+        /// class, then the activity marked MainLauncher; the thread then runs the main looper.
+        /// </summary>
+        private static Task DoStart()
         {
             var data = Directory.CreateTempSubdirectory("whitelabel-tests-").FullName;
-            System.Environment.SetEnvironmentVariable("ZALDENIA_DATA_FOLDER", data);
-            await new TestApplication().Start();
+            System.Environment.SetEnvironmentVariable("ZALDENIA_DATA_FOLDER", Path.Combine(data, "zaldenia"));
+            Android.App.ActivityHost.DataRoot = Path.Combine(data, "android");
+            var app = typeof(Teltarex.WhiteLabel.Android.MainApplication);
+            var started = new TaskCompletionSource();
+            Android.App.ActivityHost.ActivityResumed += (_, activity) => { lock (Resumed) Resumed.Add(activity.GetType().Name); };
+            new Thread(() =>
+            {
+                Android.App.MainThreadContext.Install();
+                try
+                {
+                    Android.App.ActivityHost.StartApplication(app);
+                    Android.App.ActivityHost.Launch(Android.App.ActivityHost.FindLauncherActivity(app.Assembly));
+                    started.SetResult();
+                }
+                catch (Exception e)
+                {
+                    started.SetException(e);
+                    return;
+                }
+                while (true)
+                {
+                    while (Work.TryTake(out var work))
+                        work();
+                    try { Android.App.ActivityHost.Pump(); }
+                    catch (Exception e) { Console.Error.WriteLine(e); }
+                    Thread.Sleep(10);
+                }
+            }) { IsBackground = true, Name = "main" }.Start();
+            return started.Task;
+        }
+
+        /// <summary>Runs <paramref name="action"/> on the app's main thread, as a touch does.</summary>
+        public static Task OnMain(Action action)
+        {
+            var done = new TaskCompletionSource();
+            Work.Add(() =>
+            {
+                try { action(); done.SetResult(); }
+                catch (Exception e) { done.SetException(e); }
+            });
+            return done.Task;
         }
 
         /// <summary>
@@ -43,13 +90,8 @@ namespace WhiteLabel.Tests
             {
                 var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w.C_Preview != null);
                 Wizard = wizard;
-                wizard.C_Preview.Execute(null);
+                await OnMain(() => wizard.C_Preview.Execute(null));
                 main = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
-            }
-            if (_appeared != main)
-            {
-                _appeared = main;
-                main.ViewAppearing();
             }
             return main;
         }
@@ -69,30 +111,5 @@ namespace WhiteLabel.Tests
 
         public static Task<T> Screen<T>(Func<T, bool> condition = null) where T : class
             => WaitFor(() => Navigation.GetViewModel<T>(), v => v != null && (condition?.Invoke(v) ?? true));
-    }
-
-    /// <summary>The Core part of the host's PlatformApplication: the modules that build so far.</summary>
-    [Teltarex.WhiteLabel.Core.Attributes.TeltarexCmsConfiguration]
-    [Teltarex.WhiteLabel.Core.Attributes.TeltarexAppcenterConfiguration]
-    [Teltarex.WhiteLabel.Core.Attributes.TeltarexFirebaseAnalyticsConfiguration]
-    public class TestApplication : Teltarex.WhiteLabel.Core.Application
-    {
-        protected override void OverrideServices()
-            => Register<IEnvironmentService>(new Teltarex.WhiteLabel.Android.Helpers.EnvironmentService());
-
-        protected override Type[] GetPlatFormModuleTypes() =>
-        [
-            typeof(AppCore),
-            typeof(AppChat),
-            typeof(CareCosts),
-            typeof(ChatBot),
-            typeof(CommonCore),
-            typeof(TeltarexDebug),
-            typeof(DeclarationModule),
-            typeof(Insurance),
-            typeof(Onboarding),
-            typeof(PatientTransport),
-            typeof(SelfArrangeModule),
-        ];
     }
 }

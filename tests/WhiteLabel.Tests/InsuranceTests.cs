@@ -5,6 +5,7 @@ using Teltarex.WhiteLabel.Core.BL.Api.Costs;
 using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Costs;
+using Teltarex.WhiteLabel.Core.BL.Messages;
 using Teltarex.WhiteLabel.Core.Commands;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.Holders;
@@ -276,6 +277,47 @@ namespace WhiteLabel.Tests
             finally
             {
                 await AppHost.Navigation.Close<Ins.Conditions.SearchListViewModel>();
+            }
+        }
+
+        [Theory]
+        [InlineData("100000001", true)]    // may do the check: policy, the conditions question, then done
+        [InlineData("100000003", false)]   // already oriented: a notice and a way back
+        public async Task Insurance_check_chat_goes_through_for_an_allowed_insured_and_explains_otherwise(string relation, bool allowed)
+        {
+            await AppHost.Demo();
+            // The check opens (deep link "snellecheck") only where the account allows it: the persistent demo.
+            LoginController.Instance.DemoModusActive = DemoMode.Debug;
+            try
+            {
+                MvvmCross.Mvx.IoCProvider.Resolve<CheckRelationHolder>().SwitchRelation(relation);
+                await AppHost.Navigation.Navigate<Ins.Check.FlowViewModel>();
+                var flow = await AppHost.Screen<Ins.Check.FlowViewModel>(f => f.Items?.OfType<ButtonMessage>().Any() == true);
+                var checks = Zaldenia.Core.Modules.Database.GetItems<CheckedInsurance>().Count(c => c.RelationNumber == relation);
+
+                if (!allowed)
+                {
+                    Assert.Single(flow.Items.OfType<NoticeMessage>());
+                    Assert.Empty(flow.Items.OfType<CheckPolicyMessage>());
+                    var back = Assert.Single(flow.Items.OfType<ButtonMessage>());
+                    back.Command.Execute(back);
+                    Assert.Null(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Ins.Check.FlowViewModel>(), f => f == null));
+                    return;
+                }
+
+                Assert.Single(flow.Items.OfType<CheckPolicyMessage>());
+                var skip = flow.Items.OfType<ButtonMessage>().Last();
+                skip.Command.Execute(skip);
+                // Done: the second milestone, saved as checked, and (may change) the button to change the insurance.
+                await AppHost.WaitFor(() => flow.Items.ToArray().OfType<ImageMessage>().Count(), n => n == 2);
+                Assert.Equal(2, flow.Items.OfType<ImageMessage>().Count());
+                Assert.NotNull(await AppHost.WaitFor(() => flow.Items.ToArray().OfType<ButtonMessage>().SingleOrDefault()));
+                Assert.Equal(checks + 1, Zaldenia.Core.Modules.Database.GetItems<CheckedInsurance>().Count(c => c.RelationNumber == relation));
+            }
+            finally
+            {
+                LoginController.Instance.DemoModusActive = DemoMode.Preview;
+                await AppHost.Navigation.Close<Ins.Check.FlowViewModel>();
             }
         }
 

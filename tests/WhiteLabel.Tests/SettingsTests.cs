@@ -5,6 +5,8 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.Onboarding;
 using Zaldenia.Core.BL.Sections;
+using Teltarex.WhiteLabel.Core.BL.Contracts;
+using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Zaldenia.Core.ViewModels;
 using More = Teltarex.WhiteLabel.Core.ViewModels.More;
 
@@ -12,14 +14,26 @@ namespace WhiteLabel.Tests
 {
     public class SettingsTests
     {
+        /// <summary>Opens the app settings menu and taps the row that leads to <typeparamref name="T"/>.</summary>
+        private static async Task<T> FromSettings<T>(Func<T, bool> ready = null) where T : class
+        {
+            await AppHost.Demo();
+            await AppHost.Navigation.Close<More.AppSettingsViewModel>();
+            await AppHost.Navigation.Navigate<More.AppSettingsViewModel>();
+            var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true && !m.Items.Any(i => i is ISkeletonItem));
+            settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(T)));
+            var screen = await AppHost.Screen(ready);
+            await AppHost.Navigation.Close<More.AppSettingsViewModel>();
+            return screen;
+        }
+
         private static string Language => Mvx.IoCProvider.Resolve<CultureInfo>().TwoLetterISOLanguageName;
 
         /// <summary>Taps the language's radio on the language screen and restarts as its dialog asks.</summary>
         private static async Task<MainViewModel> SwitchTo(int radio)
         {
             var before = await AppHost.Demo();
-            await AppHost.Navigation.Navigate<More.LanguageViewModel>();
-            var screen = await AppHost.Screen<More.LanguageViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
+            var screen = await FromSettings<More.LanguageViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
             screen.Sections.OfType<RadioSectionItem>().ElementAt(radio).Value = true;
 
             var restart = await AppHost.Screen<DialogViewModel>();
@@ -61,8 +75,7 @@ namespace WhiteLabel.Tests
             var log = Mvx.IoCProvider.Resolve<LogController>();
             foreach (var consent in new[] { !log.LogRelationNumber, log.LogRelationNumber })
             {
-                await AppHost.Navigation.Navigate<More.LogSettingsViewModel>();
-                var screen = await AppHost.Screen<More.LogSettingsViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
+                var screen = await FromSettings<More.LogSettingsViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
                 var radios = screen.Sections.OfType<RadioSectionItem>().ToList();
 
                 radios[consent ? 1 : 0].Value = true;
@@ -99,8 +112,7 @@ namespace WhiteLabel.Tests
             var interactions = (Zaldenia.Core.Services.InteractionsService)Zaldenia.Core.DiResolver.InteractionsService;
             EventHandler<Zaldenia.Core.Services.Events.RequestPermissionEventArgs> grant = (_, e) => e.Callback(e.PermissionTypes);
             interactions.OnRequestPermission += grant;
-            await AppHost.Navigation.Navigate<More.NotificationsViewModel>();
-            var screen = await AppHost.Screen<More.NotificationsViewModel>();
+            var screen = await FromSettings<More.NotificationsViewModel>();
             screen.ViewAppeared();
             await AppHost.WaitFor(() => screen.Items, i => i?.Any() == true && !i.Any(x => x is Teltarex.WhiteLabel.Core.BL.Contracts.ISkeletonItem));
             var all = screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().First();
@@ -115,6 +127,28 @@ namespace WhiteLabel.Tests
             }
             interactions.OnRequestPermission -= grant;
             await AppHost.Navigation.Close<More.NotificationsViewModel>();
+        }
+        [Fact]
+        public async Task Profile_lists_the_cms_pages_and_the_faq_opens_its_questions_folded()
+        {
+            await AppHost.Demo();
+            await AppHost.Navigation.Navigate<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+            var profile = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>(p => p.Sections?.OfType<MenuItem>().Any() == true);
+
+            // Top-level pages of the label in CMS order, without the terms; the one-time demo has no app settings.
+            var rows = profile.Sections.OfType<MenuItem>().ToList();
+            Assert.Equal(["Veelgestelde vragen", "Contact", "Over deze app", "Privacyverklaring"], rows.Select(r => r.Title));
+            Assert.Null(profile.C_Logout);
+
+            profile.C_ItemTapped.Execute(rows[0]);
+            var faq = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>(f => f.Pages.Any());
+            var question = Assert.Single(faq.Pages);
+            Assert.True(question.Collapsed);
+            faq.C_ItemTapped.Execute(question);
+            Assert.False(question.Collapsed);
+
+            await AppHost.Navigation.Close<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>();
+            await AppHost.Navigation.Close<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
         }
     }
 }

@@ -8,12 +8,18 @@ namespace WhiteLabel.Tests
     public class StartTests
     {
         [Fact]
-        public async Task Start_syncs_the_cms_and_demo_preview_opens_main_with_the_banner()
+        public async Task Launcher_opens_splash_then_wizard_and_preview_opens_main_with_banner_and_tabs()
         {
             var main = await AppHost.Demo();
 
+            Assert.Equal(["SplashActivity", "WizardActivity"], AppHost.Resumed.Take(2));
             Assert.NotNull(AppHost.Wizard?.C_Preview);
-            Assert.NotNull(main);
+            string screen = null;
+            await AppHost.WaitFor(() => Android.App.ActivityHost.Current?.GetType().Name, n => n == "MainActivity");
+            await AppHost.OnMain(() => screen = Android.App.ActivityHost.DumpScreen());
+            Assert.StartsWith("MainActivity", screen);
+            Assert.Contains("AppWarningBar", screen);
+            Assert.Contains("AppTabBar #mainActivityTabs", screen);
             Assert.True(main.DemoModusActive);
             Assert.Equal(DemoMode.Preview, LoginController.Instance.DemoModusActive);
         }

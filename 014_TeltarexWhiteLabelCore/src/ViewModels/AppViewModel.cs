@@ -230,7 +230,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels
             }
             finally
             {
-                if (SectionsLoadPosition == SectionsLoadPosition.AtEnd)
+                if (SectionsLoadPosition is SectionsLoadPosition.AtEnd or SectionsLoadPosition.AfterLoad or SectionsLoadPosition.AfterContentLoad)
                     UpdateSections();
             }
         }
@@ -401,7 +401,9 @@ namespace Teltarex.WhiteLabel.Core.ViewModels
             => viewModelType == null ? Task.CompletedTask : NavigationService.Navigate(viewModelType);
 
         protected Task Navigate(Type viewModelType, object parameter)
-            => viewModelType == null ? Task.CompletedTask : NavigationService.Navigate(viewModelType, parameter);
+            => viewModelType == null ? Task.CompletedTask
+                : parameter == null ? NavigationService.Navigate(viewModelType) // a menu row without parameter opens a screen that takes none
+                : NavigationService.Navigate(viewModelType, parameter);
 
         /// <summary>
         /// Closes this screen.
