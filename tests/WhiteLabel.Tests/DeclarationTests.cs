@@ -32,7 +32,7 @@ namespace WhiteLabel.Tests
         {
             await AppHost.Demo();
             var option = (await Zaldenia.Core.Modules.GetModule<DeclarationModule>().GetSelfArrangeOptions()).Single(o => o.Identifier == "#Declare");
-            await option.Action(null);
+            await AppHost.OnMain(() => option.Action(null));
 
             var declare = await AppHost.Screen<Declarations.DeclareViewModel>();
             var flow = Mvx.IoCProvider.Resolve<DeclarationFlowController>();
@@ -50,21 +50,20 @@ namespace WhiteLabel.Tests
         internal static async Task<MainViewModel> Shown()
         {
             var main = await AppHost.Demo();
-            main.ViewAppeared();
             return await AppHost.WaitFor(() => main, m => m.SaveToNavigate);
         }
 
-        private static void Pick(FileInputViewModel input, byte[] bytes)
-            => input.MediaPicked(new MediaInteractionPickedEventArgs { Items = [new MediaInteractionPickedResult { Bytes = bytes, DateTime = DateTime.Now, FileExt = ".png", MediaPickType = MediaPickType.Library }] });
+        private static Task Pick(FileInputViewModel input, byte[] bytes)
+            => AppHost.OnMain(() => input.MediaPicked(new MediaInteractionPickedEventArgs { Items = [new MediaInteractionPickedResult { Bytes = bytes, DateTime = DateTime.Now, FileExt = ".png", MediaPickType = MediaPickType.Library }] }));
 
         private static IEnumerable<DeclarationFileHelper> Files(FileInputViewModel input)
             => input.Items.Where(i => i.Type is DeclarationFileHelperType.Image or DeclarationFileHelperType.Pdf);
 
         private static async Task Close(Declarations.DeclareViewModel declare)
         {
-            declare.C_Close.Execute(null);
+            await AppHost.OnMain(() => declare.C_Close.Execute(null));
             var dialog = await AppHost.Screen<DialogViewModel>();
-            dialog.Commands.Last().Execute(null);
+            await AppHost.OnMain(() => dialog.Commands.Last().Execute(null));
             await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Declarations.DeclareViewModel>(), d => d == null);
         }
 
@@ -75,11 +74,11 @@ namespace WhiteLabel.Tests
             Assert.NotNull(input);
             Assert.False(input.C_Declare.CanExecute(null));
 
-            Pick(input, Png);
+            await Pick(input, Png);
             var file = await AppHost.WaitFor(() => Files(input).FirstOrDefault(f => !string.IsNullOrEmpty(f.RobinId)));
             Assert.NotNull(file);
             Assert.True(input.C_Declare.CanExecute(null));
-            input.C_Declare.Execute(null);
+            await AppHost.OnMain(() => input.C_Declare.Execute(null));
 
             // Processing, then the status polls until the demo asks for more data: who was treated.
             var asked = await AppHost.WaitFor(() => declare.Items.OfType<ButtonMessage>().Where(b => b.Identifier == "#DeclarationOtherInsured").ToList(), b => b.Count > 0, 60);
@@ -96,7 +95,7 @@ namespace WhiteLabel.Tests
             var (declare, input) = await StartDeclaring();
             for (var n = 1; n <= 3; n++)
             {
-                Pick(input, Png);
+                await Pick(input, Png);
                 await AppHost.WaitFor(() => Files(input).Count(f => !f.IsLoading && (f.RobinId != null || f.NoticeType != NoticeType.None)), c => c == n);
             }
 
@@ -112,11 +111,11 @@ namespace WhiteLabel.Tests
             // Tapping a failed file opens it; deleting it there takes it out of the claim.
             foreach (var failed in files.Skip(1))
             {
-                input.C_ItemTapped.Execute(failed);
+                await AppHost.OnMain(() => input.C_ItemTapped.Execute(failed));
                 var detail = await AppHost.Screen<SelfArrange.FileDetailViewModel>(d => d.CurrentItem == failed);
-                detail.C_Delete.Execute(null);
+                await AppHost.OnMain(() => detail.C_Delete.Execute(null));
                 var confirm = await AppHost.Screen<DialogViewModel>();
-                confirm.Commands.Last().Execute(null);
+                await AppHost.OnMain(() => confirm.Commands.Last().Execute(null));
                 await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<SelfArrange.FileDetailViewModel>(), d => d == null);
             }
 
@@ -155,21 +154,21 @@ namespace WhiteLabel.Tests
         {
             await AppHost.Demo();
             var more = await AppHost.Screen<More.MoreViewModel>(m => m.Items?.Any() == true && !m.Items.Any(i => i is ISkeletonItem));
-            more.C_ItemTapped.Execute(more.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(DeclarationsList.ListViewModel)));
+            await AppHost.OnMain(() => more.C_ItemTapped.Execute(more.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(DeclarationsList.ListViewModel))));
 
             var list = await AppHost.Screen<DeclarationsList.ListViewModel>(l => l.GroupedItems?.Any() == true);
             var first = list.GroupedItems.First().First();
-            list.C_ItemTapped.Execute(first);
+            await AppHost.OnMain(() => list.C_ItemTapped.Execute(first));
 
             var detail = await AppHost.Screen<Restitution.DetailViewModel>(d => d.Items?.OfType<FileHelper>().Any() == true);
             Assert.Equal(2, detail.Items.OfType<RestitutionDeclarationInsured>().Count());
             var line = detail.Items.OfType<RestitutionDeclarationLine>().First();
-            detail.C_ItemTapped.Execute(line);
+            await AppHost.OnMain(() => detail.C_ItemTapped.Execute(line));
             var lineDetail = await AppHost.Screen<Restitution.LineDetailViewModel>();
             Assert.NotNull(lineDetail);
             await AppHost.Navigation.Close<Restitution.LineDetailViewModel>();
 
-            detail.C_ItemTapped.Execute(detail.Items.OfType<FileHelper>().Single());
+            await AppHost.OnMain(() => detail.C_ItemTapped.Execute(detail.Items.OfType<FileHelper>().Single()));
             var file = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.File.DetailViewModel>();
             Assert.True(file.CurrentItem.Bytes.Length > 0);
 
@@ -197,7 +196,7 @@ namespace WhiteLabel.Tests
                 for (var i = 0; i < 4; i++)
                 {
                     await AppHost.WaitFor(() => wizard.C_Next.CanExecute(null), ok => ok, 10);
-                    wizard.C_Next.Execute(null);
+                    await AppHost.OnMain(() => wizard.C_Next.Execute(null));
                 }
                 await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Declarations.DeclareWizardViewModel>(), w => w == null);
             }

@@ -21,7 +21,7 @@ namespace WhiteLabel.Tests
             await AppHost.Navigation.Close<More.AppSettingsViewModel>();
             await AppHost.Navigation.Navigate<More.AppSettingsViewModel>();
             var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true && !m.Items.Any(i => i is ISkeletonItem));
-            settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(T)));
+            await AppHost.OnMain(() => settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(T))));
             var screen = await AppHost.Screen(ready);
             await AppHost.Navigation.Close<More.AppSettingsViewModel>();
             return screen;
@@ -34,10 +34,10 @@ namespace WhiteLabel.Tests
         {
             var before = await AppHost.Demo();
             var screen = await FromSettings<More.LanguageViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
-            screen.Sections.OfType<RadioSectionItem>().ElementAt(radio).Value = true;
+            await AppHost.OnMain(() => screen.Sections.OfType<RadioSectionItem>().ElementAt(radio).Value = true);
 
             var restart = await AppHost.Screen<DialogViewModel>();
-            restart.Commands.Single().Execute(null);
+            await AppHost.OnMain(() => restart.Commands.Single().Execute(null));
             await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<MainViewModel>(), m => m != null && m != before);
             Assert.Null(AppHost.Navigation.GetViewModel<More.LanguageViewModel>());
             return await AppHost.Demo();
@@ -57,7 +57,7 @@ namespace WhiteLabel.Tests
         public async Task Leaving_demo_mode_goes_back_to_the_wizard_and_preview_enters_it_again()
         {
             var main = await AppHost.Demo();
-            main.C_LeaveDemoModus.Execute(null);
+            await AppHost.OnMain(() => main.C_LeaveDemoModus.Execute(null));
 
             var wizard = await AppHost.Screen<WizardViewModel>(w => w.C_Preview != null);
             Assert.Null(AppHost.Navigation.GetViewModel<MainViewModel>());
@@ -78,7 +78,7 @@ namespace WhiteLabel.Tests
                 var screen = await FromSettings<More.LogSettingsViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
                 var radios = screen.Sections.OfType<RadioSectionItem>().ToList();
 
-                radios[consent ? 1 : 0].Value = true;
+                await AppHost.OnMain(() => radios[consent ? 1 : 0].Value = true);
 
                 Assert.Equal(consent, log.LogRelationNumber);
                 Assert.False(radios[consent ? 0 : 1].Value);
@@ -113,14 +113,13 @@ namespace WhiteLabel.Tests
             EventHandler<Zaldenia.Core.Services.Events.RequestPermissionEventArgs> grant = (_, e) => e.Callback(e.PermissionTypes);
             interactions.OnRequestPermission += grant;
             var screen = await FromSettings<More.NotificationsViewModel>();
-            screen.ViewAppeared();
             await AppHost.WaitFor(() => screen.Items, i => i?.Any() == true && !i.Any(x => x is Teltarex.WhiteLabel.Core.BL.Contracts.ISkeletonItem));
             var all = screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().First();
             var wasOn = push.NotificationsEnabled;
 
             foreach (var on in new[] { !wasOn, wasOn })
             {
-                all.Value = on;
+                await AppHost.OnMain(() => all.Value = on);
                 Assert.Equal(on, push.NotificationsEnabled);
                 // The demo account has the declaration and app-chat categories: two more switches while push is on.
                 Assert.Equal(on ? 3 : 1, screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count());
@@ -140,11 +139,11 @@ namespace WhiteLabel.Tests
             Assert.Equal(["Veelgestelde vragen", "Contact", "Over deze app", "Privacyverklaring"], rows.Select(r => r.Title));
             Assert.Null(profile.C_Logout);
 
-            profile.C_ItemTapped.Execute(rows[0]);
+            await AppHost.OnMain(() => profile.C_ItemTapped.Execute(rows[0]));
             var faq = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>(f => f.Pages.Any());
             var question = Assert.Single(faq.Pages);
             Assert.True(question.Collapsed);
-            faq.C_ItemTapped.Execute(question);
+            await AppHost.OnMain(() => faq.C_ItemTapped.Execute(question));
             Assert.False(question.Collapsed);
 
             await AppHost.Navigation.Close<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>();

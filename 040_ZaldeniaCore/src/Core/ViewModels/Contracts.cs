@@ -20,6 +20,9 @@ namespace Zaldenia.Core.ViewModels.Contracts
     public interface ITabViewModel
     {
         void OnTabSwitched(TabViewModelAttribute selectedTabAttribute);
+
+        /// <summary>The selected tab's view model, for hosts that keep it.</summary>
+        global::MvvmCross.ViewModels.IMvxViewModel SelectedTab { get => null; set { } }
     }
 
     public static class TabViewModelExtensions
@@ -32,7 +35,9 @@ namespace Zaldenia.Core.ViewModels.Contracts
         {
             if (tabViewModel == null)
                 return;
+            tabViewModel.SelectedTab = selectedTabAttribute?.ViewModel;
             selectedTabAttribute?.ViewModel?.TabSelected();
+            selectedTabAttribute?.ViewModel?.ViewAppeared();
             tabViewModel.OnTabSwitched(selectedTabAttribute);
         }
     }
