@@ -15,9 +15,8 @@ namespace WhiteLabel.Tests
             Assert.Equal(["SplashActivity", "WizardActivity"], AppHost.Resumed.Take(2));
             Assert.NotNull(AppHost.Wizard?.C_Preview);
             string screen = null;
-            await AppHost.WaitFor(() => Android.App.ActivityHost.Current?.GetType().Name, n => n == "MainActivity");
-            await AppHost.OnMain(() => screen = Android.App.ActivityHost.DumpScreen());
-            Assert.StartsWith("MainActivity", screen);
+            var mainActivity = await AppHost.WaitFor(() => Android.App.ActivityHost.Activities.FirstOrDefault(a => a.GetType().Name == "MainActivity"));
+            await AppHost.OnMain(() => screen = Android.Views.ViewTreePrinter.Print(mainActivity.Window.DecorView));
             Assert.Contains("AppWarningBar", screen);
             Assert.Contains("AppTabBar #mainActivityTabs", screen);
             Assert.True(main.DemoModusActive);

@@ -134,7 +134,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.Screens
         private void OnMessagesChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.Action == NotifyCollectionChangedAction.Add && _items?.Count > 0)
-                List?.Post(() => List.ScrollToPosition(_items.Count - 1));
+                List?.Post(() => { if (_items?.Count > 0) List?.ScrollToPosition(_items.Count - 1); });
         }
 
         private void OnScrollTo(object sender, ScrollToEventArgs e)
