@@ -9,7 +9,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens
     /// Locked to portrait, so rotation never recreates the screen; binding comes from AppActivity.
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
-    public class TipActivity : AppActivity<DeclareTipViewModel>
+    public class TipActivity : Base.Screens.Base.BaseHtmlActivity<DeclareTipViewModel>
     {
     }
 }

@@ -61,7 +61,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaratio
             _list.AddSelector(typeof(HeaderItem), typeof(HeaderListItem));
             _list.AddSelector(typeof(FileHelperItem), typeof(FileHelper));
             _list.AddSelector(typeof(ColoredBaseListItemItem), typeof(ColoredBaseListItem));
-            _list.AddSelector(typeof(BaseListItemView), typeof(BaseListItem));
+            _list.AddSelector(typeof(BaseListItemItem), typeof(BaseListItem));
             // Insured persons and their declaration lines: title and value rows.
             _list.AddSelector(typeof(BaseListItemItem), typeof(IListItem));
             _list.BindingContext = BindingContext;
