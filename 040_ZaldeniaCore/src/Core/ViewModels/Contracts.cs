@@ -24,14 +24,17 @@ namespace Zaldenia.Core.ViewModels.Contracts
         /// <summary>The selected tab's view model, for hosts that keep it.</summary>
         global::MvvmCross.ViewModels.IMvxViewModel SelectedTab { get => null; set { } }
     }
+}
 
+namespace Zaldenia.Core.Common
+{
     public static class TabViewModelExtensions
     {
         /// <summary>
         /// The view reports a tab switch: the selected tab's view model is told it appears, then
-        /// the host gets <see cref="ITabViewModel.OnTabSwitched"/>.
+        /// the host gets <see cref="Zaldenia.Core.ViewModels.Contracts.ITabViewModel.OnTabSwitched"/>.
         /// </summary>
-        public static void TabSwitched(this ITabViewModel tabViewModel, TabViewModelAttribute selectedTabAttribute)
+        public static void TabSwitched(this Zaldenia.Core.ViewModels.Contracts.ITabViewModel tabViewModel, TabViewModelAttribute selectedTabAttribute)
         {
             if (tabViewModel == null)
                 return;
@@ -41,10 +44,7 @@ namespace Zaldenia.Core.ViewModels.Contracts
             tabViewModel.OnTabSwitched(selectedTabAttribute);
         }
     }
-}
 
-namespace Zaldenia.Core.Common
-{
     /// <summary>
     /// How the buttons of a dialog are laid out.
     /// </summary>
