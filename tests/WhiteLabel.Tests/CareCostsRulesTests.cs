@@ -70,13 +70,14 @@ namespace WhiteLabel.Tests
             await AppHost.Demo();
             var costs = await AppHost.Screen<Costs.OverviewViewModel>(c => c.Items?.Any() == true && !c.Items.Any(i => i is ISkeletonItem) && c.C_Filter?.CanExecute(null) == true);
 
-            costs.C_Filter.Execute(null);
-            var filter = await AppHost.Screen<Costs.FilterViewModel>(f => f.YearFilterCommands != null);
+            await AppHost.OnMain(() => costs.C_Filter.Execute(null));
+            var filter = await AppHost.Screen<Costs.FilterViewModel>(f => f.PeriodFilterCommands != null && f.C_ApplyFilter?.IsLoading == false);
             // The demo's 2024 costs come with MagAllesInzien = false.
-            filter.YearFilterCommands.Cast<YearFilterCommand>().Single(y => y.Value == 2024).Execute(null);
-            await AppHost.WaitFor(() => filter.CurrentItem.CareCosts?.Year, y => y == 2024);
-            filter.C_ApplyFilter.Execute(null);
+            await AppHost.OnMain(() => filter.YearFilterCommands.Cast<YearFilterCommand>().Single(y => y.Value == 2024).Execute(null));
+            await AppHost.WaitFor(() => filter.CurrentItem.CareCosts?.Year == 2024 && !filter.C_ApplyFilter.IsLoading, done => done);
+            await AppHost.OnMain(() => filter.C_ApplyFilter.Execute(null));
             await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Costs.FilterViewModel>(), f => f == null);
+            await AppHost.WaitFor(() => costs.C_ClearFilter);
             try
             {
                 Assert.False(costs.Filter.CareCosts.MayViewAll);
@@ -85,7 +86,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                costs.C_ClearFilter.Execute(null);
+                await AppHost.OnMain(() => costs.C_ClearFilter.Execute(null));
                 await AppHost.WaitFor(() => costs.Filter.CareCosts?.Year, y => y == DateTime.Now.Year);
             }
         }

@@ -27,11 +27,11 @@ namespace WhiteLabel.Tests
         {
             var main = await AppHost.Demo();
             var insurance = await AppHost.Screen<Ins.OverviewViewModel>();
-            main.SelectedTab = insurance;
-            insurance.ViewAppeared();
+            await AppHost.OnMain(() => main.SelectedTab = insurance);
+            await AppHost.OnMain(() => insurance.ViewAppeared());
             var tab = await AppHost.Screen<TTab>();
-            insurance.SelectedTab = tab;
-            tab.ViewAppeared();
+            await AppHost.OnMain(() => insurance.SelectedTab = tab);
+            await AppHost.OnMain(() => tab.ViewAppeared());
             return tab;
         }
 
@@ -77,9 +77,9 @@ namespace WhiteLabel.Tests
             Assert.NotEmpty(list.Items.OfType<ConditionHeader>());
 
             await AppHost.Navigation.Close<Ins.Conditions.SearchListViewModel>();
-            list.C_Search.Execute(null);
-            var search = await AppHost.Screen<Ins.Conditions.SearchListViewModel>(s => s.LoadedSearchKeys);
-            search.C_Search.Execute("bril");
+            await AppHost.OnMain(() => list.C_Search.Execute(null));
+            var search = await AppHost.Screen<Ins.Conditions.SearchListViewModel>(s => s.LoadedSearchKeys && !s.IsLoading);
+            await AppHost.OnMain(() => search.C_Search.Execute("bril"));
             search = await AppHost.Screen<Ins.Conditions.SearchListViewModel>(s => s.Items?.OfType<ConditionWrapper>().Any() == true);
 
             var found = Assert.Single(search.Items.OfType<ConditionWrapper>());
@@ -97,7 +97,7 @@ namespace WhiteLabel.Tests
 
             // The preview demo shows what the app shows there: the demo notice instead of a card.
             await AppHost.Navigation.Close<Ins.CareCard.ListViewModel>();
-            year.C_ItemTapped.Execute(link);
+            await AppHost.OnMain(() => year.C_ItemTapped.Execute(link));
             var cards = await AppHost.Screen<Ins.CareCard.ListViewModel>(c => c.HasError);
             Assert.Contains(cards.T_DemoError_Title, cards.Error.Html);
             await AppHost.Navigation.Close<Ins.CareCard.ListViewModel>();
@@ -107,14 +107,14 @@ namespace WhiteLabel.Tests
             login.DemoModusActive = DemoMode.Debug;
             try
             {
-                year.C_ItemTapped.Execute(link);
+                await AppHost.OnMain(() => year.C_ItemTapped.Execute(link));
                 cards = await AppHost.Screen<Ins.CareCard.ListViewModel>(c => Loaded(c.Items));
                 var sides = cards.Items.OfType<CareCardListItem>().ToList();
                 Assert.Equal(new[] { CareCardSide.Front, CareCardSide.Back }, sides.Select(s => s.Side));
                 Assert.Equal(year.CurrentItem.Relationnumber, cards.CurrentItem.Relationnumber);
                 Assert.All(sides, s => Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(s.Bytes, 0, 4)));
 
-                cards.C_ItemTapped.Execute(sides[1]);
+                await AppHost.OnMain(() => cards.C_ItemTapped.Execute(sides[1]));
                 var detail = await AppHost.Screen<Ins.CareCard.DetailViewModel>(d => !string.IsNullOrEmpty(d.DisplayHtml));
                 Assert.Equal(detail.T_CardSide_Back, detail.SubTitle);
             }
@@ -134,22 +134,22 @@ namespace WhiteLabel.Tests
             var year = await AppHost.Screen<Ins.Policies.FirstYearDetailViewModel>(y => Loaded(y.Items));
             var me = year.CurrentItem;
 
-            insurance.C_SwitchRelation.Execute(null);
+            await AppHost.OnMain(() => insurance.C_SwitchRelation.Execute(null));
             var dialog = await AppHost.Screen<Dialogs.SwitchRelationViewModel>(d => d.Items?.Count > 1);
             var other = dialog.Items.First(r => r.Relationnumber != me.Relationnumber);
-            dialog.C_ItemTapped.Execute(other);
+            await AppHost.OnMain(() => dialog.C_ItemTapped.Execute(other));
             try
             {
                 await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Dialogs.SwitchRelationViewModel>(), d => d == null);
                 year = await AppHost.Screen<Ins.Policies.FirstYearDetailViewModel>(y => y.CurrentItem?.Relationnumber == other.Relationnumber);
-                Assert.Equal(other.Relationnumber, insurance.CurrentItem?.Relationnumber);
+                Assert.Equal(other.Relationnumber, Holder().SelectedRelation?.Relationnumber);
                 Assert.False(year.CurrentItem.IsCurrentUser);
                 // Only the logged-in user sees the family section.
                 Assert.DoesNotContain(year.Items.OfType<DefaultListSection>(), s => s.Title == year.T_InsuredPersons);
             }
             finally
             {
-                Holder().SwitchRelation(me.Relationnumber);
+                await AppHost.OnMain(() => Holder().SwitchRelation(me.Relationnumber));
             }
         }
 
@@ -160,20 +160,20 @@ namespace WhiteLabel.Tests
             await AppHost.Navigation.Navigate<Ins.Check.StartViewModel>();
             var start = await AppHost.Screen<Ins.Check.StartViewModel>();
 
-            start.C_OpenCurrentYear.Execute(null);
+            await AppHost.OnMain(() => start.C_OpenCurrentYear.Execute(null));
             var current = await AppHost.Screen<Ins.Check.CurrentYearViewModel>(c => c.Footer != null);
             Assert.Equal(4, current.Items.OfType<CarePolicyLine>().Count());
 
-            current.C_OpenNextYear.Execute(null);
+            await AppHost.OnMain(() => current.C_OpenNextYear.Execute(null));
             var next = await AppHost.Screen<Ins.Check.NextYearViewModel>(n => n.Footer != null);
             Assert.Single(next.Items.OfType<ChangedPolicyListItem>());
 
-            next.C_OpenFinish.Execute(null);
+            await AppHost.OnMain(() => next.C_OpenFinish.Execute(null));
             var finish = await AppHost.Screen<Ins.Check.FinishViewModel>();
             Assert.False(finish.HasChanges);
             Assert.Equal(finish.T_Keep_Title, finish.HtmlTitle);
 
-            finish.C_Finish.Execute(null);
+            await AppHost.OnMain(() => finish.C_Finish.Execute(null));
             await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Ins.Check.StartViewModel>(), s => s == null);
             Assert.Null(AppHost.Navigation.GetViewModel<Ins.Check.CurrentYearViewModel>());
             Assert.Contains(Zaldenia.Core.Modules.Database.GetItems<CheckedInsurance>(), c => c.Year == DateTime.Now.Year + 1);
@@ -186,27 +186,27 @@ namespace WhiteLabel.Tests
             var costs = await AppHost.Screen<Costs.OverviewViewModel>(c => Loaded(c.Items) && c.C_Filter?.CanExecute(null) == true);
             var lastYear = DateTime.Now.Year - 1;
 
-            costs.C_Filter.Execute(null);
-            var filter = await AppHost.Screen<Costs.FilterViewModel>(f => f.YearFilterCommands != null);
-            filter.YearFilterCommands.Cast<YearFilterCommand>().Single(y => y.Value == lastYear).Execute(null);
-            await AppHost.WaitFor(() => filter.CurrentItem.CareCosts?.Year, y => y == lastYear);
-            filter.C_ApplyFilter.Execute(null);
+            await AppHost.OnMain(() => costs.C_Filter.Execute(null));
+            var filter = await AppHost.Screen<Costs.FilterViewModel>(f => f.PeriodFilterCommands != null && f.C_ApplyFilter?.IsLoading == false);
+            await AppHost.OnMain(() => filter.YearFilterCommands.Cast<YearFilterCommand>().Single(y => y.Value == lastYear).Execute(null));
+            await AppHost.WaitFor(() => filter.CurrentItem.CareCosts?.Year == lastYear && !filter.C_ApplyFilter.IsLoading, done => done);
+            await AppHost.OnMain(() => filter.C_ApplyFilter.Execute(null));
             await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Costs.FilterViewModel>(), f => f == null);
 
             var lines = costs.Items.OfType<DateListItem>().SelectMany(d => d.ListItems).OfType<CareCostLine>().ToList();
             Assert.NotEmpty(lines);
             Assert.All(lines, l => Assert.Equal(lastYear, l.Date.Year));
-            Assert.NotNull(costs.C_ClearFilter);
+            Assert.NotNull(await AppHost.WaitFor(() => costs.C_ClearFilter));
 
-            costs.C_ItemTapped.Execute(lines[0]);
+            await AppHost.OnMain(() => costs.C_ItemTapped.Execute(lines[0]));
             var detail = await AppHost.Screen<Costs.DetailViewModel>(d => d.CurrentItem != null && Loaded(d.Items));
             var block = detail.Items.OfType<CareCostLineHelper>().First();
             Assert.Single(detail.Items.OfType<OwnRiskHelper>());
-            detail.C_ItemTapped.Execute(block);
+            await AppHost.OnMain(() => detail.C_ItemTapped.Execute(block));
             Assert.False(block.Collapsed);
             await AppHost.Navigation.Close<Costs.DetailViewModel>();
 
-            costs.C_ClearFilter.Execute(null);
+            await AppHost.OnMain(() => costs.C_ClearFilter.Execute(null));
             await AppHost.WaitFor(() => costs.C_ClearFilter, c => c == null);
             Assert.True(costs.Filter.IsDefault);
         }
@@ -224,7 +224,7 @@ namespace WhiteLabel.Tests
             var me = year.CurrentItem.Relationnumber;
             try
             {
-                Holder().SwitchRelation(relation);
+                await AppHost.OnMain(() => Holder().SwitchRelation(relation));
                 year = await AppHost.Screen<Ins.OwnRisk.FirstYearDetailViewModel>(y => y.CurrentItem?.Relationnumber == relation);
                 var header = Assert.IsType<OwnRiskHeaderListItem>(year.Items[0]);
                 var info = year.CurrentItem.CurrentPolicy.OwnRiskInfo;
@@ -248,7 +248,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                Holder().SwitchRelation(me);
+                await AppHost.OnMain(() => Holder().SwitchRelation(me));
                 await AppHost.Screen<Ins.OwnRisk.FirstYearDetailViewModel>(y => y.CurrentItem?.Relationnumber == me);
             }
         }
@@ -261,11 +261,11 @@ namespace WhiteLabel.Tests
             await OpenInsuranceTab<Ins.ConditionTabViewModel>();
             var list = await AppHost.Screen<Ins.Conditions.FirstYearListViewModel>(l => Loaded(l.Items) && l.C_Search != null);
             await AppHost.Navigation.Close<Ins.Conditions.SearchListViewModel>();
-            list.C_Search.Execute(null);
-            var search = await AppHost.Screen<Ins.Conditions.SearchListViewModel>(s => s.LoadedSearchKeys);
+            await AppHost.OnMain(() => list.C_Search.Execute(null));
+            var search = await AppHost.Screen<Ins.Conditions.SearchListViewModel>(s => s.LoadedSearchKeys && !s.IsLoading);
             try
             {
-                search.C_Search.Execute(term);
+                await AppHost.OnMain(() => search.C_Search.Execute(term));
                 await AppHost.WaitFor(() => search.ShowNoData, shown => shown == saysNothingFound);
 
                 Assert.Empty(search.Items?.OfType<ConditionWrapper>() ?? []);
@@ -290,7 +290,7 @@ namespace WhiteLabel.Tests
             LoginController.Instance.DemoModusActive = DemoMode.Debug;
             try
             {
-                MvvmCross.Mvx.IoCProvider.Resolve<CheckRelationHolder>().SwitchRelation(relation);
+                await AppHost.OnMain(() => MvvmCross.Mvx.IoCProvider.Resolve<CheckRelationHolder>().SwitchRelation(relation));
                 await AppHost.Navigation.Navigate<Ins.Check.FlowViewModel>();
                 var flow = await AppHost.Screen<Ins.Check.FlowViewModel>(f => f.Items?.OfType<ButtonMessage>().Any() == true);
                 var checks = Zaldenia.Core.Modules.Database.GetItems<CheckedInsurance>().Count(c => c.RelationNumber == relation);
@@ -300,14 +300,14 @@ namespace WhiteLabel.Tests
                     Assert.Single(flow.Items.OfType<NoticeMessage>());
                     Assert.Empty(flow.Items.OfType<CheckPolicyMessage>());
                     var back = Assert.Single(flow.Items.OfType<ButtonMessage>());
-                    back.Command.Execute(back);
+                    await AppHost.OnMain(() => back.Command.Execute(back));
                     Assert.Null(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Ins.Check.FlowViewModel>(), f => f == null));
                     return;
                 }
 
                 Assert.Single(flow.Items.OfType<CheckPolicyMessage>());
                 var skip = flow.Items.OfType<ButtonMessage>().Last();
-                skip.Command.Execute(skip);
+                await AppHost.OnMain(() => skip.Command.Execute(skip));
                 // Done: the second milestone, saved as checked, and (may change) the button to change the insurance.
                 await AppHost.WaitFor(() => flow.Items.ToArray().OfType<ImageMessage>().Count(), n => n == 2);
                 Assert.Equal(2, flow.Items.OfType<ImageMessage>().Count());
@@ -326,7 +326,7 @@ namespace WhiteLabel.Tests
             await AppHost.Demo();
             await AppHost.Navigation.Navigate<Ins.Check.StartViewModel>();
             var start = await AppHost.Screen<Ins.Check.StartViewModel>();
-            start.C_OpenCurrentYear.Execute(null);
+            await AppHost.OnMain(() => start.C_OpenCurrentYear.Execute(null));
             return await AppHost.Screen<Ins.Check.CurrentYearViewModel>(c => c.Footer != null);
         }
 
@@ -345,11 +345,11 @@ namespace WhiteLabel.Tests
             var current = await StartCheck();
             try
             {
-                MvvmCross.Mvx.IoCProvider.Resolve<CheckRelationHolder>().SwitchRelation("100000004");
+                await AppHost.OnMain(() => MvvmCross.Mvx.IoCProvider.Resolve<CheckRelationHolder>().SwitchRelation("100000004"));
                 current = await AppHost.Screen<Ins.Check.CurrentYearViewModel>(c => c.CurrentItem?.Relationnumber == "100000004");
                 Assert.NotEmpty(current.Items.OfType<CarePolicyLine>());
 
-                current.C_OpenNextYear.Execute(null);
+                await AppHost.OnMain(() => current.C_OpenNextYear.Execute(null));
                 var next = await AppHost.Screen<Ins.Check.NextYearViewModel>(n => n.Footer != null);
                 var notice = Assert.Single(next.Items.OfType<SecondaryNoticeHelper>());
                 Assert.Equal(next.T_NextNotInsured_Title, notice.Title);
@@ -367,18 +367,18 @@ namespace WhiteLabel.Tests
             var current = await StartCheck();
             try
             {
-                current.C_OpenNextYear.Execute(null);
+                await AppHost.OnMain(() => current.C_OpenNextYear.Execute(null));
                 var next = await AppHost.Screen<Ins.Check.NextYearViewModel>(n => n.Footer != null);
-                next.C_Filter.Execute(null);
+                await AppHost.OnMain(() => next.C_Filter.Execute(null));
                 var filter = await AppHost.Screen<Ins.Check.FilterViewModel>(f => f.Sections?.OfType<ConditionCategoryListItem>().Any() == true);
                 var box = filter.Sections.OfType<ConditionCategoryListItem>().First().Checkboxes.First();
-                box.Value = true;
+                await AppHost.OnMain(() => box.Value = true);
                 Assert.NotNull(filter.C_ApplyFilter);
-                filter.C_ApplyFilter.Execute(null);
+                await AppHost.OnMain(() => filter.C_ApplyFilter.Execute(null));
                 await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Ins.Check.FilterViewModel>(), f => f == null);
 
                 Assert.Equal(box.Title, Assert.Single(next.Filter.GetLines()).Title);
-                next.C_OpenFinish.Execute(null);
+                await AppHost.OnMain(() => next.C_OpenFinish.Execute(null));
                 var finish = await AppHost.Screen<Ins.Check.FinishViewModel>();
                 Assert.True(finish.HasChanges);
                 Assert.Equal(finish.T_Else_Title, finish.HtmlTitle);

@@ -14,16 +14,25 @@ namespace WhiteLabel.Tests
 {
     public class SettingsTests
     {
+        /// <summary>Opens or closes a screen on the app's main thread, as the views do, and waits until it is there or gone.</summary>
+        private static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => AppHost.OnMain(() => AppHost.Navigation.Navigate<T>());
+
+        private static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
+        {
+            await AppHost.OnMain(() => AppHost.Navigation.Close<T>());
+            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<T>(), v => v == null);
+        }
+
         /// <summary>Opens the app settings menu and taps the row that leads to <typeparamref name="T"/>.</summary>
         private static async Task<T> FromSettings<T>(Func<T, bool> ready = null) where T : class
         {
             await AppHost.Demo();
-            await AppHost.Navigation.Close<More.AppSettingsViewModel>();
-            await AppHost.Navigation.Navigate<More.AppSettingsViewModel>();
+            await Shut<More.AppSettingsViewModel>();
+            await Open<More.AppSettingsViewModel>();
             var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true && !m.Items.Any(i => i is ISkeletonItem));
             await AppHost.OnMain(() => settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(T))));
             var screen = await AppHost.Screen(ready);
-            await AppHost.Navigation.Close<More.AppSettingsViewModel>();
+            await Shut<More.AppSettingsViewModel>();
             return screen;
         }
 
@@ -82,7 +91,7 @@ namespace WhiteLabel.Tests
 
                 Assert.Equal(consent, log.LogRelationNumber);
                 Assert.False(radios[consent ? 0 : 1].Value);
-                await AppHost.Navigation.Close<More.LogSettingsViewModel>();
+                await Shut<More.LogSettingsViewModel>();
             }
         }
 
@@ -100,7 +109,8 @@ namespace WhiteLabel.Tests
             if (tip != null)
             {
                 Assert.Equal((12, 340), (tip.ToolTip.ViewX, tip.ToolTip.ViewY));
-                await AppHost.Navigation.Close(tip);
+                await AppHost.OnMain(() => AppHost.Navigation.Close(tip));
+                await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Dialogs.ToolTipViewModel>(), v => v == null);
             }
         }
         [Fact]
@@ -125,13 +135,13 @@ namespace WhiteLabel.Tests
                 Assert.Equal(on ? 3 : 1, screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count());
             }
             interactions.OnRequestPermission -= grant;
-            await AppHost.Navigation.Close<More.NotificationsViewModel>();
+            await Shut<More.NotificationsViewModel>();
         }
         [Fact]
         public async Task Profile_lists_the_cms_pages_and_the_faq_opens_its_questions_folded()
         {
             await AppHost.Demo();
-            await AppHost.Navigation.Navigate<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+            await Open<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
             var profile = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>(p => p.Sections?.OfType<MenuItem>().Any() == true);
 
             // Top-level pages of the label in CMS order, without the terms; the one-time demo has no app settings.
@@ -146,8 +156,8 @@ namespace WhiteLabel.Tests
             await AppHost.OnMain(() => faq.C_ItemTapped.Execute(question));
             Assert.False(question.Collapsed);
 
-            await AppHost.Navigation.Close<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>();
-            await AppHost.Navigation.Close<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+            await Shut<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>();
+            await Shut<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
         }
     }
 }

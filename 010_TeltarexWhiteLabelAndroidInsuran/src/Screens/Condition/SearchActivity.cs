@@ -56,8 +56,8 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Condition
 			_search.SetPadding(BaseResources.Dimensions.Padding, 8.DpToPx());
 			_search.SetBackgroundColor(CoreColors.Background.ToColor());
 			View.AddView(_search);
-			// Each change of the typed text is handed to the view model, which searches on it.
-			_search.SearchCommand = new Teltarex.WhiteLabel.Core.Commands.Command(text => ViewModel.SearchTerm = text as string);
+			// Each change of the typed text runs the view model's search on it.
+			_search.SearchCommand = new Teltarex.WhiteLabel.Core.Commands.Command(text => ViewModel.C_Search?.Execute(text));
 
 			_list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
 			_list.SetBackgroundColor(CoreColors.White.ToColor());
