@@ -2,7 +2,7 @@
 // [Application] class, then the activity marked MainLauncher) on the Android stand-in, prints the
 // screen as a view tree after each step, and takes the user's touches as typed lines.
 //
-//   dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms]]
+//   dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]
 //
 //   tap TEXT     clicks the view showing TEXT (or #id-name), or the list item / parent that takes the click
 //   type TEXT    types TEXT into the focused text field, else the first empty one
@@ -40,6 +40,7 @@ static class Program
                 case "--data": data = args[++i]; break;
                 case "--picture": picture = args[++i]; break;
                 case "--no-cms": cms = false; break;
+                case "--log": Android.Util.Log.Echo = true; Trace.Listeners.Add(new ConsoleTraceListener(useErrorStream: true)); break;
                 case "-h" or "--help": Console.WriteLine(Usage); return 0;
                 default: picture = args[i]; break;
             }
@@ -121,7 +122,7 @@ static class Program
         return 0;
     }
 
-    const string Usage = "usage: dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms]]\n" +
+    const string Usage = "usage: dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]\n" +
         "then type: tap TEXT | type TEXT | back | wait [S] | screen | quit";
 
     // --- the app ------------------------------------------------------------------------------------
@@ -156,8 +157,21 @@ static class Program
         if (root == null) { Console.Error.WriteLine("[host] stubs/Cms not found: the CMS stand-in is not started"); return; }
         var cms = Path.Combine(root, "stubs", "Cms");
         if (Run(Path.Combine(cms, "cms.sh"), "status", quiet: true) == 0) { Console.WriteLine("[host] CMS stand-in is running"); return; }
+        // Started from elsewhere (another checkout, a test run): whatever listens at its address serves.
+        var url = new Uri(Environment.GetEnvironmentVariable("CMS_URL") ?? "https://localhost:44380");
+        if (Listens(url)) { Console.WriteLine($"[host] CMS stand-in answers at {url}"); return; }
         if (!File.Exists(Path.Combine(cms, "certs", "cms.crt"))) Run(Path.Combine(cms, "make-certs.sh"), "", quiet: false);
         if (Run(Path.Combine(cms, "cms.sh"), "start", quiet: false) != 0) Console.Error.WriteLine("[host] the CMS stand-in did not start: the app goes on without it");
+    }
+
+    static bool Listens(Uri url)
+    {
+        try
+        {
+            using var client = new System.Net.Sockets.TcpClient();
+            return client.ConnectAsync(url.Host, url.Port).Wait(2000) && client.Connected;
+        }
+        catch (Exception) { return false; }
     }
 
     static string FindRepoRoot()
