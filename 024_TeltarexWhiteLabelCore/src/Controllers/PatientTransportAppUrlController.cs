@@ -32,7 +32,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
                 case AppLinkAction.RequestTransportAuthorization:
                     await Navigate<RequestViewModel>(args, account => account.IsRequestPatientTransportEnabled, true);
                     break;
-                case AppLinkAction.Contact:
+                case AppLinkAction.NavigatePatientTransportContact:
                     // Contact and Terms pass no feature check, so they open whatever account
                     // settings apply.
                     await Navigate<ContactViewModel>(args, null, false);

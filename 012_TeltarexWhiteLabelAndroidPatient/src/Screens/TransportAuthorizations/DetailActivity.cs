@@ -7,6 +7,7 @@ using Teltarex.WhiteLabel.Android.Base;
 using Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
+using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.UI;
 using Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthorizations;
@@ -52,7 +53,7 @@ namespace Teltarex.WhiteLabel.Android.PatientTransport.Screens.TransportAuthoriz
             _list = ViewBuilder.CreateView<AppBaseRecyclerView>(this, ViewBuilder.Match, 0);
             _list.SetBackgroundColor(Colors.White.ToColor());
             _list.AddSelector(typeof(NoticeHelperView), typeof(NoticeHelper));
-            _list.AddSelector(typeof(BaseListItemView), typeof(BaseListItem));
+            _list.AddSelector(typeof(BaseListItemItem), typeof(BaseListItem));
             _list.BindingContext = BindingContext;
             View.AddView(_list);
             _list.SetWeight(1);

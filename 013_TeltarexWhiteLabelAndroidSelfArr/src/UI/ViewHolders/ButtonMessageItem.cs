@@ -11,7 +11,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
 {
     /// <summary>
     /// Answer option of a flow step: a button aligned on the user's side that runs the message's
-    /// command; inverted buttons use the inverted style.
+    /// command with the message as parameter; inverted buttons use the inverted style.
     /// </summary>
     public class ButtonMessageItem : AppPaddingViewHolder<ButtonMessage>
     {
@@ -32,13 +32,14 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
         {
             var set = this.CreateBindingSet<ButtonMessageItem, ButtonMessage>();
             set.Bind(_button).For("Command").To(x => x.Command);
-            set.Bind(_button).For(v => v.Parameter).To(x => x.Param);
             set.Apply();
         }
 
         public override void Update(ButtonMessage data, int position, int total)
         {
             base.Update(data, position, total);
+            // The flow step's command takes the message itself (its Param says which answer it is).
+            _button.Parameter = data;
             _button.IsInverted = data?.Inverted == true || data is InvertedButtonMessage;
         }
     }
