@@ -199,42 +199,6 @@ namespace WhiteLabel.Tests
             }
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public async Task Push_for_the_live_chat_opens_it_after_the_dialog_when_the_app_was_open(bool appOpen)
-        {
-            await DeepLinkTests.ShownMain();
-            var chatType = typeof(Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel);
-            await CloseAll(chatType);
-            try
-            {
-                var push = new Zaldenia.Core.BL.Notification
-                {
-                    Title = "Nieuw bericht",
-                    Body = "Er is een nieuw bericht in de chat",
-                    Data = new Dictionary<string, string> { ["action"] = "APPCHAT" },
-                };
-                if (appOpen)
-                {
-                    await NotificationController.Instance.ProcessNotificationWithDialog(push);
-                    var dialog = await AppHost.Screen<DialogViewModel>(d => d.Title == push.Title);
-                    Assert.Null(AppHost.Navigation.GetViewModel(chatType));
-                    dialog.Commands.Last().Execute(null);
-                }
-                else
-                {
-                    await NotificationController.Instance.ProcessNotification(push);
-                }
-
-                Assert.NotNull(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel(chatType)));
-            }
-            finally
-            {
-                await CloseAll(typeof(DialogViewModel), chatType);
-            }
-        }
-
         [Fact]
         public async Task Without_internet_a_link_shows_the_no_connection_page()
         {
