@@ -99,7 +99,7 @@ namespace Android.Views
         internal override void DispatchAttached(bool attached)
         {
             base.DispatchAttached(attached);
-            foreach (var child in _children.ToArray()) child.DispatchAttached(attached);
+            foreach (var child in _children.ToArray()) child?.DispatchAttached(attached);
         }
 
         internal override View FindViewTraversal(int id)
