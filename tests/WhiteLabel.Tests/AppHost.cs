@@ -2,6 +2,7 @@ using System.IO;
 using MvvmCross;
 using Teltarex.WhiteLabel.Core;
 using Teltarex.WhiteLabel.Core.EnvironmentService;
+using Teltarex.WhiteLabel.Core.Controllers;
 using Zaldenia.Core.Services;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -80,20 +81,52 @@ namespace WhiteLabel.Tests
 
         /// <summary>
         /// The app in demo mode ("preview" on the wizard), on the main screen with its tabs loaded,
-        /// as the main screen's view does when it appears.
+        /// as the main screen's view does when it appears. A test that left another demo or an
+        /// emptied stack (a notice, a flow's end) is followed by the preview's main again.
         /// </summary>
         public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> Demo()
         {
             await Start();
             var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
-            if (main == null)
+            var mode = LoginController.Instance.DemoModusActive;
+            if (main != null && mode == DemoMode.Preview)
+                return main;
+            if (mode == DemoMode.Off)
             {
                 var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w.C_Preview != null);
                 Wizard = wizard;
                 await OnMain(() => wizard.C_Preview.Execute(null));
-                main = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
+            }
+            else
+            {
+                LoginController.Instance.DemoModusActive = DemoMode.Preview;
+                await OnMain(() => LoginController.NavigateToMain(true));
+            }
+            return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
+        }
+
+        /// <summary>
+        /// The demo's main screen once its view has appeared (the view calls ViewAppeared); links and
+        /// pushes wait for that (AppData.EnsureMainIsVisible waits on MainViewModel.SaveToNavigate).
+        /// </summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> ShownDemo()
+        {
+            var main = await Demo();
+            if (!main.SaveToNavigate)
+            {
+                await OnMain(main.ViewAppeared);
+                await WaitFor(() => main.SaveToNavigate, shown => shown);
             }
             return main;
+        }
+
+        /// <summary>The persistent demo (debug environment chooser "Demo mode"): the main screen as a user sees it.</summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> DebugDemo()
+        {
+            var preview = await ShownDemo();
+            LoginController.Instance.DemoModusActive = DemoMode.Debug;
+            await OnMain(() => LoginController.NavigateToMain(true));
+            return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != preview);
         }
 
         /// <summary>Waits until <paramref name="condition"/> holds, at most <paramref name="seconds"/>.</summary>
