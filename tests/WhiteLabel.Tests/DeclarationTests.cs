@@ -55,13 +55,6 @@ namespace WhiteLabel.Tests
             return (declare, input);
         }
 
-        /// <summary>The demo's main screen once it has appeared, as links wait for it to be ready to navigate.</summary>
-        internal static async Task<MainViewModel> Shown()
-        {
-            var main = await AppHost.Demo();
-            return await AppHost.WaitFor(() => main, m => m.SaveToNavigate);
-        }
-
         private static Task Pick(FileInputViewModel input, byte[] bytes)
             => AppHost.OnMain(() => input.MediaPicked(new MediaInteractionPickedEventArgs { Items = [new MediaInteractionPickedResult { Bytes = bytes, DateTime = DateTime.Now, FileExt = ".png", MediaPickType = MediaPickType.Library }] }));
 
@@ -138,7 +131,7 @@ namespace WhiteLabel.Tests
         [Fact]
         public async Task A_pdf_shared_from_another_app_opens_the_claim_with_the_pdf()
         {
-            await Shown();
+            await AppHost.ShownDemo();
             var path = Path.Combine(Path.GetTempPath(), $"nota-{Guid.NewGuid():N}.pdf");
             File.WriteAllBytes(path, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n% demo nota\n%%EOF"));
 
@@ -191,7 +184,7 @@ namespace WhiteLabel.Tests
         [InlineData("teltarex-wla-internal://declaraties/behandeldatum", typeof(Declarations.DateInfoViewModel))]
         public async Task Deep_links_open_the_declaration_tips_and_the_treatment_date_info(string link, Type screen)
         {
-            await Shown();
+            await AppHost.ShownDemo();
             await AppUrlController.Instance.OnRequestReceived(link);
 
             var opened = await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel(screen));
