@@ -15,6 +15,7 @@ using System.IO;
 using System.Reflection;
 using System.Collections.Concurrent;
 using Android.App;
+using Android.Content;
 using Android.Views;
 using Android.Widget;
 
@@ -108,9 +109,10 @@ static class Program
                 case "tap": Step(line, () => { if (!Tap(rest)) Console.WriteLine($"[host] nothing to tap showing \"{rest}\""); }); break;
                 case "type": Step(line, () => { if (!Type(rest)) Console.WriteLine("[host] no text field to type into"); }); break;
                 case "back": Step(line, () => { if (!ActivityHost.Back()) Console.WriteLine("[host] no activity"); }); break;
+                case "open": Step(line, () => ActivityHost.StartActivity(ActivityHost.Application, new Intent(Intent.ActionView, Android.Net.Uri.Parse(rest)).AddFlags(ActivityFlags.NewTask), -1, null)); break;
                 case "wait": Pump(TimeSpan.FromSeconds(double.TryParse(rest, out var s) ? s : 3)); break;
                 case "screen": Print(force: true); continue;
-                default: Console.WriteLine("[host] commands: tap TEXT | type TEXT | back | wait [S] | screen | quit"); continue;
+                default: Console.WriteLine("[host] commands: tap TEXT | type TEXT | open URL | back | wait [S] | screen | quit"); continue;
             }
             Settle();
             Print(force: !_printedInStep);
@@ -123,7 +125,7 @@ static class Program
     }
 
     const string Usage = "usage: dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]\n" +
-        "then type: tap TEXT | type TEXT | back | wait [S] | screen | quit";
+        "then type: tap TEXT | type TEXT | open URL | back | wait [S] | screen | quit";
 
     // --- the app ------------------------------------------------------------------------------------
     static List<Assembly> LoadAppAssemblies()
