@@ -239,16 +239,18 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
-        public async Task Accepting_the_terms_logs_the_relation_number_and_opens_the_login()
+        public async Task Wizard_start_opens_the_terms_and_accepting_them_logs_the_relation_number_and_opens_the_login()
         {
-            await AppHost.ShownDemo();
+            var main = await AppHost.ShownDemo();
             var log = Mvx.IoCProvider.Resolve<LogController>();
             try
             {
                 log.SetLogRelationNumber(false);
-                await AppHost.Navigation.Navigate<Onboarding.TermsViewModel>();
+                await AppHost.OnMain(() => main.C_LeaveDemoModus.Execute(null));
+                var wizard = await AppHost.Screen<Onboarding.WizardViewModel>(w => w.C_StartApp.CanExecute(null));
+                await AppHost.OnMain(() => wizard.C_StartApp.Execute(null));
                 var terms = await AppHost.Screen<Onboarding.TermsViewModel>(t => t.C_Accept != null);
-                terms.C_Accept.Execute(null);
+                await AppHost.OnMain(() => terms.C_Accept.Execute(null));
 
                 Assert.NotNull(await AppHost.Screen<Onboarding.PortalViewModel>());
                 Assert.True(log.LogRelationNumber);

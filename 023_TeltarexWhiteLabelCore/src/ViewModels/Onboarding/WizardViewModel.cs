@@ -55,9 +55,13 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
         {
             base.ViewAppeared();
 
-            // The language is chosen once: the wizard SetDutch opens again, and a later start, keep it.
+            // The language is chosen once: the wizard SetDutch opens again, and a later start, keep it;
+            // with the language chosen the wizard is done and the start button opens.
             if (GetService<Microsoft.Maui.Storage.IPreferences>().ContainsKey(Teltarex.WhiteLabel.Core.Common.Constants.LanguageSetting))
+            {
+                IsWizardDone = true;
                 return;
+            }
 
             // Offers the language choice only when English is enabled and the device culture is
             // English; otherwise the wizard goes straight to Dutch. Cancelling the dialog also
