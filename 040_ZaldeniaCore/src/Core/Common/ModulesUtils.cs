@@ -121,7 +121,7 @@ namespace Zaldenia.Core.Common
         /// </summary>
         public static List<BL.List.BaseListItem> ConvertEnumToListItems(Type enumType)
         {
-            return Enum.GetValues(enumType).Cast<object>().Select(value =>
+            return Enum.GetValues(enumType).Cast<object>().Distinct().Select(value =>
             {
                 var name = Enum.GetName(enumType, value);
                 var display = enumType.GetField(name)?.GetCustomAttribute<Attributes.DisplayAttribute>()?.Value;
