@@ -149,7 +149,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
                 await SetAccessValues(new UppVault(uppToken, onboarding) { Pin = pin });
 
             var access = await GetAccessValues(pin);
-            if (access != null && access.IsValid)
+            // The persistent demo's user (environment chooser) has no access values of its own: any PIN unlocks it.
+            if ((access != null && access.IsValid) || (DemoModusActive == DemoMode.Debug && !IsUppTokenSet))
             {
                 LoginAttempts = 0;
                 IsLoggedIn = true;
