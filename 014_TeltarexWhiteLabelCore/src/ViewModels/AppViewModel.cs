@@ -230,7 +230,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels
             }
             finally
             {
-                if (SectionsLoadPosition is SectionsLoadPosition.AtEnd or SectionsLoadPosition.AfterLoad or SectionsLoadPosition.AfterContentLoad)
+                if (SectionsLoadPosition is SectionsLoadPosition.AtEnd or SectionsLoadPosition.AfterLoad or SectionsLoadPosition.AfterContentLoad or SectionsLoadPosition.Footer)
                     UpdateSections();
             }
         }
