@@ -42,7 +42,11 @@ namespace Zaldenia.Core.Services
         void Remove(IMvxViewModel viewModel);
     }
 
-    public class ZaldeniaNavigationService : IZaldeniaNavigationService
+    /// <summary>
+    /// Also the MvvmCross navigation itself, for callers that use it in that form (a cast to
+    /// IMvxNavigationService); those calls go straight to the MvvmCross navigation.
+    /// </summary>
+    public class ZaldeniaNavigationService : IZaldeniaNavigationService, IMvxNavigationService
     {
         private readonly object _sync = new();
         private readonly List<IMvxViewModel> _stack = new();
@@ -195,6 +199,21 @@ namespace Zaldenia.Core.Services
         public IEnumerable<TViewModel> GetViewModels<TViewModel>() => Stack.Concat(TabList).OfType<TViewModel>().ToArray();
 
         public Task<bool> ChangePresentation(MvxPresentationHint hint) => Navigation.ChangePresentation(hint);
+
+        event EventHandler<IMvxNavigateEventArgs> IMvxNavigationService.WillNavigate { add => Navigation.WillNavigate += value; remove => Navigation.WillNavigate -= value; }
+        event EventHandler<IMvxNavigateEventArgs> IMvxNavigationService.DidNavigate { add => Navigation.DidNavigate += value; remove => Navigation.DidNavigate -= value; }
+        event EventHandler<IMvxNavigateEventArgs> IMvxNavigationService.WillClose { add => Navigation.WillClose += value; remove => Navigation.WillClose -= value; }
+        event EventHandler<IMvxNavigateEventArgs> IMvxNavigationService.DidClose { add => Navigation.DidClose += value; remove => Navigation.DidClose -= value; }
+        event EventHandler<ChangePresentationEventArgs> IMvxNavigationService.WillChangePresentation { add => Navigation.WillChangePresentation += value; remove => Navigation.WillChangePresentation -= value; }
+        event EventHandler<ChangePresentationEventArgs> IMvxNavigationService.DidChangePresentation { add => Navigation.DidChangePresentation += value; remove => Navigation.DidChangePresentation -= value; }
+        Task<bool> IMvxNavigationService.Navigate(IMvxViewModel viewModel, IMvxBundle presentationBundle, CancellationToken cancellationToken) => Navigation.Navigate(viewModel, presentationBundle, cancellationToken);
+        Task<bool> IMvxNavigationService.Navigate<TParameter>(IMvxViewModel<TParameter> viewModel, TParameter param, IMvxBundle presentationBundle, CancellationToken cancellationToken) => Navigation.Navigate(viewModel, param, presentationBundle, cancellationToken);
+        Task<bool> IMvxNavigationService.Navigate(Type viewModelType, IMvxBundle presentationBundle, CancellationToken cancellationToken) => Navigation.Navigate(viewModelType, presentationBundle, cancellationToken);
+        Task<bool> IMvxNavigationService.Navigate<TParameter>(Type viewModelType, TParameter param, IMvxBundle presentationBundle, CancellationToken cancellationToken) => Navigation.Navigate(viewModelType, param, presentationBundle, cancellationToken);
+        Task<bool> IMvxNavigationService.Navigate<TViewModel>(IMvxBundle presentationBundle, CancellationToken cancellationToken) => Navigation.Navigate<TViewModel>(presentationBundle, cancellationToken);
+        Task<bool> IMvxNavigationService.Navigate<TViewModel, TParameter>(TParameter param, IMvxBundle presentationBundle, CancellationToken cancellationToken) => Navigation.Navigate<TViewModel, TParameter>(param, presentationBundle, cancellationToken);
+        Task<bool> IMvxNavigationService.ChangePresentation(MvxPresentationHint hint, CancellationToken cancellationToken) => Navigation.ChangePresentation(hint, cancellationToken);
+        Task<bool> IMvxNavigationService.Close(IMvxViewModel viewModel, CancellationToken cancellationToken) => Navigation.Close(viewModel, cancellationToken);
 
         public async Task ClearStackAndContinueWith(Func<Task> continueWith)
         {
