@@ -55,7 +55,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
 					case AppLinkAction.NavigateSelfArrange:
 						{
-							var self = AppData.GetExternalViewModel(ExternalViewModelType.StartDeclaration);
+							var self = AppData.GetExternalViewModel(ExternalViewModelType.UnderSpecification);
 							await NavigateOnMain(args, self);
 						}
 						break;
