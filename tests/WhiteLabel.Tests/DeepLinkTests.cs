@@ -65,9 +65,10 @@ namespace WhiteLabel.Tests
         [InlineData("overzicht", typeof(Teltarex.WhiteLabel.Core.ViewModels.Overview.DetailViewModel))]
         [InlineData("verzekering", typeof(Teltarex.WhiteLabel.Core.ViewModels.Insurance.OverviewViewModel))]
         [InlineData("polis", typeof(Teltarex.WhiteLabel.Core.ViewModels.Insurance.OverviewViewModel))]
+        [InlineData("zelfregelen", typeof(Teltarex.WhiteLabel.Core.ViewModels.SelfArrange.DefaultListViewModel))]
         public async Task App_link_to_a_tab_switches_the_main_screen_to_it(string path, Type tab)
         {
-            await AppHost.ShownDemo();
+            var main = await AppHost.ShownDemo();
             var hints = new List<Type>();
             var navigation = Mvx.IoCProvider.Resolve<IMvxNavigationService>();
             EventHandler<ChangePresentationEventArgs> record = (_, e) => { lock (hints) hints.Add((e.Hint as MvxPagePresentationHint)?.ViewModel); };
@@ -76,6 +77,9 @@ namespace WhiteLabel.Tests
             {
                 await Open(path);
                 Assert.True(await AppHost.WaitFor(() => { lock (hints) return hints.Contains(tab); }, seen => seen));
+                // Main stays, now on that tab.
+                Assert.True(await AppHost.WaitFor(() => main.SelectedTab?.GetType() is { } shown && (shown.IsAssignableTo(tab) || tab.IsAssignableTo(shown)), on => on));
+                Assert.Same(main, AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>());
             }
             finally
             {

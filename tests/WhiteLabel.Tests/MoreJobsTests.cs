@@ -250,28 +250,6 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
-        public async Task Self_arrange_link_switches_the_main_screen_to_the_self_arrange_tab()
-        {
-            await AppHost.ShownDemo();
-            var tabs = new List<Type>();
-            var navigation = Mvx.IoCProvider.Resolve<IMvxNavigationService>();
-            EventHandler<ChangePresentationEventArgs> record = (_, e) => { lock (tabs) tabs.Add((e.Hint as MvxPagePresentationHint)?.ViewModel); };
-            navigation.DidChangePresentation += record;
-            try
-            {
-                var args = await Link("zelfregelen");
-
-                Assert.Equal(AppLinkAction.NavigateSelfArrange, args.Action);
-                var tab = await AppHost.WaitFor(() => { lock (tabs) return tabs.FirstOrDefault(); });
-                Assert.Equal(typeof(Teltarex.WhiteLabel.Core.ViewModels.SelfArrange.DefaultListViewModel), tab);
-            }
-            finally
-            {
-                navigation.DidChangePresentation -= record;
-            }
-        }
-
-        [Fact]
         public async Task Zoe_link_opens_the_chatbot_in_the_demo_whose_account_has_it()
         {
             var main = await AppHost.DebugDemo();

@@ -182,6 +182,15 @@ namespace Zaldenia.Core.Services
         public async Task<bool> Close<TViewModel>() where TViewModel : IMvxViewModel
         {
             var closed = false;
+            // The stack's root (the main screen, last: the stack is top first) stays: closing it
+            // closes back to it, all opened over it from the top down.
+            var stack = Stack;
+            if (stack.Count > 0 && stack[^1] is TViewModel)
+            {
+                foreach (var viewModel in stack.Take(stack.Count - 1))
+                    closed |= await Close(viewModel).ConfigureAwait(false);
+                return closed;
+            }
             foreach (var viewModel in Stack.Concat(TabList).OfType<TViewModel>().ToArray())
                 closed |= await Close(viewModel).ConfigureAwait(false);
             return closed;
