@@ -24,11 +24,11 @@ namespace Teltarex.WhiteLabel.Core.BL.API.Responses
                 IsHtml = true,
                 Text = q.ToHtmlString(out internalButtons),
                 SendAt = q.Timestamp.ToLocalTime()
-            }).Where(q => !string.IsNullOrWhiteSpace(q.Text));
+            }).Where(q => !string.IsNullOrWhiteSpace(q.Text)).ToArray();
 
             buttons = internalButtons;
             
-            return result?.ToArray();
+            return result;
         }
     }
 }
