@@ -183,17 +183,18 @@ namespace Zaldenia.Core.Bayeux
             }
         }
 
-        public static Task Subscribe(string channel, CancellationToken cancellationToken = default) =>
-            CheckClient().Subscribe(channel, cancellationToken);
+        // A client not started faults the returned task (the callers continue on it), not the call.
+        public static async Task Subscribe(string channel, CancellationToken cancellationToken = default) =>
+            await CheckClient().Subscribe(channel, cancellationToken).ConfigureAwait(false);
 
-        public static Task Unsubscribe(string channel, CancellationToken cancellationToken = default) =>
-            CheckClient().Unsubscribe(channel, cancellationToken);
+        public static async Task Unsubscribe(string channel, CancellationToken cancellationToken = default) =>
+            await CheckClient().Unsubscribe(channel, cancellationToken).ConfigureAwait(false);
 
         /// <summary>
         /// Publishes <paramref name="data"/> on <paramref name="channel"/>.
         /// </summary>
-        public static Task Send(string channel, IBayeuxRequestData data, CancellationToken cancellationToken = default) =>
-            CheckClient().Publish(channel, data, cancellationToken);
+        public static async Task Send(string channel, IBayeuxRequestData data, CancellationToken cancellationToken = default) =>
+            await CheckClient().Publish(channel, data, cancellationToken).ConfigureAwait(false);
 
         private static BayeuxConfigurationAttribute CheckConfiguration() =>
             Configuration ?? throw new InvalidOperationException($"[{nameof(Bayeux)}] - Not loaded...");
