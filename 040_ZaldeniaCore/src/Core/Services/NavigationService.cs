@@ -192,19 +192,7 @@ namespace Zaldenia.Core.Services
                 return closed;
             }
             foreach (var viewModel in Stack.Concat(TabList).OfType<TViewModel>().ToArray())
-            {
-                // Closes back to the page: what was opened above it closes first, top down; the
-                // root page (the bottom of the stack, main) stays. A re-shown page only drops its copy.
-                var stack = Stack.ToList();
-                var index = stack.IndexOf(viewModel);
-                lock (_sync)
-                    if (_reshown.Contains(viewModel))
-                        index = -1;
-                foreach (var above in stack.Take(Math.Max(index, 0)))
-                    closed |= await Close(above).ConfigureAwait(false);
-                if (index < 0 || index < stack.Count - 1)
-                    closed |= await Close(viewModel).ConfigureAwait(false);
-            }
+                closed |= await Close(viewModel).ConfigureAwait(false);
             return closed;
         }
 
