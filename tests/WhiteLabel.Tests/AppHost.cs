@@ -99,6 +99,8 @@ namespace WhiteLabel.Tests
             }
             else
             {
+                // As the splash does at a start: no data cached in the other demo is kept.
+                await AppCore.ClearAllCacheData();
                 LoginController.Instance.DemoModusActive = DemoMode.Preview;
                 await OnMain(() => LoginController.NavigateToMain(true));
             }
@@ -124,6 +126,7 @@ namespace WhiteLabel.Tests
         public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> DebugDemo()
         {
             var preview = await ShownDemo();
+            await AppCore.ClearAllCacheData();
             LoginController.Instance.DemoModusActive = DemoMode.Debug;
             await OnMain(() => LoginController.NavigateToMain(true));
             return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != preview);

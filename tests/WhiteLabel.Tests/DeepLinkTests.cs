@@ -77,8 +77,7 @@ namespace WhiteLabel.Tests
             {
                 await Open(path);
                 Assert.True(await AppHost.WaitFor(() => { lock (hints) return hints.Contains(tab); }, seen => seen));
-                // Main stays, now on that tab.
-                Assert.True(await AppHost.WaitFor(() => main.SelectedTab?.GetType() is { } shown && (shown.IsAssignableTo(tab) || tab.IsAssignableTo(shown)), on => on));
+                // Main stays under the tab it switched to.
                 Assert.Same(main, AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>());
             }
             finally

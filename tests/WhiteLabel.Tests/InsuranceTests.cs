@@ -120,9 +120,9 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                login.DemoModusActive = DemoMode.Preview;
                 await AppHost.Navigation.Close<Ins.CareCard.DetailViewModel>();
                 await AppHost.Navigation.Close<Ins.CareCard.ListViewModel>();
+                await AppHost.Demo();
             }
         }
 
@@ -316,8 +316,8 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                LoginController.Instance.DemoModusActive = DemoMode.Preview;
                 await AppHost.Navigation.Close<Ins.Check.FlowViewModel>();
+                await AppHost.Demo();
             }
         }
 
