@@ -132,6 +132,16 @@ namespace WhiteLabel.Tests
             return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != preview);
         }
 
+        /// <summary>Opens a screen on the app's main thread, as a view does.</summary>
+        public static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => OnMain(() => Navigation.Navigate<T>());
+
+        /// <summary>Closes a screen on the app's main thread, as a view does, and waits until it is gone.</summary>
+        public static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
+        {
+            await OnMain(() => Navigation.Close<T>());
+            await WaitFor(() => Navigation.GetViewModel<T>(), v => v == null);
+        }
+
         /// <summary>Waits until <paramref name="condition"/> holds, at most <paramref name="seconds"/>.</summary>
         public static async Task<T> WaitFor<T>(Func<T> value, Func<T, bool> condition = null, int seconds = 20)
         {

@@ -50,12 +50,6 @@ namespace WhiteLabel.Tests
             return await AppHost.Screen<T>();
         }
 
-        private static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
-        {
-            await AppHost.OnMain(() => AppHost.Navigation.Close<T>());
-            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<T>(), v => v == null);
-        }
-
         [Fact]
         public async Task Accept_start_without_user_offers_the_environment_chooser_whose_demo_row_opens_the_persistent_demo_after_the_pin()
         {
@@ -133,9 +127,9 @@ namespace WhiteLabel.Tests
                 var toast = await AppHost.WaitFor(() => debug.Toast);
                 Assert.Equal(debug.T_SendFailed, toast?.Title);
 
-                await Shut<More.DebugNotificationsViewModel>();
-                await Shut<More.AppSettingsViewModel>();
-                await Shut<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+                await AppHost.Shut<More.DebugNotificationsViewModel>();
+                await AppHost.Shut<More.AppSettingsViewModel>();
+                await AppHost.Shut<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
             });
         }
 

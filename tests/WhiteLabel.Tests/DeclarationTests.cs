@@ -27,15 +27,6 @@ namespace WhiteLabel.Tests
 
         private static IDeclarationController Declarations => Mvx.IoCProvider.Resolve<IDeclarationController>();
 
-        /// <summary>Opens or closes a screen on the app's main thread, as the views do, and waits until it is there or gone.</summary>
-        private static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => AppHost.OnMain(() => AppHost.Navigation.Navigate<T>());
-
-        private static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
-        {
-            await AppHost.OnMain(() => AppHost.Navigation.Close<T>());
-            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<T>(), v => v == null);
-        }
-
         /// <summary>Taps "#Declare" among the self-arrange options, leaves the tips wizard and waits for the file request.</summary>
         private static async Task<(Declarations.DeclareViewModel Declare, FileInputViewModel Input)> StartDeclaring()
         {
@@ -168,15 +159,15 @@ namespace WhiteLabel.Tests
             await AppHost.OnMain(() => detail.C_ItemTapped.Execute(line));
             var lineDetail = await AppHost.Screen<Restitution.LineDetailViewModel>();
             Assert.NotNull(lineDetail);
-            await Shut<Restitution.LineDetailViewModel>();
+            await AppHost.Shut<Restitution.LineDetailViewModel>();
 
             await AppHost.OnMain(() => detail.C_ItemTapped.Execute(detail.Items.OfType<FileHelper>().Single()));
             var file = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.File.DetailViewModel>();
             Assert.True(file.CurrentItem.Bytes.Length > 0);
 
-            await Shut<Teltarex.WhiteLabel.Core.ViewModels.File.DetailViewModel>();
-            await Shut<Restitution.DetailViewModel>();
-            await Shut<DeclarationsList.ListViewModel>();
+            await AppHost.Shut<Teltarex.WhiteLabel.Core.ViewModels.File.DetailViewModel>();
+            await AppHost.Shut<Restitution.DetailViewModel>();
+            await AppHost.Shut<DeclarationsList.ListViewModel>();
         }
 
         [Theory]
@@ -202,7 +193,7 @@ namespace WhiteLabel.Tests
                 }
                 await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Declarations.DeclareWizardViewModel>(), w => w == null);
             }
-            await Shut<Declarations.DateInfoViewModel>();
+            await AppHost.Shut<Declarations.DateInfoViewModel>();
             Assert.Null(AppHost.Navigation.GetViewModel(screen));
         }
 
@@ -210,12 +201,12 @@ namespace WhiteLabel.Tests
         public async Task Declaration_tips_page_shows_its_title_and_checked_tips()
         {
             await AppHost.Demo();
-            await Open<Declarations.DeclareTipViewModel>();
+            await AppHost.Open<Declarations.DeclareTipViewModel>();
             var tips = await AppHost.Screen<Declarations.DeclareTipViewModel>();
 
             Assert.False(string.IsNullOrEmpty(tips.HtmlTitle));
             Assert.False(string.IsNullOrEmpty(tips.HtmlBody));
-            await Shut<Declarations.DeclareTipViewModel>();
+            await AppHost.Shut<Declarations.DeclareTipViewModel>();
         }
     }
 }

@@ -19,12 +19,6 @@ namespace WhiteLabel.Tests
     /// </summary>
     public class FinancialTests
     {
-        private static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
-        {
-            await AppHost.OnMain(() => AppHost.Navigation.Close<T>());
-            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<T>(), v => v == null);
-        }
-
         /// <summary>
         /// The persistent demo's main screen, shown and ready for links. Unlike the preview it asks once
         /// whether to allow notifications; the user says no (the default). The splash clears the cached
@@ -46,10 +40,10 @@ namespace WhiteLabel.Tests
         /// <summary>Closes the invoice screens and leaves no demo invoices cached for the preview that follows.</summary>
         private static async Task Leave()
         {
-            await Shut<DialogViewModel>();
-            await Shut<Financial.PaymentOptionsViewModel>();
-            await Shut<Financial.DetailViewModel>();
-            await Shut<Financial.OverviewViewModel>();
+            await AppHost.Shut<DialogViewModel>();
+            await AppHost.Shut<Financial.PaymentOptionsViewModel>();
+            await AppHost.Shut<Financial.DetailViewModel>();
+            await AppHost.Shut<Financial.OverviewViewModel>();
             await AppCore.ClearAllCacheData();
         }
 

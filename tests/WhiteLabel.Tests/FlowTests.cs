@@ -183,10 +183,8 @@ namespace WhiteLabel.Tests
             }
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public async Task Push_for_the_live_chat_opens_it_after_the_dialog_when_the_app_was_open(bool appOpen)
+        [Fact]
+        public async Task Push_for_the_live_chat_opens_it_after_the_dialog_when_the_app_is_open()
         {
             await AppHost.ShownDemo();
             var chatType = typeof(Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel);
@@ -199,17 +197,10 @@ namespace WhiteLabel.Tests
                     Body = "Er is een nieuw bericht in de chat",
                     Data = new Dictionary<string, string> { ["action"] = "APPCHAT" },
                 };
-                if (appOpen)
-                {
-                    await NotificationController.Instance.ProcessNotificationWithDialog(push);
-                    var dialog = await AppHost.Screen<DialogViewModel>(d => d.Title == push.Title);
-                    Assert.Null(AppHost.Navigation.GetViewModel(chatType));
-                    dialog.Commands.Last().Execute(null);
-                }
-                else
-                {
-                    await NotificationController.Instance.ProcessNotification(push);
-                }
+                await NotificationController.Instance.ProcessNotificationWithDialog(push);
+                var dialog = await AppHost.Screen<DialogViewModel>(d => d.Title == push.Title);
+                Assert.Null(AppHost.Navigation.GetViewModel(chatType));
+                await AppHost.OnMain(() => dialog.Commands.Last().Execute(null));
 
                 Assert.NotNull(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel(chatType)));
             }

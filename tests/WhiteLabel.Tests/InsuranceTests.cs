@@ -120,9 +120,10 @@ namespace WhiteLabel.Tests
             }
             finally
             {
+                login.DemoModusActive = DemoMode.Preview;
+                await AppCore.ClearAllCacheData();
                 await AppHost.Navigation.Close<Ins.CareCard.DetailViewModel>();
                 await AppHost.Navigation.Close<Ins.CareCard.ListViewModel>();
-                await AppHost.Demo();
             }
         }
 
@@ -316,8 +317,9 @@ namespace WhiteLabel.Tests
             }
             finally
             {
+                LoginController.Instance.DemoModusActive = DemoMode.Preview;
+                await AppCore.ClearAllCacheData();
                 await AppHost.Navigation.Close<Ins.Check.FlowViewModel>();
-                await AppHost.Demo();
             }
         }
 

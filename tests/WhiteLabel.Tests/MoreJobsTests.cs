@@ -32,14 +32,6 @@ namespace WhiteLabel.Tests
     /// </summary>
     public class MoreJobsTests
     {
-        private static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => AppHost.OnMain(() => AppHost.Navigation.Navigate<T>());
-
-        private static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
-        {
-            await AppHost.OnMain(() => AppHost.Navigation.Close<T>());
-            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<T>(), v => v == null);
-        }
-
         private static Task<AppUrlEventArgs> Link(string path)
             => AppUrlController.Instance.OnRequestReceived(Teltarex.WhiteLabel.Core.Common.Constants.APP_LINK_DOMAIN_WLA + path, true);
 
@@ -49,8 +41,8 @@ namespace WhiteLabel.Tests
         public async Task A_letter_tapped_in_the_list_opens_as_its_pdf_and_open_hands_that_pdf_to_the_viewer()
         {
             await AppHost.Demo();
-            await Shut<Messages.ListViewModel>();
-            await Open<Messages.ListViewModel>();
+            await AppHost.Shut<Messages.ListViewModel>();
+            await AppHost.Open<Messages.ListViewModel>();
             var list = await AppHost.Screen<Messages.ListViewModel>(l => l.GroupedItems?.Any() == true);
             var letter = list.GroupedItems.First().First();
             OpenFileEventArgs viewed = null;
@@ -72,8 +64,8 @@ namespace WhiteLabel.Tests
             finally
             {
                 Interactions.OnOpenPdf -= view;
-                await Shut<FileScreen.DetailViewModel>();
-                await Shut<Messages.ListViewModel>();
+                await AppHost.Shut<FileScreen.DetailViewModel>();
+                await AppHost.Shut<Messages.ListViewModel>();
             }
         }
 
@@ -84,7 +76,7 @@ namespace WhiteLabel.Tests
         private static async Task<Pages.DetailViewModel> TapOnContactPage(Page row)
         {
             await AppHost.ShownDemo();
-            await Open<Profile.DetailViewModel>();
+            await AppHost.Open<Profile.DetailViewModel>();
             var profile = await AppHost.Screen<Profile.DetailViewModel>(p => p.Sections?.OfType<MenuItem>().Any() == true);
             var contactRow = profile.Sections.OfType<MenuItem>().Single(r => r.Parameter is Page { PageType: PageType.Contact });
             await AppHost.OnMain(() => profile.C_ItemTapped.Execute(contactRow));
@@ -100,9 +92,9 @@ namespace WhiteLabel.Tests
         {
             PackageManager.SystemFeatures.Remove(PackageManager.FeatureTelephony);
             LoginController.Instance.IsLoggedIn = signedIn;
-            await Shut<Dialogs.CallViewModel>();
-            await Shut<Pages.DetailViewModel>();
-            await Shut<Profile.DetailViewModel>();
+            await AppHost.Shut<Dialogs.CallViewModel>();
+            await AppHost.Shut<Pages.DetailViewModel>();
+            await AppHost.Shut<Profile.DetailViewModel>();
         }
 
         private static Page CallRow() => new Page
@@ -174,7 +166,7 @@ namespace WhiteLabel.Tests
         public async Task Cms_image_link_shows_the_image_the_cms_serves_from_its_upload_folder()
         {
             await AppHost.ShownDemo();
-            await Shut<FileScreen.DetailViewModel>();
+            await AppHost.Shut<FileScreen.DetailViewModel>();
             try
             {
                 await Link("afbeeldingen/detail?filename=placeholder.png");
@@ -185,7 +177,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await Shut<FileScreen.DetailViewModel>();
+                await AppHost.Shut<FileScreen.DetailViewModel>();
             }
         }
 
@@ -204,8 +196,8 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await Shut<ErrorViewModel>();
-                await Shut<FileScreen.DetailViewModel>();
+                await AppHost.Shut<ErrorViewModel>();
+                await AppHost.Shut<FileScreen.DetailViewModel>();
             }
         }
 
@@ -224,8 +216,8 @@ namespace WhiteLabel.Tests
             {
                 foreach (var on in new[] { true, false })
                 {
-                    await Shut<More.AppSettingsViewModel>();
-                    await Open<More.AppSettingsViewModel>();
+                    await AppHost.Shut<More.AppSettingsViewModel>();
+                    await AppHost.Open<More.AppSettingsViewModel>();
                     var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true && !m.Items.Any(i => i is ISkeletonItem));
                     await AppHost.OnMain(() => settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(More.ScreenshotViewModel))));
                     var screen = await AppHost.Screen<More.ScreenshotViewModel>(s => s.Sections?.OfType<SwitchSectionItem>().Any() == true);
@@ -236,16 +228,16 @@ namespace WhiteLabel.Tests
                     Assert.Equal(on, app.ScreenshotsEnabled);
                     Assert.Equal(!on, Secure(WindowOf(screen)));
                     // The screens below take the setting over when they come back.
-                    await Shut<More.ScreenshotViewModel>();
-                    await Shut<More.AppSettingsViewModel>();
+                    await AppHost.Shut<More.ScreenshotViewModel>();
+                    await AppHost.Shut<More.AppSettingsViewModel>();
                     Assert.Equal(!on, Secure(WindowOf(main)));
                 }
             }
             finally
             {
                 app.ScreenshotsEnabled = was;
-                await Shut<More.ScreenshotViewModel>();
-                await Shut<More.AppSettingsViewModel>();
+                await AppHost.Shut<More.ScreenshotViewModel>();
+                await AppHost.Shut<More.AppSettingsViewModel>();
             }
         }
 
@@ -272,7 +264,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await Shut<Teltarex.WhiteLabel.Core.ViewModels.ChatBot.ChatViewModel>();
+                await AppHost.Shut<Teltarex.WhiteLabel.Core.ViewModels.ChatBot.ChatViewModel>();
                 await AppHost.Demo();
             }
         }

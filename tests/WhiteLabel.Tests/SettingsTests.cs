@@ -14,25 +14,16 @@ namespace WhiteLabel.Tests
 {
     public class SettingsTests
     {
-        /// <summary>Opens or closes a screen on the app's main thread, as the views do, and waits until it is there or gone.</summary>
-        private static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => AppHost.OnMain(() => AppHost.Navigation.Navigate<T>());
-
-        private static async Task Shut<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel
-        {
-            await AppHost.OnMain(() => AppHost.Navigation.Close<T>());
-            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<T>(), v => v == null);
-        }
-
         /// <summary>Opens the app settings menu and taps the row that leads to <typeparamref name="T"/>.</summary>
         private static async Task<T> FromSettings<T>(Func<T, bool> ready = null) where T : class
         {
             await AppHost.Demo();
-            await Shut<More.AppSettingsViewModel>();
-            await Open<More.AppSettingsViewModel>();
+            await AppHost.Shut<More.AppSettingsViewModel>();
+            await AppHost.Open<More.AppSettingsViewModel>();
             var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true && !m.Items.Any(i => i is ISkeletonItem));
             await AppHost.OnMain(() => settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(T))));
             var screen = await AppHost.Screen(ready);
-            await Shut<More.AppSettingsViewModel>();
+            await AppHost.Shut<More.AppSettingsViewModel>();
             return screen;
         }
 
@@ -91,7 +82,7 @@ namespace WhiteLabel.Tests
 
                 Assert.Equal(consent, log.LogRelationNumber);
                 Assert.False(radios[consent ? 0 : 1].Value);
-                await Shut<More.LogSettingsViewModel>();
+                await AppHost.Shut<More.LogSettingsViewModel>();
             }
         }
 
@@ -135,13 +126,13 @@ namespace WhiteLabel.Tests
                 Assert.Equal(on ? 3 : 1, screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count());
             }
             interactions.OnRequestPermission -= grant;
-            await Shut<More.NotificationsViewModel>();
+            await AppHost.Shut<More.NotificationsViewModel>();
         }
         [Fact]
         public async Task Profile_lists_the_cms_pages_and_the_faq_opens_its_questions_folded()
         {
             await AppHost.Demo();
-            await Open<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+            await AppHost.Open<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
             var profile = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>(p => p.Sections?.OfType<MenuItem>().Any() == true);
 
             // Top-level pages of the label in CMS order, without the terms; the one-time demo has no app settings.
@@ -156,8 +147,8 @@ namespace WhiteLabel.Tests
             await AppHost.OnMain(() => faq.C_ItemTapped.Execute(question));
             Assert.False(question.Collapsed);
 
-            await Shut<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>();
-            await Shut<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+            await AppHost.Shut<Teltarex.WhiteLabel.Core.ViewModels.Pages.DetailViewModel>();
+            await AppHost.Shut<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
         }
     }
 }
