@@ -121,7 +121,6 @@ namespace WhiteLabel.Tests
             finally
             {
                 login.DemoModusActive = DemoMode.Preview;
-                await AppCore.ClearAllCacheData();
                 await AppHost.Navigation.Close<Ins.CareCard.DetailViewModel>();
                 await AppHost.Navigation.Close<Ins.CareCard.ListViewModel>();
             }
@@ -318,7 +317,6 @@ namespace WhiteLabel.Tests
             finally
             {
                 LoginController.Instance.DemoModusActive = DemoMode.Preview;
-                await AppCore.ClearAllCacheData();
                 await AppHost.Navigation.Close<Ins.Check.FlowViewModel>();
             }
         }
