@@ -89,7 +89,8 @@ namespace WhiteLabel.Tests
             await Start();
             var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
             var mode = LoginController.Instance.DemoModusActive;
-            if (main != null && mode == DemoMode.Preview)
+            // A main whose tabs an earlier test's screens never let come up is started again too.
+            if (main != null && mode == DemoMode.Preview && Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Overview.DetailViewModel>() != null)
                 return main;
             if (mode == DemoMode.Off)
             {
