@@ -106,30 +106,30 @@ namespace WhiteLabel.Tests
                 await Tap(request.Items, b => request.Items.OfType<ButtonMessage>().Count(x => x.Command != null) > 1);
                 var date = await AppHost.WaitFor(() => LastInput<DateInputViewModel>(flow));
                 date.DateInput = DateTime.Today.AddDays(7);
-                date.C_Send.Execute(null);
+                await AppHost.OnMain(() => date.C_Send.Execute(null));
 
                 var address = await AppHost.WaitFor(() => LastInput<AddressInputViewModel>(flow));
                 address.ZipCode = "";
-                address.C_Send.Execute(null);
+                await AppHost.OnMain(() => address.C_Send.Execute(null));
                 Assert.True(address.HasValidationError || address.HasZipCodeValidationError);
                 address.ZipCode = "1234AB";
                 address.HouseNumber = "10";
-                address.C_Send.Execute(null);
+                await AppHost.OnMain(() => address.C_Send.Execute(null));
 
                 var place = await AppHost.WaitFor(() => LastInput<PointOfInterestInputViewModel>(flow));
                 place.Input = "zieken";
-                await AppHost.WaitFor(() => place.HasSearchResults, found => found);
-                place.C_ItemTapped.Execute(place.SearchResults.First());
-                if (flow.OpenInputs.Contains(place)) place.C_Send.Execute(null);
+                await AppHost.WaitFor(() => place.HasSearchResults, found => found, 40);
+                await AppHost.OnMain(() => place.C_ItemTapped.Execute(place.SearchResults.First()));
+                if (flow.OpenInputs.Contains(place)) await AppHost.OnMain(() => place.C_Send.Execute(null));
 
                 await AppHost.WaitFor(() => flow.OpenInputs.Contains(place) ? null : request.Items.ToArray().OfType<ButtonMessage>().LastOrDefault());
                 await Tap(request.Items);
                 var phone = await AppHost.WaitFor(() => LastInput<PhoneNumberInputViewModel>(flow));
                 phone.Input = "1612345678";
-                phone.C_Send.Execute(null);
+                await AppHost.OnMain(() => phone.C_Send.Execute(null));
                 Assert.True(phone.HasValidationError);
                 phone.Input = "0612345678";
-                phone.C_Send.Execute(null);
+                await AppHost.OnMain(() => phone.C_Send.Execute(null));
 
                 var approved = "Flows_PatientTransportFlow_Status_Approved".Translate();
                 Assert.NotNull(await AppHost.WaitFor(() => request.Items.ToArray().OfType<NoticeMessage>().FirstOrDefault(n => n.Title == approved)));
