@@ -85,7 +85,25 @@ namespace Zaldenia.Core.Services
             _navigation.DidClose += OnDidClose;
         }
 
-        private void OnWillNavigate(object sender, IMvxNavigateEventArgs e) => OnDidNavigate(sender, e);
+        // View models whose navigation runs: one that closes itself before its navigation ends (a
+        // screen whose load fails at once) is not put back on the stack when the navigation ends.
+        private readonly HashSet<IMvxViewModel> _navigating = new();
+
+        private void OnWillNavigate(object sender, IMvxNavigateEventArgs e)
+        {
+            lock (_sync)
+                if (e.ViewModel != null)
+                    _navigating.Add(e.ViewModel);
+            Track(e);
+        }
+
+        private void OnDidNavigate(object sender, IMvxNavigateEventArgs e)
+        {
+            lock (_sync)
+                if (e.ViewModel != null && !_navigating.Remove(e.ViewModel))
+                    return;
+            Track(e);
+        }
 
         public IReadOnlyList<IMvxViewModel> Stack
         {
@@ -105,7 +123,7 @@ namespace Zaldenia.Core.Services
             }
         }
 
-        private void OnDidNavigate(object sender, IMvxNavigateEventArgs e)
+        private void Track(IMvxNavigateEventArgs e)
         {
             if (e.ViewModel == null)
                 return;
@@ -139,6 +157,7 @@ namespace Zaldenia.Core.Services
             {
                 _stack.Remove(viewModel);
                 _tabs.Remove(viewModel);
+                _navigating.Remove(viewModel);
             }
         }
 
@@ -183,10 +202,14 @@ namespace Zaldenia.Core.Services
         {
             var closed = false;
             // The stack's root (the main screen, last: the stack is top first) stays: closing it
-            // closes back to it, all opened over it from the top down.
+            // closes back to it, all opened over it from the top down. A root shown again only drops
+            // that copy, as Close does.
             var stack = Stack;
-            if (stack.Count > 0 && stack[^1] is TViewModel)
+            if (stack.Count > 0 && stack[^1] is TViewModel root)
             {
+                lock (_sync)
+                    if (_reshown.Remove(root))
+                        return true;
                 foreach (var viewModel in stack.Take(stack.Count - 1))
                     closed |= await Close(viewModel).ConfigureAwait(false);
                 return closed;
