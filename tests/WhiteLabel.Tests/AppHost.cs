@@ -1,4 +1,5 @@
 using System.IO;
+using Xunit.Abstractions;
 using MvvmCross;
 using Teltarex.WhiteLabel.Core;
 using Teltarex.WhiteLabel.Core.EnvironmentService;
@@ -6,9 +7,24 @@ using Teltarex.WhiteLabel.Core.Controllers;
 using Zaldenia.Core.Services;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("WhiteLabel.Tests.ByName", "WhiteLabel.Tests")]
+[assembly: TestCaseOrderer("WhiteLabel.Tests.ByName", "WhiteLabel.Tests")]
 
 namespace WhiteLabel.Tests
 {
+    /// <summary>
+    /// The tests share the one app a run starts, so they run in one fixed order (by name) rather than
+    /// in the hash order that changes from run to run: a run can be repeated as it was.
+    /// </summary>
+    public class ByName : ITestCollectionOrderer, Xunit.Sdk.ITestCaseOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+            => collections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : Xunit.Abstractions.ITestCase
+            => testCases.OrderBy(t => t.DisplayName, StringComparer.Ordinal);
+    }
+
     /// <summary>
     /// Starts the app once for the test run, the way the Android host does: the app's Application
     /// with its modules, then the splash, which syncs from the CMS stand-in and opens the first page.
@@ -89,8 +105,7 @@ namespace WhiteLabel.Tests
             await Start();
             var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
             var mode = LoginController.Instance.DemoModusActive;
-            // A main whose tabs an earlier test's screens never let come up is started again too.
-            if (main != null && mode == DemoMode.Preview && Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Overview.DetailViewModel>() != null)
+            if (main != null && mode == DemoMode.Preview)
                 return main;
             if (mode == DemoMode.Off)
             {
@@ -131,6 +146,22 @@ namespace WhiteLabel.Tests
             LoginController.Instance.DemoModusActive = DemoMode.Debug;
             await OnMain(() => LoginController.NavigateToMain(true));
             return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != preview);
+        }
+
+        /// <summary>
+        /// The persistent demo's main screen, shown and ready for links. Unlike the preview it asks once
+        /// whether to allow notifications; the user says no (the default).
+        /// </summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> ShownDebugDemo()
+        {
+            var main = await DebugDemo();
+            if (!main.SaveToNavigate)
+                await OnMain(main.ViewAppeared);
+            var asked = await WaitFor(() => Navigation.GetViewModel<Zaldenia.Core.ViewModels.DialogViewModel>(), d => d != null || main.SaveToNavigate);
+            if (asked != null)
+                await OnMain(() => asked.Commands.First().Execute(null));
+            await WaitFor(() => main.SaveToNavigate, shown => shown);
+            return main;
         }
 
         /// <summary>Opens a screen on the app's main thread, as a view does.</summary>

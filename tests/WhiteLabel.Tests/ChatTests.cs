@@ -127,15 +127,17 @@ namespace WhiteLabel.Tests
                     if (Ask() is { } dialog)
                         await AppHost.OnMain(() => dialog.Commands[0].Execute(null));
 
-                    var shown = await AppHost.WaitFor(() => !chat.ChatDisabled && chat.Items.ToArray().OfType<Message>().Any(m => m.IsChatBotMessage), done => done);
-                    Assert.True(shown, $"opened {opened + 1}: " + Shown(chat.Items));
+                    // The chat fills its list on the app's main thread: it is read there, once the waiting message and the history are in.
+                    IMessageItem[] Items() { IMessageItem[] items = null; AppHost.OnMain(() => items = chat.Items.ToArray()).Wait(); return items; }
+                    var shown = await AppHost.WaitFor(() => !chat.ChatDisabled && Items() is var items && items.OfType<Message>().Any(m => m.IsChatBotMessage) && items.OfType<HistoryMessage>().Count() == 1, done => done);
+                    Assert.True(shown, $"opened {opened + 1}: " + Shown(Items()));
                     Assert.False(chat.HasError);
-                    Assert.True(chat.Items.ToArray().OfType<HistoryMessage>().Count() == 1, $"opened {opened + 1}: " + Shown(chat.Items));
+                    Assert.True(Items().OfType<HistoryMessage>().Count() == 1, $"opened {opened + 1}: " + Shown(Items()));
 
                     await AppHost.OnMain(() => chat.C_Close.Execute(null));
                     Assert.Null(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Live.ChatViewModel>(), c => c == null));
                     // The chat stops in the background once it is closed; a user opens it again later than at once.
-                    await Task.Delay(1000);
+                    await Task.Delay(3000);
                 }
             }
             finally

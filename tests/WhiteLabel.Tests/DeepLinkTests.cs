@@ -86,6 +86,22 @@ namespace WhiteLabel.Tests
             }
         }
 
+        [Fact]
+        public async Task Quick_check_link_opens_nothing_in_the_preview_whose_account_has_it_off()
+        {
+            await AppHost.ShownDemo();
+            var check = typeof(Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check.FlowViewModel);
+            await Close(check);
+
+            var args = await Open("snellecheck");
+            await Open("zorgpas");
+            await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Insurance.CareCard.ListViewModel>());
+
+            Assert.Equal(Teltarex.WhiteLabel.Core.AppLinkAction.NavigateInsuranceCheck, args.Action);
+            Assert.Null(AppHost.Navigation.GetViewModel(check));
+            await Close(typeof(Teltarex.WhiteLabel.Core.ViewModels.Insurance.CareCard.ListViewModel));
+        }
+
         [Theory]
         [InlineData("onbekend")]
         [InlineData("Polis")]

@@ -19,38 +19,19 @@ namespace WhiteLabel.Tests
     /// </summary>
     public class FinancialTests
     {
-        /// <summary>
-        /// The persistent demo's main screen, shown and ready for links. Unlike the preview it asks once
-        /// whether to allow notifications; the user says no (the default). The splash clears the cached
-        /// data at every start, so invoices the preview loaded before (none open) are cleared here too.
-        /// </summary>
-        private static async Task<MainViewModel> DebugDemo()
-        {
-            var main = await AppHost.DebugDemo();
-            if (!main.SaveToNavigate)
-                await AppHost.OnMain(main.ViewAppeared);
-            var asked = await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<DialogViewModel>(), d => d != null || main.SaveToNavigate);
-            if (asked != null)
-                await AppHost.OnMain(() => asked.Commands.First().Execute(null));
-            await AppHost.WaitFor(() => main.SaveToNavigate, shown => shown);
-            await AppCore.ClearAllCacheData();
-            return main;
-        }
-
-        /// <summary>Closes the invoice screens and leaves no demo invoices cached for the preview that follows.</summary>
+        /// <summary>Closes the invoice screens.</summary>
         private static async Task Leave()
         {
             await AppHost.Shut<DialogViewModel>();
             await AppHost.Shut<Financial.PaymentOptionsViewModel>();
             await AppHost.Shut<Financial.DetailViewModel>();
             await AppHost.Shut<Financial.OverviewViewModel>();
-            await AppCore.ClearAllCacheData();
         }
 
         /// <summary>Taps the invoices row of the More menu and waits for the open tab's invoices.</summary>
         private static async Task<Financial.NotPaidListViewModel> OpenInvoices()
         {
-            await DebugDemo();
+            await AppHost.ShownDebugDemo();
             var more = await AppHost.Screen<More.MoreViewModel>(m => m.Items?.Any() == true && !m.Items.Any(i => i is ISkeletonItem));
             await AppHost.OnMain(() => more.C_ItemTapped.Execute(more.Items.OfType<MenuItem>().First(i => i.Command != null)));
             await AppHost.Screen<Financial.OverviewViewModel>();
@@ -127,7 +108,7 @@ namespace WhiteLabel.Tests
         {
             try
             {
-                await DebugDemo();
+                await AppHost.ShownDebugDemo();
 
                 Task<AppUrlEventArgs> link = null;
                 await AppHost.OnMain(() => link = AppUrlController.Instance.OnRequestReceived(Teltarex.WhiteLabel.Core.Common.Constants.APP_LINK_DOMAIN_WLA + path, true));

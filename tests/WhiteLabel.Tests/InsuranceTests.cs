@@ -120,9 +120,10 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                login.DemoModusActive = DemoMode.Preview;
                 await AppHost.Navigation.Close<Ins.CareCard.DetailViewModel>();
                 await AppHost.Navigation.Close<Ins.CareCard.ListViewModel>();
+                // Back to the preview as a start does: no data of the persistent demo stays cached.
+                await AppHost.Demo();
             }
         }
 
@@ -316,8 +317,8 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                LoginController.Instance.DemoModusActive = DemoMode.Preview;
                 await AppHost.Navigation.Close<Ins.Check.FlowViewModel>();
+                await AppHost.Demo();
             }
         }
 

@@ -230,7 +230,7 @@ namespace WhiteLabel.Tests
                     // The screens below take the setting over when they come back.
                     await AppHost.Shut<More.ScreenshotViewModel>();
                     await AppHost.Shut<More.AppSettingsViewModel>();
-                    Assert.Equal(!on, Secure(WindowOf(main)));
+                    Assert.Equal(!on, await AppHost.WaitFor(() => Secure(WindowOf(main)), secure => secure == !on));
                 }
             }
             finally
@@ -244,19 +244,9 @@ namespace WhiteLabel.Tests
         [Fact]
         public async Task Zoe_link_opens_the_chatbot_in_the_demo_whose_account_has_it()
         {
-            var main = await AppHost.DebugDemo();
+            await AppHost.ShownDebugDemo();
             try
             {
-                if (!main.SaveToNavigate)
-                {
-                    // Links wait until the persistent demo's main has been answered about notifications.
-                    await AppHost.OnMain(main.ViewAppeared);
-                    var ask = await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<DialogViewModel>(), d => d != null || main.SaveToNavigate);
-                    if (ask != null)
-                        await AppHost.OnMain(() => ask.Commands.First().Execute(null));
-                    await AppHost.WaitFor(() => main.SaveToNavigate, shown => shown);
-                }
-
                 var args = await Link("zoe");
 
                 Assert.Equal(AppLinkAction.NavigateChatBot, args.Action);
