@@ -15,10 +15,10 @@ namespace WhiteLabel.Tests
         {
             await AppHost.Demo();
             var more = await AppHost.Screen<More.MoreViewModel>(m => m.Items?.Any() == true && !m.Items.Any(i => i is ISkeletonItem));
-            more.C_ItemTapped.Execute(more.Items.OfType<MenuItem>().First(i => i.Command != null));
+            await AppHost.OnMain(() => more.C_ItemTapped.Execute(more.Items.OfType<MenuItem>().First(i => i.Command != null)));
 
             var overview = await AppHost.Screen<Financial.OverviewViewModel>();
-            overview.ViewAppeared();
+            await AppHost.OnMain(overview.ViewAppeared);
             var open = await AppHost.Screen<Financial.NotPaidListViewModel>(l => l.NewItems?.OfType<HtmlListItem>().Any() == true);
             var paid = await AppHost.Screen<Financial.PaidListViewModel>();
 
@@ -27,6 +27,7 @@ namespace WhiteLabel.Tests
             Assert.Empty(open.Items.OfType<Invoice>());
             Assert.Null(open.C_IdealPayment);
             Assert.NotNull(paid);
+            await AppHost.Shut<Financial.OverviewViewModel>();
         }
     }
 }
