@@ -29,7 +29,8 @@ namespace WhiteLabel.Tests
 
         private static async Task Tap(IEnumerable<IMessageItem> items, Func<ButtonMessage, bool> which = null)
         {
-            var button = await AppHost.WaitFor(() => items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true));
+            // The last button, once it can be tapped (its command comes with the message's answer).
+            var button = await AppHost.WaitFor(() => items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true), b => b?.Command != null);
             await AppHost.OnMain(() => button.Command.Execute(button));
         }
 
