@@ -145,7 +145,8 @@ namespace WhiteLabel.Tests
             await AppCore.ClearAllCacheData();
             LoginController.Instance.DemoModusActive = DemoMode.Debug;
             await OnMain(() => LoginController.NavigateToMain(true));
-            return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != preview);
+            // Leaving main with all its tabs takes a while on a busy machine.
+            return await WaitFor(() => Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(), m => m != null && m != preview, 40);
         }
 
         /// <summary>
