@@ -44,6 +44,7 @@ namespace MvvmCross.Platforms.Android.Core
 
         protected virtual void InitializeFirstChance()
         {
+            Mvx.IoCProvider.RegisterSingleton<MvvmCross.Base.IMvxMainThreadAsyncDispatcher>(new MvxAndroidMainThreadDispatcher());
             var presenter = CreateViewPresenter();
             Mvx.IoCProvider.RegisterSingleton<IMvxAndroidViewPresenter>(presenter);
             Mvx.IoCProvider.RegisterSingleton<IMvxViewPresenter>(presenter);
@@ -151,6 +152,51 @@ namespace MvvmCross.Platforms.Android.Core
         {
             App = CreateApp();
             Mvx.IoCProvider.RegisterSingleton<TApplication>(App);
+        }
+    }
+
+    /// <summary>
+    /// The UI thread's dispatcher: on the main thread the work runs at once, from any other thread it
+    /// is posted to the main looper and the returned task ends when it has run there.
+    /// </summary>
+    public class MvxAndroidMainThreadDispatcher : MvvmCross.Base.IMvxMainThreadAsyncDispatcher
+    {
+        private readonly global::Android.OS.Handler _handler = new global::Android.OS.Handler(global::Android.OS.Looper.MainLooper);
+
+        public bool IsOnMainThread => System.Threading.SynchronizationContext.Current is global::Android.App.MainThreadContext { IsMainThread: true };
+
+        public Task ExecuteOnMainThreadAsync(Action action, bool maskExceptions = true)
+            => ExecuteOnMainThreadAsync(() => { action?.Invoke(); return Task.CompletedTask; }, maskExceptions);
+
+        public async Task ExecuteOnMainThreadAsync(Func<Task> action, bool maskExceptions = true)
+        {
+            try
+            {
+                if (IsOnMainThread)
+                {
+                    if (action != null)
+                        await action();
+                    return;
+                }
+                var done = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+                _handler.Post(async () =>
+                {
+                    try
+                    {
+                        if (action != null)
+                            await action();
+                        done.SetResult();
+                    }
+                    catch (Exception e)
+                    {
+                        done.SetException(e);
+                    }
+                });
+                await done.Task;
+            }
+            catch (Exception) when (maskExceptions)
+            {
+            }
         }
     }
 }

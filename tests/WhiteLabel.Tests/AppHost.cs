@@ -4,6 +4,7 @@ using MvvmCross;
 using Teltarex.WhiteLabel.Core;
 using Teltarex.WhiteLabel.Core.EnvironmentService;
 using Teltarex.WhiteLabel.Core.Controllers;
+using Teltarex.WhiteLabel.Core.BL.Messages;
 using Zaldenia.Core.Services;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -165,6 +166,32 @@ namespace WhiteLabel.Tests
             return main;
         }
 
+        /// <summary>
+        /// Taps the last matching button of a chat once it can be tapped: its command comes with the
+        /// message's answer, and the flow turns its buttons off while it adds messages.
+        /// </summary>
+        public static async Task Tap(IEnumerable<IMessageItem> items, Func<ButtonMessage, bool> which = null)
+        {
+            var until = DateTime.UtcNow.AddSeconds(20);
+            var tapped = false;
+            while (!tapped && DateTime.UtcNow < until)
+            {
+                await OnMain(() =>
+                {
+                    var button = items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true);
+                    if (button?.Command?.CanExecute(button) == true)
+                    {
+                        button.Command.Execute(button);
+                        tapped = true;
+                    }
+                });
+                if (!tapped)
+                    await Task.Delay(50);
+            }
+            Assert.True(tapped, "No button could be tapped: " + string.Join(", ", items.ToArray().Select(i => i.GetType().Name + (i is ButtonMessage b ? ":" + b.Command?.Text : "")))
+                + " on " + string.Join(", ", Navigation.Stack.Select(v => v.GetType().Name)));
+        }
+
         /// <summary>Opens a screen on the app's main thread, as a view does.</summary>
         public static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => OnMain(() => Navigation.Navigate<T>());
 
@@ -175,17 +202,27 @@ namespace WhiteLabel.Tests
             await WaitFor(() => Navigation.GetViewModel<T>(), v => v == null);
         }
 
-        /// <summary>Waits until <paramref name="condition"/> holds, at most <paramref name="seconds"/>.</summary>
+        /// <summary>
+        /// Waits until <paramref name="condition"/> holds, at most <paramref name="seconds"/>; the screen
+        /// is read on the app's main thread, where the app changes it.
+        /// </summary>
         public static async Task<T> WaitFor<T>(Func<T> value, Func<T, bool> condition = null, int seconds = 20)
         {
+            await Start();
             var until = DateTime.UtcNow.AddSeconds(seconds);
-            T current = value();
-            while (!(condition?.Invoke(current) ?? current != null) && DateTime.UtcNow < until)
+            while (true)
             {
+                T current = default;
+                var met = false;
+                await OnMain(() =>
+                {
+                    current = value();
+                    met = condition?.Invoke(current) ?? current != null;
+                });
+                if (met || DateTime.UtcNow >= until)
+                    return current;
                 await Task.Delay(50);
-                current = value();
             }
-            return current;
         }
 
         public static Task<T> Screen<T>(Func<T, bool> condition = null) where T : class

@@ -23,12 +23,6 @@ namespace WhiteLabel.Tests
                     await AppHost.OnMain(() => AppHost.Navigation.Close(open));
         }
 
-        private static async Task Tap(IEnumerable<IMessageItem> items, Func<ButtonMessage, bool> which = null)
-        {
-            var button = await AppHost.WaitFor(() => items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true));
-            await AppHost.OnMain(() => button.Command.Execute(button));
-        }
-
         private static string Shown(IEnumerable<IMessageItem> items)
             => string.Join(", ", items.ToArray().Select(i => i.GetType().Name + (i is Message m ? ":" + m.Text : "")));
 
@@ -40,7 +34,7 @@ namespace WhiteLabel.Tests
             {
                 await AppHost.OnMain(() => AppHost.Navigation.Navigate<Bot.ChatViewModel>());
                 var chat = await AppHost.Screen<Bot.ChatViewModel>(c => c.Items.OfType<ButtonMessage>().Any());
-                await Tap(chat.Items);
+                await AppHost.Tap(chat.Items);
                 var offered = await AppHost.WaitFor(() => chat.Items.ToArray().OfType<ButtonMessage>().Any(b => b.Command.Text == "Ja"), found => found);
                 Assert.True(offered, Shown(chat.Items));
 
@@ -51,7 +45,7 @@ namespace WhiteLabel.Tests
                 var replied = await AppHost.WaitFor(() => chat.Items.ToArray().OfType<ButtonMessage>().Any(b => b.Command.Text == "Nee, dat was het"), found => found);
                 Assert.True(replied, Shown(chat.Items));
 
-                await Tap(chat.Items, b => b.Command.Text == "Nee, dat was het");
+                await AppHost.Tap(chat.Items, b => b.Command.Text == "Nee, dat was het");
                 var rating = await AppHost.WaitFor(() => chat.FlowController.OpenInputs.LastOrDefault() as Bot.InputRequests.FeedbackInputViewModel);
                 Assert.NotNull(rating);
                 Assert.Equal(ChatViewModelState.Finished, await AppHost.WaitFor(() => chat.State, s => s == ChatViewModelState.Finished));
@@ -90,8 +84,8 @@ namespace WhiteLabel.Tests
                 var edit = await AppHost.Screen<Transport.EditViewModel>(e => e.Items?.OfType<ButtonMessage>().Any() == true);
                 var flow = edit.FlowController;
                 Assert.Equal(authorisation.AuthorizationNumber, flow.EditRequest.AuthorizationNumber);
-                await Tap(edit.Items);
-                await Tap(edit.Items, b => b.Command.Text == "De einddatum");
+                await AppHost.Tap(edit.Items);
+                await AppHost.Tap(edit.Items, b => b.Command.Text == "De einddatum");
 
                 var date = await AppHost.WaitFor(() => flow.OpenInputs.LastOrDefault() as DateInputViewModel);
                 await AppHost.OnMain(() => date.C_Send.Execute(null));
@@ -100,7 +94,7 @@ namespace WhiteLabel.Tests
 
                 var pending = "Flows_PatientTransportFlow_Status_Pending".Translate();
                 Assert.NotNull(await AppHost.WaitFor(() => edit.Items.ToArray().OfType<NoticeMessage>().FirstOrDefault(n => n.Title == pending)));
-                await Tap(edit.Items);
+                await AppHost.Tap(edit.Items);
                 Assert.Null(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Transport.EditViewModel>(), e => e == null));
             }
             finally
@@ -127,8 +121,8 @@ namespace WhiteLabel.Tests
                     if (Ask() is { } dialog)
                         await AppHost.OnMain(() => dialog.Commands[0].Execute(null));
 
-                    // The chat fills its list on the app's main thread: it is read there, once the waiting message and the history are in.
-                    IMessageItem[] Items() { IMessageItem[] items = null; AppHost.OnMain(() => items = chat.Items.ToArray()).Wait(); return items; }
+                    // The chat fills its list on the app's main thread, where WaitFor reads it: once the waiting message and the history are in.
+                    IMessageItem[] Items() => chat.Items.ToArray();
                     var shown = await AppHost.WaitFor(() => !chat.ChatDisabled && Items() is var items && items.OfType<Message>().Any(m => m.IsChatBotMessage) && items.OfType<HistoryMessage>().Count() == 1, done => done);
                     Assert.True(shown, $"opened {opened + 1}: " + Shown(Items()));
                     Assert.False(chat.HasError);

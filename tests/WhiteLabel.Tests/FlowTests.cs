@@ -27,13 +27,6 @@ namespace WhiteLabel.Tests
         private static T LastInput<T>(Teltarex.WhiteLabel.Core.Controllers.Contracts.IFlowController flow) where T : class
             => flow.OpenInputs.LastOrDefault() as T;
 
-        private static async Task Tap(IEnumerable<IMessageItem> items, Func<ButtonMessage, bool> which = null)
-        {
-            // The last button, once it can be tapped (its command comes with the message's answer).
-            var button = await AppHost.WaitFor(() => items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true), b => b?.Command != null);
-            await AppHost.OnMain(() => button.Command.Execute(button));
-        }
-
         [Fact]
         public async Task Chatbot_greets_with_topics_answers_a_tapped_topic_and_closes()
         {
@@ -44,7 +37,7 @@ namespace WhiteLabel.Tests
                 var chat = await AppHost.Screen<Bot.ChatViewModel>(c => c.Items.OfType<ButtonMessage>().Any());
                 Assert.True(chat.Items.OfType<ButtonMessage>().Any(), chat.HasError + " " + string.Join(", ", chat.Items.Select(i => i.GetType().Name)));
 
-                await Tap(chat.Items);
+                await AppHost.Tap(chat.Items);
                 var answered = await AppHost.WaitFor(() => chat.Items.ToArray().SkipWhile(m => m.GetType() != typeof(Message)).Skip(1).OfType<HtmlMessage>().Any(), ok => ok);
                 Assert.True(answered, string.Join(", ", chat.Items.Select(i => i.GetType().Name)));
 
@@ -96,15 +89,15 @@ namespace WhiteLabel.Tests
             {
             await AppHost.Navigation.Navigate<Transport.RequestViewModel>();
             var request = await AppHost.Screen<Transport.RequestViewModel>(r => r.Items?.OfType<ButtonMessage>().Any() == true);
-            await Tap(request.Items);
+            await AppHost.Tap(request.Items);
             await AppHost.WaitFor(() => request.Items.ToArray().OfType<RadioOptionsMessage>().Any(), found => found);
             Assert.True(request.Items.OfType<RadioOptionsMessage>().Any(), string.Join(", ", request.Items.Select(i => i.GetType().Name + ":" + (i as BaseMessage)?.Title)));
             var flow = request.FlowController;
                 var insured = request.Items.OfType<RadioOptionsMessage>().Last();
                 insured.RadioOptions[0].Value = true;
-                await Tap(request.Items);
+                await AppHost.Tap(request.Items);
 
-                await Tap(request.Items, b => request.Items.OfType<ButtonMessage>().Count(x => x.Command != null) > 1);
+                await AppHost.Tap(request.Items, b => request.Items.OfType<ButtonMessage>().Count(x => x.Command != null) > 1);
                 var date = await AppHost.WaitFor(() => LastInput<DateInputViewModel>(flow));
                 date.DateInput = DateTime.Today.AddDays(7);
                 await AppHost.OnMain(() => date.C_Send.Execute(null));
@@ -124,7 +117,7 @@ namespace WhiteLabel.Tests
                 if (flow.OpenInputs.Contains(place)) await AppHost.OnMain(() => place.C_Send.Execute(null));
 
                 await AppHost.WaitFor(() => flow.OpenInputs.Contains(place) ? null : request.Items.ToArray().OfType<ButtonMessage>().LastOrDefault());
-                await Tap(request.Items);
+                await AppHost.Tap(request.Items);
                 var phone = await AppHost.WaitFor(() => LastInput<PhoneNumberInputViewModel>(flow));
                 phone.Input = "1612345678";
                 await AppHost.OnMain(() => phone.C_Send.Execute(null));

@@ -300,15 +300,14 @@ namespace WhiteLabel.Tests
                 {
                     Assert.Single(flow.Items.OfType<NoticeMessage>());
                     Assert.Empty(flow.Items.OfType<CheckPolicyMessage>());
-                    var back = Assert.Single(flow.Items.OfType<ButtonMessage>());
-                    await AppHost.OnMain(() => back.Command.Execute(back));
+                    Assert.Single(flow.Items.OfType<ButtonMessage>());
+                    await AppHost.Tap(flow.Items);
                     Assert.Null(await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Ins.Check.FlowViewModel>(), f => f == null));
                     return;
                 }
 
                 Assert.Single(flow.Items.OfType<CheckPolicyMessage>());
-                var skip = flow.Items.OfType<ButtonMessage>().Last();
-                await AppHost.OnMain(() => skip.Command.Execute(skip));
+                await AppHost.Tap(flow.Items);
                 // Done: the second milestone, saved as checked, and (may change) the button to change the insurance.
                 await AppHost.WaitFor(() => flow.Items.ToArray().OfType<ImageMessage>().Count(), n => n == 2);
                 Assert.Equal(2, flow.Items.OfType<ImageMessage>().Count());

@@ -5,8 +5,9 @@ using System.ComponentModel;
 namespace Zaldenia.Core.Common
 {
     /// <summary>
-    /// An observable collection with range operations. A range change is raised as one Reset, so a
-    /// bound list redraws once instead of once per item.
+    /// An observable collection with range operations. A range change is made on the main thread, as
+    /// the list it is bound to is drawn there, and raised as one Reset, so a bound list redraws once
+    /// instead of once per item.
     /// </summary>
     public class ZaldeniaObservableCollection<T> : ObservableCollection<T>
     {
@@ -18,7 +19,7 @@ namespace Zaldenia.Core.Common
         {
         }
 
-        public Task AddRange(IEnumerable<T> items) => InsertRange(items, Count);
+        public Task AddRange(IEnumerable<T> items) => InsertRange(items, int.MaxValue);
 
         public Task InsertRange(IEnumerable<T> items, int index)
         {
@@ -26,12 +27,14 @@ namespace Zaldenia.Core.Common
             if (list.Count == 0)
                 return Task.CompletedTask;
 
-            CheckReentrancy();
-            index = Math.Max(0, Math.Min(index, Count));
-            foreach (var item in list)
-                Items.Insert(index++, item);
-            RaiseReset();
-            return Task.CompletedTask;
+            return Interactions.MainThread.InvokeOnMainThreadAsync(() =>
+            {
+                CheckReentrancy();
+                index = Math.Max(0, Math.Min(index, Count));
+                foreach (var item in list)
+                    Items.Insert(index++, item);
+                RaiseReset();
+            });
         }
 
         public Task RemoveRange(IEnumerable<T> items)
@@ -41,25 +44,29 @@ namespace Zaldenia.Core.Common
             if (list.Count == 0)
                 return Task.CompletedTask;
 
-            CheckReentrancy();
-            var removed = false;
-            foreach (var item in list)
-                removed |= Items.Remove(item);
-            if (removed)
-                RaiseReset();
-            return Task.CompletedTask;
+            return Interactions.MainThread.InvokeOnMainThreadAsync(() =>
+            {
+                CheckReentrancy();
+                var removed = false;
+                foreach (var item in list)
+                    removed |= Items.Remove(item);
+                if (removed)
+                    RaiseReset();
+            });
         }
 
         /// <summary>Replaces the whole content with <paramref name="items"/>.</summary>
         public Task ReplaceWith(IEnumerable<T> items)
         {
             var list = items?.ToList() ?? new List<T>();
-            CheckReentrancy();
-            Items.Clear();
-            foreach (var item in list)
-                Items.Add(item);
-            RaiseReset();
-            return Task.CompletedTask;
+            return Interactions.MainThread.InvokeOnMainThreadAsync(() =>
+            {
+                CheckReentrancy();
+                Items.Clear();
+                foreach (var item in list)
+                    Items.Add(item);
+                RaiseReset();
+            });
         }
 
         private void RaiseReset()
