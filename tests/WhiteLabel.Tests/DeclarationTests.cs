@@ -89,7 +89,7 @@ namespace WhiteLabel.Tests
             for (var n = 1; n <= 3; n++)
             {
                 await Pick(input, Png);
-                await AppHost.WaitFor(() => Files(input).Count(f => !f.IsLoading && (f.RobinId != null || f.NoticeType != NoticeType.None)), c => c == n);
+                await AppHost.WaitFor(() => Files(input).Count(f => !f.IsLoading && (f.RobinId != null || f.HasError)), c => c == n);
             }
 
             var files = Files(input).ToList();

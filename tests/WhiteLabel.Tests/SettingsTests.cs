@@ -20,7 +20,7 @@ namespace WhiteLabel.Tests
             await AppHost.Demo();
             await AppHost.Shut<More.AppSettingsViewModel>();
             await AppHost.Open<More.AppSettingsViewModel>();
-            var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any() == true && !m.Items.Any(i => i is ISkeletonItem));
+            var settings = await AppHost.Screen<More.AppSettingsViewModel>(m => m.Items?.OfType<MenuItem>().Any(i => i.TargetViewModelType == typeof(T)) == true && !m.Items.Any(i => i is ISkeletonItem));
             await AppHost.OnMain(() => settings.C_ItemTapped.Execute(settings.Items.OfType<MenuItem>().Single(i => i.TargetViewModelType == typeof(T))));
             var screen = await AppHost.Screen(ready);
             await AppHost.Shut<More.AppSettingsViewModel>();
@@ -108,13 +108,15 @@ namespace WhiteLabel.Tests
         public async Task Push_settings_main_switch_hides_and_shows_the_declaration_and_chat_switches()
         {
             await AppHost.Demo();
+            // As a start does: no account data is kept that was fetched while leaving the demo (an earlier test).
+            await Teltarex.WhiteLabel.Core.AppCore.ClearAllCacheData();
             var push = Mvx.IoCProvider.Resolve<Teltarex.WhiteLabel.Core.Controllers.Contracts.ITeltarexNotificationController>();
             // The OS grants the permission when asked, as the Android activity reports it.
             var interactions = (Zaldenia.Core.Services.InteractionsService)Zaldenia.Core.DiResolver.InteractionsService;
             EventHandler<Zaldenia.Core.Services.Events.RequestPermissionEventArgs> grant = (_, e) => e.Callback(e.PermissionTypes);
             interactions.OnRequestPermission += grant;
             var screen = await FromSettings<More.NotificationsViewModel>();
-            await AppHost.WaitFor(() => screen.Items, i => i?.Any() == true && !i.Any(x => x is Teltarex.WhiteLabel.Core.BL.Contracts.ISkeletonItem));
+            await AppHost.WaitFor(() => screen.Items, i => i?.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Any() == true && !i.Any(x => x is Teltarex.WhiteLabel.Core.BL.Contracts.ISkeletonItem));
             var all = screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().First();
             var wasOn = push.NotificationsEnabled;
 
@@ -123,7 +125,7 @@ namespace WhiteLabel.Tests
                 await AppHost.OnMain(() => all.Value = on);
                 Assert.Equal(on, push.NotificationsEnabled);
                 // The demo account has the declaration and app-chat categories: two more switches while push is on.
-                Assert.Equal(on ? 3 : 1, screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count());
+                Assert.Equal(on ? 3 : 1, await AppHost.WaitFor(() => screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count(), n => n == (on ? 3 : 1)));
             }
             interactions.OnRequestPermission -= grant;
             await AppHost.Shut<More.NotificationsViewModel>();
