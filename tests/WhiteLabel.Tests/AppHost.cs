@@ -172,22 +172,14 @@ namespace WhiteLabel.Tests
         /// </summary>
         public static async Task Tap(IEnumerable<IMessageItem> items, Func<ButtonMessage, bool> which = null)
         {
-            var until = DateTime.UtcNow.AddSeconds(20);
-            var tapped = false;
-            while (!tapped && DateTime.UtcNow < until)
+            var tapped = await WaitFor(() =>
             {
-                await OnMain(() =>
-                {
-                    var button = items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true);
-                    if (button?.Command?.CanExecute(button) == true)
-                    {
-                        button.Command.Execute(button);
-                        tapped = true;
-                    }
-                });
-                if (!tapped)
-                    await Task.Delay(50);
-            }
+                var button = items.ToArray().OfType<ButtonMessage>().LastOrDefault(b => which?.Invoke(b) ?? true);
+                if (button?.Command?.CanExecute(button) != true)
+                    return false;
+                button.Command.Execute(button);
+                return true;
+            }, done => done);
             Assert.True(tapped, "No button could be tapped: " + string.Join(", ", items.ToArray().Select(i => i.GetType().Name + (i is ButtonMessage b ? ":" + b.Command?.Text : "")))
                 + " on " + string.Join(", ", Navigation.Stack.Select(v => v.GetType().Name)));
         }
@@ -200,6 +192,14 @@ namespace WhiteLabel.Tests
         {
             await OnMain(() => Navigation.Close<T>());
             await WaitFor(() => Navigation.GetViewModel<T>(), v => v == null);
+        }
+
+        /// <summary>Closes every open screen of the given types on the app's main thread, as a view does.</summary>
+        public static async Task CloseAll(params Type[] types)
+        {
+            foreach (var type in types)
+                while (Navigation.GetViewModel(type) is { } open)
+                    await OnMain(() => Navigation.Close(open));
         }
 
         /// <summary>

@@ -16,13 +16,6 @@ namespace WhiteLabel.Tests
     /// <summary>The chatbot's rating, changing a transport authorisation and the live chat in demo.</summary>
     public class ChatTests
     {
-        private static async Task CloseAll(params Type[] types)
-        {
-            foreach (var type in types)
-                while (AppHost.Navigation.GetViewModel(type) is { } open)
-                    await AppHost.OnMain(() => AppHost.Navigation.Close(open));
-        }
-
         private static string Shown(IEnumerable<IMessageItem> items)
             => string.Join(", ", items.ToArray().Select(i => i.GetType().Name + (i is Message m ? ":" + m.Text : "")));
 
@@ -61,7 +54,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Bot.FeedbackResultViewModel), typeof(Bot.FeedbackViewModel), typeof(DialogViewModel), typeof(Bot.ChatViewModel));
+                await AppHost.CloseAll(typeof(Bot.FeedbackResultViewModel), typeof(Bot.FeedbackViewModel), typeof(DialogViewModel), typeof(Bot.ChatViewModel));
             }
         }
 
@@ -99,7 +92,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Transport.EditViewModel), typeof(Transport.TransportAuthorizations.DetailViewModel), typeof(Transport.TransportAuthorizations.ApprovedListViewModel),
+                await AppHost.CloseAll(typeof(Transport.EditViewModel), typeof(Transport.TransportAuthorizations.DetailViewModel), typeof(Transport.TransportAuthorizations.ApprovedListViewModel),
                     typeof(Transport.TransportAuthorizations.ExpiredListViewModel), typeof(Transport.TransportAuthorizations.OverviewViewModel));
             }
         }
@@ -136,7 +129,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(DialogViewModel), typeof(Live.ChatViewModel));
+                await AppHost.CloseAll(typeof(DialogViewModel), typeof(Live.ChatViewModel));
             }
         }
     }

@@ -18,12 +18,8 @@ namespace WhiteLabel.Tests
 
         private static async Task<object> Close(Type viewModelType)
         {
-            object found = null;
-            while (AppHost.Navigation.GetViewModel(viewModelType) is { } open)
-            {
-                found = open;
-                await AppHost.Navigation.Close(open);
-            }
+            var found = AppHost.Navigation.GetViewModel(viewModelType);
+            await AppHost.CloseAll(viewModelType);
             return found;
         }
 

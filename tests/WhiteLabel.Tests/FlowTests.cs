@@ -17,13 +17,6 @@ namespace WhiteLabel.Tests
     /// <summary>The guided flows (chatbot, patient transport, live chat) and the start's side screens.</summary>
     public class FlowTests
     {
-        private static async Task CloseAll(params Type[] types)
-        {
-            foreach (var type in types)
-                while (AppHost.Navigation.GetViewModel(type) is { } open)
-                    await AppHost.Navigation.Close(open);
-        }
-
         private static T LastInput<T>(Teltarex.WhiteLabel.Core.Controllers.Contracts.IFlowController flow) where T : class
             => flow.OpenInputs.LastOrDefault() as T;
 
@@ -46,7 +39,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Bot.ChatViewModel));
+                await AppHost.CloseAll(typeof(Bot.ChatViewModel));
                 await AppHost.ShownDemo();
             }
         }
@@ -55,7 +48,7 @@ namespace WhiteLabel.Tests
         public async Task Transport_authorisations_split_into_approved_and_expired_and_open_in_detail()
         {
             await AppHost.ShownDemo();
-            await CloseAll(typeof(Transport.TransportAuthorizations.OverviewViewModel));
+            await AppHost.CloseAll(typeof(Transport.TransportAuthorizations.OverviewViewModel));
             await AppHost.Navigation.Navigate<Transport.TransportAuthorizations.OverviewViewModel>();
             var overview = await AppHost.Screen<Transport.TransportAuthorizations.OverviewViewModel>();
             overview.ViewAppeared();
@@ -76,7 +69,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Transport.TransportAuthorizations.DetailViewModel), typeof(Transport.TransportAuthorizations.ApprovedListViewModel),
+                await AppHost.CloseAll(typeof(Transport.TransportAuthorizations.DetailViewModel), typeof(Transport.TransportAuthorizations.ApprovedListViewModel),
                     typeof(Transport.TransportAuthorizations.ExpiredListViewModel), typeof(Transport.TransportAuthorizations.OverviewViewModel));
             }
         }
@@ -130,7 +123,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Transport.RequestViewModel));
+                await AppHost.CloseAll(typeof(Transport.RequestViewModel));
                 await AppHost.ShownDemo();
             }
         }
@@ -141,10 +134,10 @@ namespace WhiteLabel.Tests
         public async Task Transport_contact_line_and_terms_show_their_text(Type page)
         {
             await AppHost.ShownDemo();
-            await CloseAll(page);
+            await AppHost.CloseAll(page);
             await AppHost.Navigation.Navigate(page);
             var opened = await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel(page) as HtmlViewModel, p => p?.DisplayHtml?.Length > 0);
-            await CloseAll(page);
+            await AppHost.CloseAll(page);
             Assert.NotNull(opened);
         }
 
@@ -172,7 +165,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(DialogViewModel));
+                await AppHost.CloseAll(typeof(DialogViewModel));
                 await AppHost.ShownDemo();
             }
         }
@@ -182,7 +175,7 @@ namespace WhiteLabel.Tests
         {
             await AppHost.ShownDemo();
             var chatType = typeof(Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel);
-            await CloseAll(chatType);
+            await AppHost.CloseAll(chatType);
             try
             {
                 var push = new Zaldenia.Core.BL.Notification
@@ -200,7 +193,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(DialogViewModel), chatType);
+                await AppHost.CloseAll(typeof(DialogViewModel), chatType);
             }
         }
 
@@ -219,7 +212,7 @@ namespace WhiteLabel.Tests
             finally
             {
                 Connectivity.SetNetworkAccess(NetworkAccess.Internet);
-                await CloseAll(typeof(ErrorViewModel), typeof(Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel));
+                await AppHost.CloseAll(typeof(ErrorViewModel), typeof(Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel));
             }
         }
 
@@ -242,7 +235,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Onboarding.PortalViewModel), typeof(Onboarding.TermsViewModel));
+                await AppHost.CloseAll(typeof(Onboarding.PortalViewModel), typeof(Onboarding.TermsViewModel));
             }
         }
 
@@ -270,7 +263,7 @@ namespace WhiteLabel.Tests
             }
             finally
             {
-                await CloseAll(typeof(Onboarding.PortalViewModel), typeof(Onboarding.LogSettingsViewModel), typeof(Onboarding.TermsViewModel));
+                await AppHost.CloseAll(typeof(Onboarding.PortalViewModel), typeof(Onboarding.LogSettingsViewModel), typeof(Onboarding.TermsViewModel));
             }
         }
     }
