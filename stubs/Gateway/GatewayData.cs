@@ -1,7 +1,7 @@
-// Stand-in for the insurer's back end (not served here): the one stand-in user's records, kept in
-// memory from data/user.json, and the demo data that ships with the app, read in place under the
-// repository root (AppRoot) for the answers whose shape it already holds. What the app sends is
-// written into the records under Gate, so a later read shows it.
+// Stand-in for the insurer's back end (not served here): the one stand-in user's records, one data file
+// a module in data/ (data/<name>.json, kept in memory once read), and the demo data that ships with the
+// app, read in place under the repository root (AppRoot) for the answers whose shape it already holds.
+// What the app sends is written into the records under Gate, so a later read shows it.
 using System.IO;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -12,21 +12,30 @@ public sealed class GatewayData
 {
     private static readonly JsonDocumentOptions ReadOptions = new() { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
 
-    public GatewayData(string userFile, string appRoot)
+    private readonly Dictionary<string, JsonNode> _records = new();
+
+    public GatewayData(string dataDir, string appRoot)
     {
-        UserFile = userFile;
+        DataDir = dataDir;
         AppRoot = appRoot;
-        User = JsonNode.Parse(File.ReadAllText(userFile), documentOptions: ReadOptions).AsObject();
     }
 
-    public string UserFile { get; }
+    public string DataDir { get; }
 
     public string AppRoot { get; }
 
-    /// <summary>The stand-in user's records; take Gate while reading or changing them.</summary>
-    public JsonObject User { get; }
-
     public object Gate { get; } = new();
+
+    /// <summary>The stand-in user's records of one module (data/NAME.json), read once and then kept; take Gate while reading or changing them.</summary>
+    public JsonNode Records(string name)
+    {
+        lock (Gate)
+        {
+            if (!_records.TryGetValue(name, out var records))
+                _records[name] = records = JsonNode.Parse(File.ReadAllText(Path.Combine(DataDir, name + ".json")), documentOptions: ReadOptions);
+            return records;
+        }
+    }
 
     /// <summary>A data file that ships with the app (path below the repository root), parsed anew at each call.</summary>
     public JsonNode AppJson(string path) => JsonNode.Parse(File.ReadAllText(AppPath(path)), documentOptions: ReadOptions);

@@ -2,7 +2,7 @@
 // HTTPS server on this machine that answers the calls the app's gateway client (stubs/Mag, reached
 // through the ServerEndpoint of the app's mag_config*.json) makes for its one stand-in user:
 //   GET  /                      certificate probe (TLS from the local CA made by stubs/Cms/make-certs.sh)
-//   the sign-in (SignIn.cs) and each module's endpoints (one file a group), from data/user.json and the
+//   the sign-in (SignIn.cs) and each module's endpoints (one file a group), from data/<module>.json and the
 //   demo data that ships with the app (GatewayData). Calls without a valid access token get 401, except
 //   those marked AllowAnonymous. /_stub/... calls are for tests. Start and stop it with gateway.sh.
 using System.IO;
@@ -27,7 +27,7 @@ using var pemCertificate = X509Certificate2.CreateFromPemFile(certFile, keyFile)
 var certificate = X509CertificateLoader.LoadPkcs12(pemCertificate.Export(X509ContentType.Pkcs12), null);
 builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = certificate));
 
-var data = new GatewayData(PathOf("UserFile"), PathOf("AppRoot"));
+var data = new GatewayData(PathOf("DataDir"), PathOf("AppRoot"));
 var signIn = new SignIn(data, config);
 
 var app = builder.Build();
@@ -42,6 +42,6 @@ app.Use(signIn.RequireToken);
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
 signIn.Map(app);
 
-Console.WriteLine($"[gateway] User {data.UserFile}, app data from {data.AppRoot}");
+Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
 return 0;
