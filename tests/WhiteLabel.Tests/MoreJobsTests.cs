@@ -50,7 +50,9 @@ namespace WhiteLabel.Tests
             Interactions.OnOpenPdf += view;
             try
             {
-                await AppHost.OnMain(() => list.C_ItemTapped.Execute(letter));
+                // The letter's row on the screen, tapped as the host does.
+                var row = await AppHost.WaitFor(() => ViewTreePrinter.FindByText(WindowOf(list).DecorView, letter.Title));
+                await AppHost.OnMain(() => Assert.True(ViewTreePrinter.Tap(row)));
                 var file = await AppHost.Screen<FileScreen.DetailViewModel>(f => f.CurrentItem != null);
 
                 Assert.Equal(letter.Title, file.Title);

@@ -10,6 +10,7 @@ using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Android.Base.Mvx.Converters;
 using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.ListItems;
@@ -57,7 +58,7 @@ protected override void CreateView()
 
     var set = this.CreateBindingSet<ListActivity, ListViewModel>();
     set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
-    set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items);
+    set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items).WithConversion(new FlattenListConverter());
     set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
     set.Apply();
 }
