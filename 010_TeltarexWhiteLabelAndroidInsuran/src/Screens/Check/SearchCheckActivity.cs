@@ -10,6 +10,7 @@ using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using Zaldenia.Android.UI;
 using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Android.Base.Mvx.Converters;
 using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using BVH = Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
@@ -72,7 +73,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Check
 			set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
 			set.Bind(_search).For(nameof(IE.AppSearch.Typed)).To(vm => vm.SearchTerm);
 			set.Bind(_search).For(v => v.SearchCommand).To(vm => vm.C_Search);
-			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items);
+			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items).WithConversion(new FlattenListConverter());
 			set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
 			set.Bind(_noData).For(v => v.Text).To(vm => vm.DisplayNoData);
 			set.Bind(this).For(nameof(NoResults)).To(vm => vm.ShowNoData);

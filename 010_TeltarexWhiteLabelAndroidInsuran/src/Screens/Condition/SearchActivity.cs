@@ -12,6 +12,7 @@ using Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions;
 using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using Zaldenia.Android.Base.Mvx.Extensions;
+using Zaldenia.Android.Base.Mvx.Converters;
 using BaseResources = Teltarex.WhiteLabel.Android.Base.Common.Resources;
 using CoreColors = Teltarex.WhiteLabel.Core.UI.Colors;
 using BVH = Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
@@ -77,7 +78,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens.Condition
 			var set = this.CreateBindingSet<SearchActivity, SearchListViewModel>();
 			set.Bind(_topBar).For(v => v.Title).To(vm => vm.Title);
 			set.Bind(_search).For(nameof(IE.AppSearch.Typed)).To(vm => vm.SearchTerm);
-			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items);
+			set.Bind(_list).For(v => v.ItemsSource).To(vm => vm.Items).WithConversion(new FlattenListConverter());
 			set.Bind(_list).For(v => v.ItemClick).To(vm => vm.C_ItemTapped);
 			set.Bind(this).For(nameof(NoResults)).To(vm => vm.ShowNoData);
 			set.Apply();
