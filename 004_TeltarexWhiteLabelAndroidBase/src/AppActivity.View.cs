@@ -122,7 +122,7 @@ namespace Teltarex.WhiteLabel.Android.Base
                 set.Apply();
             }
 
-            NavigationBar ??= FindNavigationBar(View);
+            NavigationBar ??= ScreenNavigation.FindNavigationBar(View);
             SetCloseAction(NavigationBar);
 
             if (ShowFloatingNavigation && !ShowNavigationBar && CloseType != CloseType.None)
@@ -170,42 +170,7 @@ namespace Teltarex.WhiteLabel.Android.Base
         }
 
         private void AddFloatingNavigation()
-        {
-            var size = Dimensions.NavigationBarIconSize + Dimensions.Padding;
-            var button = ViewBuilder.CreateView<LinearLayout>(this, size, size);
-            button.SetGravity(GravityFlags.Center);
-            var background = new GradientDrawable();
-            background.SetShape(ShapeType.Oval);
-            background.SetColor(Colors.White.ToColor());
-            button.Background = background;
-            button.Elevation = 4.DpToPx();
-
-            var icon = ViewBuilder.CreateView<ImageView>(this, Dimensions.NavigationBarIconSize);
-            icon.SetImageDrawable((CloseType == CloseType.Close ? Images.IconNavigationClose : Images.IconNavigationBack).ToDrawable());
-            button.AddView(icon);
-            button.Click += (_, _) => OnBackPressed();
-
-            RootView.AddView(button);
-            button.AlignToParent(CloseType == CloseType.Close ? ViewProperties.XAlign.Right : ViewProperties.XAlign.Left, ViewProperties.YAlign.Top);
-            button.SetMargins(Dimensions.Padding, ScreenUtils.GetStatusBarHeight() + Dimensions.Padding / 2, Dimensions.Padding, 0);
-        }
-
-        private static AppNavigationBar FindNavigationBar(ViewGroup group)
-        {
-            for (var i = 0; i < group.ChildCount; i++)
-            {
-                switch (group.GetChildAt(i))
-                {
-                    case AppNavigationBar bar:
-                        return bar;
-                    case ErrorView:
-                        continue;
-                    case ViewGroup child when FindNavigationBar(child) is { } found:
-                        return found;
-                }
-            }
-            return null;
-        }
+            => ScreenNavigation.AddFloatingButton(RootView, (CloseType == CloseType.Close ? Images.IconNavigationClose : Images.IconNavigationBack).ToDrawable(), CloseType == CloseType.Close, OnBackPressed);
         #endregion
     }
 }

@@ -178,10 +178,18 @@ namespace Teltarex.WhiteLabel.Core.ViewModels
 
         public ZaldeniaCommand C_LeaveDemoModus { get; protected set; }
 
+        /// <summary>
+        /// The profile button's command: opens the profile, as the profiel link does; null on screens
+        /// that show no profile button (<see cref="ShowProfile"/>).
+        /// </summary>
+        public ZaldeniaCommand C_ShowProfile { get; protected set; }
+
         protected override void CreateCommands()
         {
             base.CreateCommands();
             C_LeaveDemoModus = new Command(DoLeaveDemoModus, true, GetType().FullName + "_LeaveDemoModus");
+            if (ShowProfile)
+                C_ShowProfile = new Command(async _ => await Navigate<Profile.DetailViewModel>(), true, GetType().FullName + "_ShowProfile");
         }
 
         protected virtual void DoItemTapped(object obj)

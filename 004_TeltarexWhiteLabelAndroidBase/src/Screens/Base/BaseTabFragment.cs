@@ -81,6 +81,16 @@ public abstract class BaseTabFragment<T> : MvxFragment<T>, IMvxOverridePresentat
         // Runs after View is attached and before the overlays are added, so subclass views always
         // sit under the error and loader layers.
         CreateView();
+
+        // The profile button (the view model's ShowProfile): on the tab's navigation bar, else
+        // floating over the top of its content (the home tab's header image).
+        if (ViewModel.C_ShowProfile is { } profile)
+        {
+            if (ScreenNavigation.FindNavigationBar(View) is { } bar)
+                bar.SetRightAction(Images.IconProfile.ToDrawable(), () => profile.Execute());
+            else
+                ScreenNavigation.AddFloatingButton(contentView, Images.IconProfile.ToDrawable(), true, () => profile.Execute());
+        }
         
         _error = ViewBuilder.CreateView<ErrorView>(Context, ViewBuilder.Match, ViewBuilder.Match);
         _error.ShowNavBar = IsMainError;
