@@ -4,7 +4,7 @@
 //
 //   dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]
 //
-//   tap TEXT     clicks the view showing TEXT (or #id-name), or the list item / parent that takes the click
+//   tap TEXT     clicks the view showing TEXT or the image named TEXT (or #id-name), or the list item / parent that takes the click
 //   type TEXT    types TEXT into the focused text field, else the first empty one
 //   back         the back key
 //   wait [S]     lets the app run S seconds (default 3) and prints the screen
@@ -321,7 +321,7 @@ static class Program
                 candidates = views.Where(v => v.Id > 0 && Android.Content.Res.ResourceRegistry.NameOf(v.Id) == text[1..]);
             else
             {
-                string T(View v) => ViewTreePrinter.TextOf(v);
+                string T(View v) => ViewTreePrinter.LabelOf(v);
                 candidates = views.Where(v => T(v) == text)
                     .Concat(views.Where(v => string.Equals(T(v), text, StringComparison.OrdinalIgnoreCase)))
                     .Concat(views.Where(v => T(v)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true));

@@ -141,6 +141,8 @@ namespace MvvmCross.DroidX.RecyclerView
     {
         private IEnumerable _itemsSource;
         private IDisposable _subscription;
+        private ICommand _itemClick;
+        private readonly List<AndroidX.RecyclerView.Widget.RecyclerView> _views = new();
 
         public MvxRecyclerAdapter() : this(null)
         {
@@ -157,7 +159,32 @@ namespace MvvmCross.DroidX.RecyclerView
 
         public IMvxAndroidBindingContext BindingContext { get; set; }
 
-        public ICommand ItemClick { get; set; }
+        /// <summary>
+        /// The item command. Cells made before it is bound get it then: Android makes a list's cells
+        /// at its next layout, after the screen's bindings, where the Android stand-in makes them at once.
+        /// </summary>
+        public ICommand ItemClick
+        {
+            get => _itemClick;
+            set
+            {
+                _itemClick = value;
+                foreach (var holder in _views.SelectMany(v => v.ViewHolders).OfType<IMvxRecyclerViewHolder>())
+                    holder.Click ??= value;
+            }
+        }
+
+        public override void OnAttachedToRecyclerView(AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
+        {
+            base.OnAttachedToRecyclerView(recyclerView);
+            _views.Add(recyclerView);
+        }
+
+        public override void OnDetachedFromRecyclerView(AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
+        {
+            _views.Remove(recyclerView);
+            base.OnDetachedFromRecyclerView(recyclerView);
+        }
 
         public ICommand ItemLongClick { get; set; }
 

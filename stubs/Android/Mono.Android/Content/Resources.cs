@@ -141,7 +141,7 @@ namespace Android.Content.Res
             }
         }
 
-        /// <summary>Reads an Android values file: string, string-array, color, dimen (dp/sp/px), integer, bool, item.</summary>
+        /// <summary>Reads an Android values file: string, string-array, color, dimen (dp/sp/px), integer, bool, drawable (a colour), item.</summary>
         public static void LoadValuesXml(Stream xml)
         {
             var doc = System.Xml.Linq.XDocument.Load(xml);
@@ -159,6 +159,7 @@ namespace Android.Content.Res
                     case "dimen": Set("dimen", name, ParseDimension(text.Trim())); break;
                     case "integer": Set("integer", name, int.Parse(text.Trim(), CultureInfo.InvariantCulture)); break;
                     case "bool": Set("bool", name, text.Trim() == "true"); break;
+                    case "drawable": var color = Color.ParseColor(text.Trim()); SetDrawable(name, () => new ColorDrawable(color)); break;
                     case "id": Id("id", name); break;
                 }
             }
@@ -277,7 +278,12 @@ namespace Android.Content.Res
         public int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
         public int GetInteger(int id) => Value<int>(id);
         public bool GetBoolean(int id) => Value<bool>(id);
-        public Drawable GetDrawable(int id) => Value<Func<Drawable>>(id)();
+        public Drawable GetDrawable(int id)
+        {
+            var drawable = Value<Func<Drawable>>(id)();
+            drawable.ResourceName = ResourceRegistry.NameOf(id);
+            return drawable;
+        }
         public Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
 
         /// <summary>Java-style format (%s, %d, %1$s) turned into .NET placeholders.</summary>

@@ -56,6 +56,9 @@ namespace Android.Graphics.Drawables
         public virtual int MinimumWidth => Math.Max(0, IntrinsicWidth);
         public virtual int MinimumHeight => Math.Max(0, IntrinsicHeight);
 
+        /// <summary>The drawable resource this was loaded from (Resources.GetDrawable), for printing a screen; null otherwise.</summary>
+        internal string ResourceName { get; set; }
+
         public virtual bool IsStateful => false;
         public int[] GetState() => _state;
         public virtual bool SetState(int[] stateSet)

@@ -259,8 +259,9 @@ namespace Android.Views
 
     /// <summary>
     /// Prints a screen as an indented tree: one line a view with its type, id name (#name, from the
-    /// resource registry), text in quotes (TextView text, else an EditText hint), [checked],
-    /// [disabled] and its visibility when not Visible.
+    /// resource registry), text in quotes (TextView text, else an EditText hint), an image view's
+    /// image name ([name], its drawable resource), [checked], [disabled] and its visibility when not
+    /// Visible.
     /// </summary>
     public static class ViewTreePrinter
     {
@@ -304,6 +305,7 @@ namespace Android.Views
             }
             var text = TextOf(view);
             if (!string.IsNullOrEmpty(text)) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
+            if (ImageOf(view) is { } image) sb.Append(" [").Append(image).Append(']');
             if (view is Android.Widget.ICheckable c && c.Checked) sb.Append(" [checked]");
             if (!view.Enabled) sb.Append(" [disabled]");
             if (view.Visibility != ViewStates.Visible) sb.Append(" [").Append(view.Visibility).Append(']');
@@ -325,14 +327,14 @@ namespace Android.Views
             }
         }
 
-        /// <summary>The first visible view showing the text (exact match first, then ignoring case, then containing it).</summary>
+        /// <summary>The first visible view showing the text or image name (exact match first, then ignoring case, then containing it).</summary>
         public static View FindByText(View root, string text)
         {
             if (text == null) return null;
             var views = VisibleViews(root).ToList();
-            return views.FirstOrDefault(v => TextOf(v) == text)
-                ?? views.FirstOrDefault(v => string.Equals(TextOf(v), text, StringComparison.OrdinalIgnoreCase))
-                ?? views.FirstOrDefault(v => TextOf(v)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true);
+            return views.FirstOrDefault(v => LabelOf(v) == text)
+                ?? views.FirstOrDefault(v => string.Equals(LabelOf(v), text, StringComparison.OrdinalIgnoreCase))
+                ?? views.FirstOrDefault(v => LabelOf(v)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true);
         }
 
         /// <summary>A user's tap on the view showing the text: the view itself or the nearest enabled
@@ -354,6 +356,12 @@ namespace Android.Views
             }
             return false;
         }
+
+        /// <summary>The name of the image an image view shows (its drawable resource); null for other views.</summary>
+        public static string ImageOf(View view) => (view as Android.Widget.ImageView)?.Drawable?.ResourceName;
+
+        /// <summary>What a tap finds a view by: its text, else its image name.</summary>
+        public static string LabelOf(View view) => TextOf(view) ?? ImageOf(view);
 
         /// <summary>The text a user would read on the view itself (not its children).</summary>
         public static string TextOf(View view) => view switch
