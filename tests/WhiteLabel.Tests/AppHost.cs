@@ -225,6 +225,10 @@ namespace WhiteLabel.Tests
             }
         }
 
+        /// <summary>The window of the activity that shows <paramref name="viewModel"/>.</summary>
+        public static Android.Views.Window WindowOf(object viewModel)
+            => Android.App.ActivityHost.Activities.OfType<MvvmCross.Platforms.Android.Views.IMvxAndroidView>().Single(a => ReferenceEquals(a.ViewModel, viewModel)) is Android.App.Activity a ? a.Window : null;
+
         public static Task<T> Screen<T>(Func<T, bool> condition = null) where T : class
             => WaitFor(() => Navigation.GetViewModel<T>(), v => v != null && (condition?.Invoke(v) ?? true));
     }

@@ -201,9 +201,6 @@ namespace WhiteLabel.Tests
             }
         }
 
-        private static Window WindowOf(object viewModel)
-            => ActivityHost.Activities.OfType<IMvxAndroidView>().Single(a => ReferenceEquals(a.ViewModel, viewModel)) is Activity a ? a.Window : null;
-
         private static bool Secure(Window window) => (window.Flags & WindowManagerFlags.Secure) != 0;
 
         [Fact]
@@ -226,11 +223,11 @@ namespace WhiteLabel.Tests
                     await AppHost.OnMain(() => toggle.Value = on);
 
                     Assert.Equal(on, app.ScreenshotsEnabled);
-                    Assert.Equal(!on, Secure(WindowOf(screen)));
+                    Assert.Equal(!on, Secure(AppHost.WindowOf(screen)));
                     // The screens below take the setting over when they come back.
                     await AppHost.Shut<More.ScreenshotViewModel>();
                     await AppHost.Shut<More.AppSettingsViewModel>();
-                    Assert.Equal(!on, await AppHost.WaitFor(() => Secure(WindowOf(main)), secure => secure == !on));
+                    Assert.Equal(!on, await AppHost.WaitFor(() => Secure(AppHost.WindowOf(main)), secure => secure == !on));
                 }
             }
             finally

@@ -44,6 +44,19 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
+        public async Task Home_tabs_profile_button_opens_the_profile_with_app_settings_and_logout_in_the_persistent_demo()
+        {
+            var main = await AppHost.ShownDebugDemo();
+            var home = AppHost.WindowOf(main).DecorView;
+            Assert.True(await AppHost.WaitFor(() => Android.Views.ViewTreePrinter.Tap(home, "IconProfile"), tapped => tapped));
+
+            var profile = await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>(p => p.Sections?.OfType<MenuItem>().Any() == true);
+            Assert.Contains(profile.Sections.OfType<MenuItem>(), r => r.Title == profile.T_AppSettings);
+            Assert.NotNull(profile.C_Logout);
+            await AppHost.Shut<Teltarex.WhiteLabel.Core.ViewModels.Profile.DetailViewModel>();
+        }
+
+        [Fact]
         public async Task Language_screen_switches_to_english_and_back_to_dutch_restarting_main()
         {
             await SwitchTo(1);
