@@ -51,7 +51,7 @@ namespace WhiteLabel.Tests
             try
             {
                 // The letter's row on the screen, tapped as the host does.
-                var row = await AppHost.WaitFor(() => ViewTreePrinter.FindByText(WindowOf(list).DecorView, letter.Title));
+                var row = await AppHost.WaitFor(() => ViewTreePrinter.FindByText(AppHost.WindowOf(list).DecorView, letter.Title));
                 await AppHost.OnMain(() => Assert.True(ViewTreePrinter.Tap(row)));
                 var file = await AppHost.Screen<FileScreen.DetailViewModel>(f => f.CurrentItem != null);
 
