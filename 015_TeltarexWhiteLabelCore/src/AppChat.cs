@@ -337,7 +337,7 @@ namespace Teltarex.WhiteLabel.Core
                 Title = "Overview_Detail_AppChat_ContinueChat".Translate(),
                 SubTitle = "Overview_Detail_AppChat_ViewQuestion".Translate(),
                 Image = Images.IconNotificationPeople,
-                Action = new Command(async q => await NavigationService.Navigate<ChatViewModel>(), true, key: $"{GetType().FullName}_OpenAppChat")
+                Action = new Command(async q => await NavigationService.Navigate<ChatViewModel>(), true, key: $"{GetType().FullName}_OpenAppChat") { Text = "Overview_Detail_AppChat_Action".Translate(), Icon = Images.IconForward }
             }.ToArray();
         }
 

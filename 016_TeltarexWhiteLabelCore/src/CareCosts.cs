@@ -130,7 +130,7 @@ namespace Teltarex.WhiteLabel.Core
                             SubTitle = hasInvoicesThatSupportIdeal ? 
                             "Overview_Detail_OpenInvoice_Body".Translate() : "Overview_Detail_OpenInvoice_Body_NoIdeal".Translate(),
                             Image = Images.IconNotificationEuro,
-                            Action = new Command(p => { DAL.AppData.NavigateExternalViewModel(ExternalViewModelType.OpenInvoices); }, true, GetType().FullName + "_InvoicesOpened")
+                            Action = new Command(p => { DAL.AppData.NavigateExternalViewModel(ExternalViewModelType.OpenInvoices); }, true, GetType().FullName + "_InvoicesOpened") { Text = "Overview_Detail_OpenInvoice_Action".Translate(), Icon = Images.IconForward }
                         }.ToArray();
                     }
 

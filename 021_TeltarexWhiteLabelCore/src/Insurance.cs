@@ -278,7 +278,7 @@ namespace Teltarex.WhiteLabel.Core
                         Priority = 13,
                         Title = string.Format("Overview_Detail_PolicyNewYearTitle".Translate(), DateTime.Now.AddYears(1).Year),
                         SubTitle = "Overview_Detail_PolicyNewYearBody".Translate(),
-                        Action = new Command(GoToPolicyNewYear, true, GetType().FullName + "_OpenPolicyNewYear")
+                        Action = new Command(GoToPolicyNewYear, true, GetType().FullName + "_OpenPolicyNewYear") { Text = "Overview_Detail_PolicyNewYearAction".Translate(), Icon = Images.IconForward }
                     }.ToArray();
                 }
 
@@ -354,11 +354,11 @@ namespace Teltarex.WhiteLabel.Core
                 // Open the insurance page
                 await AppData.ChangeExternalViewModel(ExternalViewModelType.InsuranceOverview);
 
-                // Each level of navigation waits 450 ms so overview, conditions and next-year
+                // Each level of navigation waits 450 ms so overview, policy tab and next-year
                 // pages open in order.
                 await Task.Delay(450);
 
-                // Open the conditions page
+                // Open the policy tab (InsuranceConditions is its entry), which holds the next year's page
                 await AppData.ChangeExternalViewModel(ExternalViewModelType.InsuranceConditions);
 
                 await Task.Delay(450);

@@ -50,7 +50,7 @@ namespace Teltarex.WhiteLabel.Core.Attributes
         Claim = OpenDeclarations,
         InsuranceOverview = OpenInsurance,
         InsuranceConditionTab = OpenConditions,
-        InsuranceConditions = OpenConditions,
+        InsuranceConditions = OpenInsuranceInnerTab,
         OwnRiskTab = OpenOwnRisk,
         InsuranceOwnRisk = OpenOwnRisk,
         PolicyTab = OpenInsuranceInnerTab,

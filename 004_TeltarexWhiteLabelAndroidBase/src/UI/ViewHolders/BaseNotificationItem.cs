@@ -87,5 +87,18 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 
       itemView.AddView(item);
     }
+
+    /// <summary>
+    /// The notice's action, run by the forward button (hidden when there is none). SetCommand also
+    /// subscribes the button to the command and lets it take the tap.
+    /// </summary>
+    public Zaldenia.Core.Commands.ZaldeniaCommand Action
+    {
+      set
+      {
+        _button.SetCommand(value);
+        _button.Visibility = value == null ? global::Android.Views.ViewStates.Gone : global::Android.Views.ViewStates.Visible;
+      }
+    }
   }
 }

@@ -34,16 +34,6 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
 
         public ZaldeniaImage Image { set => _icon.SetImageDrawable(value?.ToDrawable()); }
 
-        public Zaldenia.Core.Commands.ZaldeniaCommand Action
-        {
-            set
-            {
-                _button.Command = value;
-                _button.CommandSet();
-                _button.Visibility = value == null ? ViewStates.Gone : ViewStates.Visible;
-            }
-        }
-
         protected override void Bind()
         {
             var set = this.CreateBindingSet<NotificationItem, NotificationHelper>();

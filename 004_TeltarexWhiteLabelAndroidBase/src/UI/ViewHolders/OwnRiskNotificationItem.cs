@@ -38,16 +38,6 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
         /// <summary>The own risk of the card: the left slot shows how much of it is used.</summary>
         public OwnRiskInfo OwnRisk { set => _percentage.Text = value == null ? null : $"{(int)System.Math.Round(value.PercentageUsed)}%"; }
 
-        public Zaldenia.Core.Commands.ZaldeniaCommand Action
-        {
-            set
-            {
-                _button.Command = value;
-                _button.CommandSet();
-                _button.Visibility = value == null ? ViewStates.Gone : ViewStates.Visible;
-            }
-        }
-
         protected override void Bind()
         {
             var set = this.CreateBindingSet<OwnRiskNotificationItem, OwnRiskNotificationHelper>();
