@@ -2,6 +2,10 @@ using Teltarex.WhiteLabel.Core;
 using Teltarex.WhiteLabel.Core.Controllers;
 using Teltarex.WhiteLabel.Core.ViewModels.Common;
 using Teltarex.WhiteLabel.Core.ViewModels.Onboarding;
+using Android.Views;
+using MvvmCross.Platforms.Android.Presenters;
+using MvvmCross.Platforms.Android.Views;
+using Ins = Teltarex.WhiteLabel.Core.ViewModels.Insurance;
 
 namespace WhiteLabel.Tests
 {
@@ -21,6 +25,28 @@ namespace WhiteLabel.Tests
             Assert.Contains("AppTabBar #mainActivityTabs", screen);
             Assert.True(main.DemoModusActive);
             Assert.Equal(DemoMode.Preview, LoginController.Instance.DemoModusActive);
+        }
+
+        /// <summary>The view models of the pages the screen's pagers show (a tab, its inner tab, its year).</summary>
+        private static Type[] ShownPages(View root) => ViewTreePrinter.VisibleViews(root).OfType<AndroidX.ViewPager.Widget.ViewPager>()
+            .Select(p => ((p.Adapter as MvxFragmentPagerAdapter)?.GetItem(p.CurrentItem) as IMvxAndroidView)?.ViewModel?.GetType()).ToArray();
+
+        [Theory]
+        [InlineData("Overview_Detail_OwnRiskLeft_Action", typeof(Ins.OwnRiskTabViewModel))]
+        [InlineData("Overview_Detail_PolicyNewYearAction", typeof(Ins.Policies.SecondYearDetailViewModel))]
+        public async Task Overview_notice_button_opens_the_insurance_page_its_action_names(string button, Type page)
+        {
+            await AppHost.Demo();
+            var mainActivity = await AppHost.WaitFor(() => Android.App.ActivityHost.Activities.FirstOrDefault(a => a.GetType().Name == "MainActivity"));
+            var root = mainActivity.Window.DecorView;
+
+            // The home tab, then the notice's button once the notices are listed, as a user taps them.
+            await AppHost.OnMain(() => ViewTreePrinter.Tap(root, "OverViewFragment"));
+            Assert.True(await AppHost.WaitFor(() => ViewTreePrinter.FindByText(root, button) != null && ViewTreePrinter.Tap(root, button), tapped => tapped));
+
+            var shown = await AppHost.WaitFor(() => ShownPages(root), pages => pages.Contains(page));
+            Assert.Contains(typeof(Ins.OverviewViewModel), shown);
+            Assert.Contains(page, shown);
         }
     }
 }
