@@ -99,14 +99,15 @@ namespace WhiteLabel.Tests
         /// <summary>
         /// The app in demo mode ("preview" on the wizard), on the main screen with its tabs loaded,
         /// as the main screen's view does when it appears. A test that left another demo or an
-        /// emptied stack (a notice, a flow's end) is followed by the preview's main again.
+        /// emptied stack (a notice, a flow's end) is followed by the preview's main again; so is the
+        /// preview's own main when <paramref name="afresh"/> (its tabs load again from cleared caches).
         /// </summary>
-        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> Demo()
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> Demo(bool afresh = false)
         {
             await Start();
             var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
             var mode = LoginController.Instance.DemoModusActive;
-            if (main != null && mode == DemoMode.Preview)
+            if (main != null && mode == DemoMode.Preview && !afresh)
                 return main;
             if (mode == DemoMode.Off)
             {

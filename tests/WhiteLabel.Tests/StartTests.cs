@@ -36,12 +36,13 @@ namespace WhiteLabel.Tests
         [InlineData("Overview_Detail_PolicyNewYearAction", typeof(Ins.Policies.SecondYearDetailViewModel))]
         public async Task Overview_notice_button_opens_the_insurance_page_its_action_names(string button, Type page)
         {
-            await AppHost.Demo();
-            var mainActivity = await AppHost.WaitFor(() => Android.App.ActivityHost.Activities.FirstOrDefault(a => a.GetType().Name == "MainActivity"));
+            // The home tab loaded afresh, as at a start: SettingsTests leave the demo while it still
+            // loads, and the policy fetch that then fails stays cached for the next preview.
+            var main = await AppHost.Demo(afresh: true);
+            var mainActivity = await AppHost.WaitFor(() => Android.App.ActivityHost.Activities.FirstOrDefault(a => a is IMvxAndroidView v && v.ViewModel == main));
             var root = mainActivity.Window.DecorView;
 
-            // The home tab, then the notice's button once the notices are listed, as a user taps them.
-            await AppHost.OnMain(() => ViewTreePrinter.Tap(root, "OverViewFragment"));
+            // The notice's button once the notices are listed, as a user taps it.
             Assert.True(await AppHost.WaitFor(() => ViewTreePrinter.FindByText(root, button) != null && ViewTreePrinter.Tap(root, button), tapped => tapped));
 
             var shown = await AppHost.WaitFor(() => ShownPages(root), pages => pages.Contains(page));
