@@ -141,6 +141,7 @@ namespace MvvmCross.DroidX.RecyclerView
     {
         private IEnumerable _itemsSource;
         private IDisposable _subscription;
+        private ICommand _itemClick, _itemLongClick;
 
         public MvxRecyclerAdapter() : this(null)
         {
@@ -157,9 +158,18 @@ namespace MvvmCross.DroidX.RecyclerView
 
         public IMvxAndroidBindingContext BindingContext { get; set; }
 
-        public ICommand ItemClick { get; set; }
+        /// <summary>The command a tapped cell runs; cells already made (this stand-in makes them when the items are set) are bound again to take it.</summary>
+        public ICommand ItemClick
+        {
+            get => _itemClick;
+            set { if (ReferenceEquals(_itemClick, value)) return; _itemClick = value; NotifyDataSetChanged(); }
+        }
 
-        public ICommand ItemLongClick { get; set; }
+        public ICommand ItemLongClick
+        {
+            get => _itemLongClick;
+            set { if (ReferenceEquals(_itemLongClick, value)) return; _itemLongClick = value; NotifyDataSetChanged(); }
+        }
 
         public IMvxTemplateSelector ItemTemplateSelector { get; set; }
 
@@ -208,8 +218,8 @@ namespace MvvmCross.DroidX.RecyclerView
             if (holder is IMvxRecyclerViewHolder viewHolder)
             {
                 viewHolder.DataContext = GetItem(position);
-                viewHolder.Click ??= ItemClick;
-                viewHolder.LongClick ??= ItemLongClick;
+                viewHolder.Click = ItemClick;
+                viewHolder.LongClick = ItemLongClick;
             }
         }
 
