@@ -2,7 +2,7 @@
 // [Application] class, then the activity marked MainLauncher) on the Android stand-in, prints the
 // screen as a view tree after each step, and takes the user's touches as typed lines.
 //
-//   dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]
+//   dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--file FILE] [--no-cms] [--log]]
 //
 //   tap TEXT     clicks the view showing TEXT (or #id-name), or the list item / parent that takes the click
 //   type TEXT    types TEXT into the focused text field, else the first empty one
@@ -40,6 +40,7 @@ static class Program
             {
                 case "--data": data = args[++i]; break;
                 case "--picture": picture = args[++i]; break;
+                case "--file": DeviceApps.PickedFile = Path.GetFullPath(args[++i]); break;
                 case "--no-cms": cms = false; break;
                 case "--log": Android.Util.Log.Echo = true; Trace.Listeners.Add(new ConsoleTraceListener(useErrorStream: true)); break;
                 case "-h" or "--help": Console.WriteLine(Usage); return 0;
@@ -58,6 +59,7 @@ static class Program
         }
         Console.WriteLine($"[host] data folder: {data}");
         Console.WriteLine($"[host] camera picture: {DeviceCamera.PictureFile ?? "(blank page)"}");
+        if (DeviceApps.PickedFile != null) Console.WriteLine($"[host] file to pick: {DeviceApps.PickedFile}");
 
         if (cms) StartCms();
 
@@ -124,7 +126,7 @@ static class Program
         return 0;
     }
 
-    const string Usage = "usage: dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]\n" +
+    const string Usage = "usage: dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--file FILE] [--no-cms] [--log]]\n" +
         "then type: tap TEXT | type TEXT | open URL | back | wait [S] | screen | quit";
 
     // --- the app ------------------------------------------------------------------------------------

@@ -11,6 +11,7 @@ using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Platforms.Android.Views.Fragments;
 using MvvmCross.ViewModels;
 using Zaldenia.Android.Base.Mvx.Bindings;
+using Zaldenia.Android.Utils.Media;
 
 namespace Zaldenia.Android.Base.Mvx.Lifecycle
 {
@@ -59,9 +60,14 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
             app?.GetType().GetMethod("Initialize", BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes)?.Invoke(app, null);
     }
 
-    /// <summary>Activity of the maker's screens: a view model of <typeparamref name="TViewModel"/>, built in code.</summary>
+    /// <summary>
+    /// Activity of the maker's screens: a view model of <typeparamref name="TViewModel"/>, built in
+    /// code. While on screen it answers the shared code's permission requests and media picks.
+    /// </summary>
     public abstract class BaseActivity<TViewModel> : MvxActivity<TViewModel> where TViewModel : class, IMvxViewModel
     {
+        private PlatformInteractions _interactions;
+
         protected BaseActivity()
         {
             ZaldeniaBindings.EnsureRegistered();
@@ -74,6 +80,32 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
 
         /// <summary>The activity as context for views built in code.</summary>
         public Context Context => this;
+
+        private PlatformInteractions Interactions => _interactions ??= new PlatformInteractions(this);
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            Interactions.Attach();
+        }
+
+        protected override void OnPause()
+        {
+            Interactions.Detach();
+            base.OnPause();
+        }
+
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults)
+        {
+            if (!Interactions.OnRequestPermissionsResult(requestCode, permissions, grantResults))
+                base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+        }
+
+        protected override void OnActivityResult(int requestCode, global::Android.App.Result resultCode, Intent data)
+        {
+            if (!Interactions.OnActivityResult(requestCode, resultCode, data))
+                base.OnActivityResult(requestCode, resultCode, data);
+        }
 
         /// <summary>
         /// True (the default): back closes the view model through the navigation service, which

@@ -5,7 +5,8 @@
 // flags); Finish pauses, resumes the one below (with OnActivityResult when it asked for a result) and
 // destroys. Calls made while a transition runs (an activity starting another in OnCreate) are queued
 // and run right after it, like Android defers them. Intents that name no activity of the app (a URL
-// to view, a number to call) are kept in ExternalIntents.
+// to view, a number to call) are kept in ExternalIntents; one started for a result that a device app
+// answers (DeviceApps: the camera, a file picker) gets that result back.
 using System.IO;
 using System.Reflection;
 using Android.Content;
@@ -156,13 +157,16 @@ namespace Android.App
                 var handler = FindActivityForIntent(intent);
                 if (handler != null) type = handler;
             }
+            var caller = from as Activity ?? (from as ContextWrapper)?.BaseContext as Activity;
             if (type == null)
             {
                 lock (_lock) _external.Add(intent);
                 ExternalIntentStarted?.Invoke(null, intent);
+                // A device app asked for a result (the camera, a file picker) answers on the main looper.
+                if (requestCode >= 0 && caller != null && DeviceApps.Answer(intent, out var result, out var data))
+                    Handler.Main.Post(() => caller.PerformActivityResult(requestCode, result, data));
                 return;
             }
-            var caller = from as Activity ?? (from as ContextWrapper)?.BaseContext as Activity;
             Run(() => DoStart(caller, type, intent, requestCode));
         }
 

@@ -1,7 +1,9 @@
 // Stand-in for Android (the device's camera and main thread), no Android here: the pieces the console
 // host (host/) sets up around the activity manager. DeviceCamera is the picture the camera sees: the
 // host names a file on its command line, and whatever stands in for a camera view hands that file's
-// bytes to the app when it takes a picture (a blank white page when no file is named).
+// bytes to the app when it takes a picture (a blank white page when no file is named). DeviceApps are
+// the device's own apps that answer an intent started for a result: the camera app and the file
+// picker, which gives the file the host names (none: the user backs out of it).
 // MainThreadContext is the main thread's SynchronizationContext, as Android has one on its UI thread:
 // `await` continuations from the main thread are posted to the main looper and run when it is pumped.
 using System.IO;
@@ -25,6 +27,42 @@ namespace Android.App
             using var image = SKImage.FromBitmap(bitmap);
             using var data = image.Encode(SKEncodedImageFormat.Jpeg, 90);
             return data.ToArray();
+        }
+    }
+
+    public static class DeviceApps
+    {
+        /// <summary>The file the user picks in the gallery or the file picker; null: the user backs out.</summary>
+        public static string PickedFile { get; set; }
+
+        /// <summary>
+        /// The answer of the device app that takes the intent: the camera writes its picture to the
+        /// intent's output address; the gallery (PICK) and file picker (GET_CONTENT, OPEN_DOCUMENT)
+        /// give the picked file's address. False when no device app takes the intent.
+        /// </summary>
+        internal static bool Answer(Android.Content.Intent intent, out Result result, out Android.Content.Intent data)
+        {
+            result = Result.Canceled;
+            data = null;
+            switch (intent.Action)
+            {
+                case Android.Provider.MediaStore.ActionImageCapture:
+                    if (intent.GetParcelableExtra(Android.Provider.MediaStore.ExtraOutput) is Android.Net.Uri { Scheme: "file" } output)
+                    {
+                        File.WriteAllBytes(output.Path, DeviceCamera.TakePicture());
+                        result = Result.Ok;
+                    }
+                    return true;
+                case Android.Content.Intent.ActionPick or Android.Content.Intent.ActionGetContent or Android.Content.Intent.ActionOpenDocument:
+                    if (!string.IsNullOrEmpty(PickedFile) && File.Exists(PickedFile))
+                    {
+                        data = new Android.Content.Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(PickedFile)));
+                        result = Result.Ok;
+                    }
+                    return true;
+                default:
+                    return false;
+            }
         }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for Android (Mono.Android: Android.Content), no Android here: Context gives resources,
 // assets, system services and StartActivity (handed to the stand-in activity manager, ActivityHost);
-// Intent keeps its target class, action, data, flags and extras.
+// Intent keeps its target class, action, data, flags and extras; Manifest names the runtime permissions.
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -300,6 +300,22 @@ namespace Android.Content
         protected BroadcastReceiver() { }
         protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public abstract void OnReceive(Context context, Intent intent);
+    }
+}
+
+namespace Android
+{
+    /// <summary>android.Manifest: the names of the runtime permissions an app asks for.</summary>
+    public sealed partial class Manifest
+    {
+        public static class Permission
+        {
+            public const string Camera = "android.permission.CAMERA";
+            public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
+            public const string PostNotifications = "android.permission.POST_NOTIFICATIONS";
+            public const string CallPhone = "android.permission.CALL_PHONE";
+            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+        }
     }
 }
 

@@ -122,8 +122,11 @@ namespace Android.Util
 namespace Android.Net
 {
     /// <summary>android.net.Uri: parsed lazily like Android (an unparseable string still gives a Uri).</summary>
-    public abstract class Uri : Java.Lang.Object
+    public abstract class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
+        public int DescribeContents() => 0;
+        public void WriteToParcel(Android.OS.Parcel dest, Android.OS.ParcelableWriteFlags flags) { }
+
         protected Uri() { }
         protected Uri(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
@@ -280,6 +283,12 @@ namespace Android.Net
 
 namespace Android.Provider
 {
+    public static class MediaStore
+    {
+        public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
+        public const string ExtraOutput = "output";
+    }
+
     public static class Settings
     {
         public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
