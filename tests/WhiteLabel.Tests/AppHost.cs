@@ -184,6 +184,16 @@ namespace WhiteLabel.Tests
                 + " on " + string.Join(", ", Navigation.Stack.Select(v => v.GetType().Name)));
         }
 
+        /// <summary>
+        /// A user's tap on the view showing <paramref name="text"/> in the window on top (the newest
+        /// dialog, else the top activity), as the host does, once a view showing it takes the tap.
+        /// </summary>
+        public static Task<bool> TapView(string text) => WaitFor(() =>
+        {
+            var window = Android.App.ActivityHost.Dialogs.LastOrDefault()?.Window ?? Android.App.ActivityHost.Current?.Window;
+            return window != null && Android.Views.ViewTreePrinter.Tap(window.DecorView, text);
+        }, tapped => tapped);
+
         /// <summary>Opens a screen on the app's main thread, as a view does.</summary>
         public static Task Open<T>() where T : class, MvvmCross.ViewModels.IMvxViewModel => OnMain(() => Navigation.Navigate<T>());
 

@@ -67,9 +67,12 @@ namespace WhiteLabel.Tests
             Assert.NotNull(input);
             Assert.False(input.C_Declare.CanExecute(null));
 
-            await Pick(input, Png);
+            // The file request's add item, then the camera in the pick dialog: the camera app takes a (blank) page.
+            Assert.True(await AppHost.TapView("InputRequests_Declare_Pages".Translate()));
+            Assert.True(await AppHost.TapView("Common_Camera".Translate()));
             var file = await AppHost.WaitFor(() => Files(input).FirstOrDefault(f => !string.IsNullOrEmpty(f.RobinId)));
             Assert.NotNull(file);
+            Assert.Equal(DeclarationFileHelperType.Image, file.Type);
             Assert.True(input.C_Declare.CanExecute(null));
             await AppHost.OnMain(() => input.C_Declare.Execute(null));
 

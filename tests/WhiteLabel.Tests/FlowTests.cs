@@ -154,11 +154,7 @@ namespace WhiteLabel.Tests
                 main.ViewAppeared();
 
                 var ask = await AppHost.Screen<DialogViewModel>(d => d.Commands.Count == 2);
-                var os = Mvx.IoCProvider.Resolve<Zaldenia.Core.Services.IInteractionsService>();
-                EventHandler<Zaldenia.Core.Services.Events.RequestPermissionEventArgs> grant = (_, e) => e.Callback?.Invoke(e.PermissionTypes);
-                os.OnRequestPermission += grant;
-                try { ask.Commands[1].Execute(null); }
-                finally { os.OnRequestPermission -= grant; }
+                ask.Commands[1].Execute(null);
 
                 Assert.True(await AppHost.WaitFor(() => notifications.NotificationsEnabled, on => on));
                 Assert.True(notifications.ShowedNotificationDialog);

@@ -111,10 +111,6 @@ namespace WhiteLabel.Tests
             // As a start does: no account data is kept that was fetched while leaving the demo (an earlier test).
             await Teltarex.WhiteLabel.Core.AppCore.ClearAllCacheData();
             var push = Mvx.IoCProvider.Resolve<Teltarex.WhiteLabel.Core.Controllers.Contracts.ITeltarexNotificationController>();
-            // The OS grants the permission when asked, as the Android activity reports it.
-            var interactions = (Zaldenia.Core.Services.InteractionsService)Zaldenia.Core.DiResolver.InteractionsService;
-            EventHandler<Zaldenia.Core.Services.Events.RequestPermissionEventArgs> grant = (_, e) => e.Callback(e.PermissionTypes);
-            interactions.OnRequestPermission += grant;
             var screen = await FromSettings<More.NotificationsViewModel>();
             await AppHost.WaitFor(() => screen.Items, i => i?.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Any() == true && !i.Any(x => x is Teltarex.WhiteLabel.Core.BL.Contracts.ISkeletonItem));
             var all = screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().First();
@@ -127,7 +123,6 @@ namespace WhiteLabel.Tests
                 // The demo account has the declaration and app-chat categories: two more switches while push is on.
                 Assert.Equal(on ? 3 : 1, await AppHost.WaitFor(() => screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count(), n => n == (on ? 3 : 1)));
             }
-            interactions.OnRequestPermission -= grant;
             await AppHost.Shut<More.NotificationsViewModel>();
         }
         [Fact]
