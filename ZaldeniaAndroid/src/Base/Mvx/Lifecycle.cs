@@ -83,16 +83,17 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
 
         private PlatformInteractions Interactions => _interactions ??= new PlatformInteractions(this);
 
+        /// <summary>Answers from before the view model hears that its view appeared (it may ask at once).</summary>
         protected override void OnResume()
         {
-            base.OnResume();
             Interactions.Attach();
+            base.OnResume();
         }
 
         protected override void OnPause()
         {
-            Interactions.Detach();
             base.OnPause();
+            Interactions.Detach();
         }
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults)
