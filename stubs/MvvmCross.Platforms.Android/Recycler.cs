@@ -141,8 +141,7 @@ namespace MvvmCross.DroidX.RecyclerView
     {
         private IEnumerable _itemsSource;
         private IDisposable _subscription;
-        private ICommand _itemClick;
-        private readonly List<AndroidX.RecyclerView.Widget.RecyclerView> _views = new();
+        private ICommand _itemClick, _itemLongClick;
 
         public MvxRecyclerAdapter() : this(null)
         {
@@ -159,34 +158,18 @@ namespace MvvmCross.DroidX.RecyclerView
 
         public IMvxAndroidBindingContext BindingContext { get; set; }
 
-        /// <summary>
-        /// The item command. Cells made before it is bound get it then: Android makes a list's cells
-        /// at its next layout, after the screen's bindings, where the Android stand-in makes them at once.
-        /// </summary>
+        /// <summary>The command a tapped cell runs; cells already made (this stand-in makes them when the items are set) are bound again to take it.</summary>
         public ICommand ItemClick
         {
             get => _itemClick;
-            set
-            {
-                _itemClick = value;
-                foreach (var holder in _views.SelectMany(v => v.ViewHolders).OfType<IMvxRecyclerViewHolder>())
-                    holder.Click ??= value;
-            }
+            set { if (ReferenceEquals(_itemClick, value)) return; _itemClick = value; NotifyDataSetChanged(); }
         }
 
-        public override void OnAttachedToRecyclerView(AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
+        public ICommand ItemLongClick
         {
-            base.OnAttachedToRecyclerView(recyclerView);
-            _views.Add(recyclerView);
+            get => _itemLongClick;
+            set { if (ReferenceEquals(_itemLongClick, value)) return; _itemLongClick = value; NotifyDataSetChanged(); }
         }
-
-        public override void OnDetachedFromRecyclerView(AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
-        {
-            _views.Remove(recyclerView);
-            base.OnDetachedFromRecyclerView(recyclerView);
-        }
-
-        public ICommand ItemLongClick { get; set; }
 
         public IMvxTemplateSelector ItemTemplateSelector { get; set; }
 
@@ -235,8 +218,8 @@ namespace MvvmCross.DroidX.RecyclerView
             if (holder is IMvxRecyclerViewHolder viewHolder)
             {
                 viewHolder.DataContext = GetItem(position);
-                viewHolder.Click ??= ItemClick;
-                viewHolder.LongClick ??= ItemLongClick;
+                viewHolder.Click = ItemClick;
+                viewHolder.LongClick = ItemLongClick;
             }
         }
 
