@@ -26,6 +26,7 @@ static class Program
 
     static string _lastPrinted;
     static int _externalSeen;
+    static int _visitsSeen;
     static bool _printedInStep;
     static int _resumedInStep;
     const int MaxPrintsPerStep = 12;
@@ -59,7 +60,8 @@ static class Program
         Console.WriteLine($"[host] data folder: {data}");
         Console.WriteLine($"[host] camera picture: {DeviceCamera.PictureFile ?? "(blank page)"}");
 
-        if (cms) StartCms();
+        if (cms) StartStandIn("Cms", "cms.sh", "CMS_URL", "https://localhost:44380");
+        StartStandIn("Gateway", "gateway.sh", "GATEWAY_URL", "https://localhost:44381");
 
         // The app's assemblies sit next to this program: load them so their types can be found.
         var app = LoadAppAssemblies();
@@ -153,17 +155,19 @@ static class Program
         catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
     }
 
-    static void StartCms()
+    /// <summary>Starts a server stand-in under stubs/ (the CMS, the gateway) with its script, unless one already answers at its address.</summary>
+    static void StartStandIn(string name, string script, string urlVariable, string defaultUrl)
     {
         var root = FindRepoRoot();
-        if (root == null) { Console.Error.WriteLine("[host] stubs/Cms not found: the CMS stand-in is not started"); return; }
-        var cms = Path.Combine(root, "stubs", "Cms");
-        if (Run(Path.Combine(cms, "cms.sh"), "status", quiet: true) == 0) { Console.WriteLine("[host] CMS stand-in is running"); return; }
+        if (root == null) { Console.Error.WriteLine($"[host] stubs/{name} not found: the {name} stand-in is not started"); return; }
+        var dir = Path.Combine(root, "stubs", name);
+        if (Run(Path.Combine(dir, script), "status", quiet: true) == 0) { Console.WriteLine($"[host] {name} stand-in is running"); return; }
         // Started from elsewhere (another checkout, a test run): whatever listens at its address serves.
-        var url = new Uri(Environment.GetEnvironmentVariable("CMS_URL") ?? "https://localhost:44380");
-        if (Listens(url)) { Console.WriteLine($"[host] CMS stand-in answers at {url}"); return; }
-        if (!File.Exists(Path.Combine(cms, "certs", "cms.crt"))) Run(Path.Combine(cms, "make-certs.sh"), "", quiet: false);
-        if (Run(Path.Combine(cms, "cms.sh"), "start", quiet: false) != 0) Console.Error.WriteLine("[host] the CMS stand-in did not start: the app goes on without it");
+        var url = new Uri(Environment.GetEnvironmentVariable(urlVariable) ?? defaultUrl);
+        if (Listens(url)) { Console.WriteLine($"[host] {name} stand-in answers at {url}"); return; }
+        var certs = Path.Combine(root, "stubs", "Cms", "certs");
+        if (!File.Exists(Path.Combine(certs, "cms.crt"))) Run(Path.Combine(root, "stubs", "Cms", "make-certs.sh"), "", quiet: false);
+        if (Run(Path.Combine(dir, script), "start", quiet: false) != 0) Console.Error.WriteLine($"[host] the {name} stand-in did not start: the app goes on without it");
     }
 
     static bool Listens(Uri url)
@@ -299,6 +303,9 @@ static class Program
             var i = external[_externalSeen];
             Console.WriteLine($"[outside the app] {i.Action} {i.Data}");
         }
+        var visits = DeviceBrowser.Visits;
+        for (; _visitsSeen < visits.Count; _visitsSeen++)
+            Console.WriteLine($"[browser] {visits[_visitsSeen]}");
         Console.WriteLine(new string('-', 72));
     }
 

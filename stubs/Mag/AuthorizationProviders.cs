@@ -1,9 +1,12 @@
 // Stand-in for the Xamarin.Mag gateway SDK (MAG client; not in the tree): the sign-in providers, OAuth authorization code (browser) and
-// SAML artifact (DigiD app, "app2app"). They build the sign-in address from the app's configuration, but exchanging a code or artifact for an
-// authorization is the gateway's sign-in service, which isn't here: that step always fails with MagAuthorizationException.
+// SAML artifact (DigiD app, "app2app"). They build the sign-in address from the app's configuration and exchange what the sign-in sends back
+// (a code, an artifact) at the gateway's token endpoint (TokenEndpoint.Path below its ServerEndpoint) for an authorization; a refused or
+// unanswered exchange fails with MagAuthorizationException.
 using System;
+using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
 
 namespace Xamarin.Mag
 {
@@ -68,8 +71,8 @@ namespace Xamarin.Mag
         }
 
         /// <summary>
-        /// Checks what the sign-in page sent back (the state must be the one of InitiateAuthorization), then fails: there is no
-        /// sign-in service here to exchange the code.
+        /// Checks what the sign-in page sent back (the state must be the one of InitiateAuthorization), then exchanges the code at the
+        /// gateway's token endpoint.
         /// </summary>
         public async Task<Authorization> RequestAuthorization(string code, string state)
         {
@@ -86,7 +89,13 @@ namespace Xamarin.Mag
                 _pendingState = null;
             }
 
-            throw new MagAuthorizationException("No sign-in service: the authorization code can't be exchanged here, so nobody is signed in");
+            return await TokenEndpoint.Exchange(Client, new Dictionary<string, string>
+            {
+                ["grant_type"] = "authorization_code",
+                ["code"] = code,
+                ["redirect_uri"] = Configuration.CallbackEndpoint ?? string.Empty,
+                ["client_id"] = Client.MagConfiguration.ClientId ?? string.Empty,
+            }).ConfigureAwait(false);
         }
     }
 
@@ -106,14 +115,55 @@ namespace Xamarin.Mag
         private string Flow { get; }
 
         /// <summary>
-        /// Fails: there is no sign-in service here to exchange the SAML artifact.
+        /// Exchanges the SAML artifact the ID app sent back at the gateway's token endpoint.
         /// </summary>
         public async Task<Authorization> RequestAuthorization(string samlArt, string relayState)
         {
             if (string.IsNullOrWhiteSpace(samlArt))
                 throw new ArgumentNullException(nameof(samlArt));
 
-            throw new MagAuthorizationException("No sign-in service: the SAML artifact can't be exchanged here, so nobody is signed in");
+            return await TokenEndpoint.Exchange(Client, new Dictionary<string, string>
+            {
+                ["grant_type"] = "saml_artifact",
+                ["SAMLart"] = samlArt,
+                ["RelayState"] = relayState ?? string.Empty,
+                ["flow"] = Flow ?? string.Empty,
+                ["client_id"] = Client.MagConfiguration.ClientId ?? string.Empty,
+            }).ConfigureAwait(false);
+        }
+    }
+
+    /// <summary>
+    /// The gateway's OAuth token endpoint: a form POST on the anonymous client that answers an access token.
+    /// </summary>
+    internal static class TokenEndpoint
+    {
+        internal const string Path = "auth/oauth/v2/token";
+
+        internal static async Task<Authorization> Exchange(MagClient client, Dictionary<string, string> form)
+        {
+            var request = new MagHttpRequest(Path) { HttpMethod = HttpMethod.Post, Body = new MagHttpFormBody(form) };
+            MagHttpJsonResponse<TokenAnswer> answer;
+            try
+            {
+                answer = await client.NetworkEngine.GetAnonymousHttpClient(client).Invoke<MagHttpJsonResponse<TokenAnswer>>(request).ConfigureAwait(false);
+            }
+            catch (MagHttpInvokeException ex)
+            {
+                throw new MagAuthorizationException("The sign-in service did not answer: " + ex.Message);
+            }
+
+            var token = answer.GetBody()?.AccessToken;
+            if (!answer.IsSuccessStatusCode || string.IsNullOrWhiteSpace(token))
+                throw new MagAuthorizationException($"The sign-in service refused the exchange ({answer.StatusCode}): {answer.GetStringBody()}");
+
+            return new Authorization(token);
+        }
+
+        internal class TokenAnswer
+        {
+            [JsonProperty("access_token")]
+            public string AccessToken { get; set; }
         }
     }
 }

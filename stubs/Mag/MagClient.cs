@@ -1,7 +1,6 @@
 // Stand-in for the Xamarin.Mag gateway SDK (MAG client; not in the tree): the client's state machine (Initializing, then NotActivated or
 // Authenticated; Activated and Authenticated after a sign-in; Destroyed; Corrupt), its storages and its state-change events.
-// Signing in goes through the gateway's sign-in service, which isn't here: the client is signed in only when Authorize is handed an
-// Authorization, which nothing in this stand-in makes (a test can make its own).
+// The client is signed in when Authorize is handed an Authorization, which the sign-in providers get from the gateway's token endpoint.
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,6 +1,8 @@
 // Stand-in for the Xamarin.Mag gateway SDK (MAG client; not in the tree): a request to the gateway, its endpoint relative to the
-// configured ServerEndpoint, and its JSON body (written with Newtonsoft.Json).
+// configured ServerEndpoint, and its JSON body (written with Newtonsoft.Json) or form body (the sign-in's token exchange).
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 
@@ -63,5 +65,22 @@ namespace Xamarin.Mag
             : base(content)
         {
         }
+    }
+
+    /// <summary>
+    /// A form body (application/x-www-form-urlencoded), as the OAuth token endpoint takes it.
+    /// </summary>
+    internal class MagHttpFormBody : MagHttpBody
+    {
+        private readonly Dictionary<string, string> _fields;
+
+        internal MagHttpFormBody(Dictionary<string, string> fields)
+        {
+            _fields = fields;
+        }
+
+        public override string ContentType => "application/x-www-form-urlencoded";
+
+        public override byte[] GetBytes() => Encoding.UTF8.GetBytes(string.Join("&", _fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value ?? string.Empty))));
     }
 }

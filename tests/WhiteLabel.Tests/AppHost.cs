@@ -110,6 +110,9 @@ namespace WhiteLabel.Tests
                 return main;
             if (mode == DemoMode.Off)
             {
+                // A signed-in user (the live tests) is removed as logging out for good does: the splash opens the wizard.
+                if (await LoginController.Instance.GetUser() != null)
+                    await OnMain(() => LoginController.LogoutAndClearStack());
                 var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w.C_Preview != null);
                 Wizard = wizard;
                 await OnMain(() => wizard.C_Preview.Execute(null));
@@ -122,6 +125,57 @@ namespace WhiteLabel.Tests
                 await OnMain(() => LoginController.NavigateToMain(true));
             }
             return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
+        }
+
+        /// <summary>The PIN the stand-in user creates when signing in.</summary>
+        public const string Pin = "27183";
+
+        /// <summary>
+        /// The stand-in user signed in (not the demo), on main: as a new user does it, through the wizard, the
+        /// terms, the portal's login (the browser stand-in loads the gateway stand-in's sign-in page, whose
+        /// redirect completes the login) and the PIN, created twice. Returns the signed-in main at once when
+        /// there is one, unless <paramref name="anew"/> asks for a new sign-in.
+        /// </summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> SignIn(bool anew = false)
+        {
+            // The start has opened its first screen.
+            await WaitFor(() => Navigation.Stack.LastOrDefault(), v => v != null && v is not Teltarex.WhiteLabel.Core.ViewModels.Common.SplashViewModel);
+            var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
+            if (!anew && main != null && LoginController.Instance.DemoModusActive == DemoMode.Off && LoginController.Instance.IsLoggedIn)
+                return main;
+
+            // A demo or an earlier user is removed first, as logging out for good does.
+            var before = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>();
+            await OnMain(() => LoginController.LogoutAndClearStack());
+            var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w != before && w.C_StartApp.CanExecute(null));
+            await TapText(wizard.C_StartApp.Text);
+            await TapText((await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.TermsViewModel>(t => t.C_Accept != null)).C_Accept.Text);
+            await TapText((await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalViewModel>(p => p.C_Login != null)).C_Login.Text);
+            await EnterPin(Teltarex.WhiteLabel.Core.PincodeMode.Create, Pin);
+            await EnterPin(Teltarex.WhiteLabel.Core.PincodeMode.Repeat, Pin);
+            return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
+        }
+
+        /// <summary>Taps the PIN's digits on the PIN screen once it asks in <paramref name="mode"/>.</summary>
+        public static async Task EnterPin(Teltarex.WhiteLabel.Core.PincodeMode mode, string pin)
+        {
+            await Screen<Teltarex.WhiteLabel.Core.ViewModels.Security.CodeViewModel>(c => c.Mode == mode && c.EnteredCodeLength == 0 && c.C_EnterCode?.CanExecute(null) == true);
+            foreach (var digit in pin)
+                await TapText(digit.ToString());
+        }
+
+        /// <summary>
+        /// Taps the view showing <paramref name="text"/> on the screen in front (the newest dialog, else the top
+        /// activity), as the host's "tap" does, once there is one that takes the tap.
+        /// </summary>
+        public static async Task TapText(string text)
+        {
+            var tapped = await WaitFor(() =>
+            {
+                var root = Android.App.ActivityHost.Dialogs.LastOrDefault()?.Window.DecorView ?? Android.App.ActivityHost.Current?.Window.DecorView;
+                return root != null && Android.Views.ViewTreePrinter.Tap(root, text);
+            }, done => done);
+            Assert.True(tapped, $"Nothing to tap showing \"{text}\" on {Android.App.ActivityHost.Current?.GetType().Name}");
         }
 
         /// <summary>

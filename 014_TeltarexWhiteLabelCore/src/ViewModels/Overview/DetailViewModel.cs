@@ -7,6 +7,7 @@ using Teltarex.WhiteLabel.Core.BL.Contracts;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Overview;
 using Teltarex.WhiteLabel.Core.Common;
 using Teltarex.WhiteLabel.Core.Common.Extensions;
+using Teltarex.WhiteLabel.Core.Controllers.Data;
 using Teltarex.WhiteLabel.Core.DAL;
 using Zaldenia.Core;
 using Zaldenia.Core.Attributes;
@@ -29,7 +30,12 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Overview
             IsLoading = true;
             try
             {
-                var items = new List<IListItem> { new TileButtonHelper() };
+                var welcome = new TileButtonHelper
+                {
+                    // The account holder's name; without account data the header keeps its placeholder.
+                    DisplayWelcome = await GetService<DataController>().GetAccountData().ContinueWith(t => t.IsFaulted ? null : t.Result?.Name),
+                };
+                var items = new List<IListItem> { welcome };
                 items.AddRange(await GetNotifications());
                 Items = items.ToAppObservableCollection();
             }

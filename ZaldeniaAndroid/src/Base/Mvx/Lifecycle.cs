@@ -17,7 +17,8 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
     /// <summary>
     /// The Android application: on create it runs the MvvmCross setup <typeparamref name="TSetup"/>
     /// (presenter, views, bindings, the core app <typeparamref name="TApp"/>), registers the
-    /// platform's singletons and initialises the core app.
+    /// platform's singletons and initialises the core app. Essentials' Platform is initialised with the
+    /// application first, so it follows the activity in front (Platform.CurrentActivity).
     /// </summary>
     public abstract class BaseApplication<TSetup, TApp> : global::Android.App.Application
         where TSetup : MvxAndroidSetup<TApp>, new()
@@ -38,6 +39,7 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
         public override void OnCreate()
         {
             base.OnCreate();
+            Microsoft.Maui.ApplicationModel.Platform.Init(this);
             Setup = new TSetup();
             Setup.Initialize(this);
             ZaldeniaBindings.EnsureRegistered();

@@ -5,7 +5,8 @@
 // flags); Finish pauses, resumes the one below (with OnActivityResult when it asked for a result) and
 // destroys. Calls made while a transition runs (an activity starting another in OnCreate) are queued
 // and run right after it, like Android defers them. Intents that name no activity of the app (a URL
-// to view, a number to call) are kept in ExternalIntents.
+// to view, a number to call) are kept in ExternalIntents; an http(s) address among them opens in the
+// browser stand-in (DeviceBrowser).
 using System.IO;
 using System.Reflection;
 using Android.Content;
@@ -160,6 +161,7 @@ namespace Android.App
             {
                 lock (_lock) _external.Add(intent);
                 ExternalIntentStarted?.Invoke(null, intent);
+                if (DeviceBrowser.Takes(intent)) DeviceBrowser.Open(intent);
                 return;
             }
             var caller = from as Activity ?? (from as ContextWrapper)?.BaseContext as Activity;
@@ -398,7 +400,10 @@ namespace Android.App
             return null;
         }
 
-        /// <summary>An app activity whose intent filter takes the intent's action (and data scheme, when it has data).</summary>
+        /// <summary>True when an activity of the app takes the intent by its intent filter.</summary>
+        internal static bool AppTakes(Intent intent) => FindActivityForIntent(intent) != null;
+
+        /// <summary>An app activity whose intent filter takes the intent's action (and data scheme, host and path prefix, when it has data).</summary>
         static Type FindActivityForIntent(Intent intent)
         {
             if (intent.Action == null || intent.Package != null && intent.Package != PackageName) return null;
@@ -415,7 +420,12 @@ namespace Android.App
                     {
                         if (f.Actions?.Contains(intent.Action) != true) continue;
                         var schemes = (f.DataSchemes ?? Array.Empty<string>()).Concat(f.DataScheme == null ? Array.Empty<string>() : new[] { f.DataScheme }).ToArray();
-                        if (scheme == null ? schemes.Length == 0 : schemes.Any(s => ResolveValue(s) == scheme)) return t;
+                        if (scheme == null ? schemes.Length != 0 : !schemes.Any(s => ResolveValue(s) == scheme)) continue;
+                        var hosts = (f.DataHosts ?? Array.Empty<string>()).Append(f.DataHost).Where(h => h != null).Select(ResolveValue).ToArray();
+                        var prefixes = (f.DataPathPrefixes ?? Array.Empty<string>()).Append(f.DataPathPrefix).Where(p => p != null).Select(ResolveValue).ToArray();
+                        if (hosts.Length > 0 && !hosts.Contains(intent.Data?.Host)) continue;
+                        if (prefixes.Length > 0 && !prefixes.Any(p => intent.Data?.Path?.StartsWith(p) == true)) continue;
+                        return t;
                     }
                 }
             }
