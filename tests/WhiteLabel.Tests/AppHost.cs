@@ -110,8 +110,9 @@ namespace WhiteLabel.Tests
                 return main;
             if (mode == DemoMode.Off)
             {
-                // A signed-in user (the live tests) is removed as logging out for good does: the splash opens the wizard.
-                if (await LoginController.Instance.GetUser() != null)
+                // A signed-in user or the blocked screen (the live tests) is left as logging out for good does: the splash opens the wizard.
+                await Started();
+                if (Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>() == null)
                     await OnMain(() => LoginController.LogoutAndClearStack());
                 var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w.C_Preview != null);
                 Wizard = wizard;
@@ -131,30 +132,42 @@ namespace WhiteLabel.Tests
         public const string Pin = "27183";
 
         /// <summary>
-        /// The stand-in user signed in (not the demo), on main: as a new user does it, through the wizard, the
+        /// The stand-in user signed in (not the demo), on main, ready for links: as a new user does it, through the wizard, the
         /// terms, the portal's login (the browser stand-in loads the gateway stand-in's sign-in page, whose
         /// redirect completes the login) and the PIN, created twice. Returns the signed-in main at once when
         /// there is one, unless <paramref name="anew"/> asks for a new sign-in.
         /// </summary>
         public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> SignIn(bool anew = false)
         {
-            // The start has opened its first screen.
-            await WaitFor(() => Navigation.Stack.LastOrDefault(), v => v != null && v is not Teltarex.WhiteLabel.Core.ViewModels.Common.SplashViewModel);
+            await Start();
             var main = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>();
             if (!anew && main != null && LoginController.Instance.DemoModusActive == DemoMode.Off && LoginController.Instance.IsLoggedIn)
-                return main;
+                return await Asked(main);
 
-            // A demo or an earlier user is removed first, as logging out for good does.
+            await TapText((await Portal()).C_Login.Text);
+            await EnterPin(Teltarex.WhiteLabel.Core.PincodeMode.Create, Pin);
+            await EnterPin(Teltarex.WhiteLabel.Core.PincodeMode.Repeat, Pin);
+            return await Asked(await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main));
+        }
+
+        /// <summary>
+        /// The portal's login screen as a new user reaches it: the wizard (a demo or an earlier user is removed
+        /// first, as logging out for good does), then the terms.
+        /// </summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalViewModel> Portal()
+        {
+            await Started();
             var before = Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>();
             await OnMain(() => LoginController.LogoutAndClearStack());
             var wizard = await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.WizardViewModel>(w => w != before && w.C_StartApp.CanExecute(null));
             await TapText(wizard.C_StartApp.Text);
             await TapText((await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.TermsViewModel>(t => t.C_Accept != null)).C_Accept.Text);
-            await TapText((await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalViewModel>(p => p.C_Login != null)).C_Login.Text);
-            await EnterPin(Teltarex.WhiteLabel.Core.PincodeMode.Create, Pin);
-            await EnterPin(Teltarex.WhiteLabel.Core.PincodeMode.Repeat, Pin);
-            return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
+            return await Screen<Teltarex.WhiteLabel.Core.ViewModels.Onboarding.PortalViewModel>(p => p.C_Login?.CanExecute(null) == true);
         }
+
+        /// <summary>The start has opened its first screen after the splash.</summary>
+        private static Task Started()
+            => WaitFor(() => Navigation.Stack.LastOrDefault(), v => v != null && v is not Teltarex.WhiteLabel.Core.ViewModels.Common.SplashViewModel);
 
         /// <summary>Taps the PIN's digits on the PIN screen once it asks in <paramref name="mode"/>.</summary>
         public static async Task EnterPin(Teltarex.WhiteLabel.Core.PincodeMode mode, string pin)
@@ -173,7 +186,8 @@ namespace WhiteLabel.Tests
             var tapped = await WaitFor(() =>
             {
                 var root = Android.App.ActivityHost.Dialogs.LastOrDefault()?.Window.DecorView ?? Android.App.ActivityHost.Current?.Window.DecorView;
-                return root != null && Android.Views.ViewTreePrinter.Tap(root, text);
+                // The first view showing it whose tap someone takes (a dialog's title may show its button's text).
+                return root != null && Android.Views.ViewTreePrinter.VisibleViews(root).Where(v => Android.Views.ViewTreePrinter.TextOf(v) == text).Any(Android.Views.ViewTreePrinter.Tap);
             }, done => done);
             Assert.True(tapped, $"Nothing to tap showing \"{text}\" on {Android.App.ActivityHost.Current?.GetType().Name}");
         }
@@ -208,9 +222,14 @@ namespace WhiteLabel.Tests
         /// The persistent demo's main screen, shown and ready for links. Unlike the preview it asks once
         /// whether to allow notifications; the user says no (the default).
         /// </summary>
-        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> ShownDebugDemo()
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> ShownDebugDemo() => await Asked(await DebugDemo());
+
+        /// <summary>
+        /// Main, shown and ready for links, once the user said no to its one question whether to allow
+        /// notifications (the persistent demo and a signed-in user get it).
+        /// </summary>
+        private static async Task<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel> Asked(Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel main)
         {
-            var main = await DebugDemo();
             if (!main.SaveToNavigate)
                 await OnMain(main.ViewAppeared);
             var asked = await WaitFor(() => Navigation.GetViewModel<Zaldenia.Core.ViewModels.DialogViewModel>(), d => d != null || main.SaveToNavigate);

@@ -182,11 +182,13 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
         /// <summary>
         /// After the sign-in at the gateway: a new PIN is chosen, which stores the access values and
-        /// unlocks the user, then the main screen opens.
+        /// unlocks the user, then the main screen opens. Data cached before the sign-in (asked without
+        /// a gateway session, so failed) is dropped, as a start does.
         /// </summary>
         public static async Task OnLoginCompleted()
         {
             var controller = Instance;
+            await AppCore.ClearAllCacheData();
             if (await controller.GetUser() == null)
                 await CreateUser();
 
@@ -204,7 +206,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
         /// <summary>
         /// Opens the PIN screen; without a helper it asks the PIN of the stored user and then opens
-        /// the main screen.
+        /// the main screen. The gateway session lives only in the MAG client's memory (MemoryStorage):
+        /// when the user has none, as after a new start, the expired screen offers the sign-in again.
         /// </summary>
         public static Task OpenLoginPage(CodeHelper helper)
         {
@@ -212,7 +215,9 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             helper ??= new CodeHelper(PincodeMode.Validate, false)
             {
                 ValidateFunction = async pin => (await controller.Login(pin)).IsSucces,
-                Completion = _ => NavigateToMain(false),
+                Completion = _ => controller.DemoModusActive == DemoMode.Off && !controller.GetService<MagController>().IsAuthenticated
+                    ? controller.DoNavigate(AppData.GetExternalViewModel(ExternalViewModelType.LoginExpired))
+                    : NavigateToMain(false),
             };
 
             var codeViewModelType = AppData.GetCodeViewModelType();
