@@ -42,6 +42,8 @@ app.Use(signIn.RequireToken);
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
 signIn.Map(app);
 Account.Map(app, data);
+LetterEndpoints.Map(app, data);
+AccountServiceEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
