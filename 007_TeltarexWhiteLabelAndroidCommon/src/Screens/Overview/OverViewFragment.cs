@@ -52,6 +52,8 @@ namespace Teltarex.WhiteLabel.Android.Common.Screens.Overview
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.OneToAllNotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.OneToAllNotificationHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.OwnRiskNotificationItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.OwnRiskNotificationHelper));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.ImageNotificationHelperItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.ImageNotificationHelper));
+            _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.SuggestionNotificationHelperItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.SuggestionNotificationHelper));
+            _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.SuggestionNotificationHelperBodyItem), typeof(Teltarex.WhiteLabel.Core.BL.Helpers.Overview.SuggestionNotificationHelperBody));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.HtmlItemView), typeof(Zaldenia.Core.BL.List.HtmlListItem));
             _list.AddSelector(typeof(Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.PlaceholderView), typeof(Zaldenia.Core.BL.Contracts.IListItem));
 
