@@ -1,4 +1,3 @@
-using System.IO;
 using System.Net.Http;
 using System.Text.Json.Nodes;
 using MvvmCross;
@@ -19,14 +18,7 @@ namespace WhiteLabel.Tests
     public class LiveTests
     {
         /// <summary>The stand-in user's account record in the gateway stand-in's data (data/account.json).</summary>
-        private static JsonNode Account()
-        {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "Gateway", "data", "account.json")))
-                dir = dir.Parent;
-            var text = File.ReadAllText(Path.Combine(dir.FullName, "stubs", "Gateway", "data", "account.json"));
-            return JsonNode.Parse(text, documentOptions: new System.Text.Json.JsonDocumentOptions { CommentHandling = System.Text.Json.JsonCommentHandling.Skip })["Account"];
-        }
+        private static JsonNode Account() => AppHost.GatewayRecords("account")["Account"];
 
         /// <summary>Main shows the stand-in user's name, as the host prints the screen.</summary>
         private static async Task ShowsUsersName()
