@@ -331,5 +331,9 @@ namespace WhiteLabel.Tests
         public static System.Text.Json.Nodes.JsonNode GatewayRecords(string name)
             => System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(RepoRoot, "stubs", "Gateway", "data", name + ".json")),
                 documentOptions: new System.Text.Json.JsonDocumentOptions { CommentHandling = System.Text.Json.JsonCommentHandling.Skip, AllowTrailingCommas = true });
+
+        /// <summary>The gateway the app talks to (its mag_config.json's ServerEndpoint), for a test's own /_stub/ calls.</summary>
+        public static string Gateway { get; } = (string)System.Text.Json.Nodes.JsonNode.Parse(
+            File.ReadAllText(Path.Combine(RepoRoot, "002_TeltarexWhiteLabelAndroid", "Assets", "mag_config.json")))["ServerEndpoint"];
     }
 }

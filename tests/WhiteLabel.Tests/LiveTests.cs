@@ -104,7 +104,7 @@ namespace WhiteLabel.Tests
             try
             {
                 using var gateway = new HttpClient();
-                (await gateway.PostAsync("https://localhost:44381/_stub/signin/cancel", null)).EnsureSuccessStatusCode();
+                (await gateway.PostAsync(AppHost.Gateway + "/_stub/signin/cancel", null)).EnsureSuccessStatusCode();
 
                 await AppHost.TapText(portal.C_Login.Text);
 
