@@ -6,7 +6,8 @@
 // destroys. Calls made while a transition runs (an activity starting another in OnCreate) are queued
 // and run right after it, like Android defers them. Intents that name no activity of the app (a URL
 // to view, a number to call) are kept in ExternalIntents; one started for a result that a device app
-// answers (DeviceApps: the camera, a file picker) gets that result back.
+// answers (DeviceApps: the camera, a file picker) gets that result back; an http(s) address among them
+// opens in the browser stand-in (DeviceBrowser).
 using System.IO;
 using System.Reflection;
 using Android.Content;
@@ -165,6 +166,7 @@ namespace Android.App
                 // A device app asked for a result (the camera, a file picker) answers on the main looper.
                 if (requestCode >= 0 && caller != null && DeviceApps.Answer(intent, out var result, out var data))
                     Handler.Main.Post(() => caller.PerformActivityResult(requestCode, result, data));
+                if (DeviceBrowser.Takes(intent)) DeviceBrowser.Open(intent);
                 return;
             }
             Run(() => DoStart(caller, type, intent, requestCode));
@@ -402,7 +404,10 @@ namespace Android.App
             return null;
         }
 
-        /// <summary>An app activity whose intent filter takes the intent's action (and data scheme, when it has data).</summary>
+        /// <summary>True when an activity of the app takes the intent by its intent filter.</summary>
+        internal static bool AppTakes(Intent intent) => FindActivityForIntent(intent) != null;
+
+        /// <summary>An app activity whose intent filter takes the intent's action (and data scheme, host and path prefix, when it has data).</summary>
         static Type FindActivityForIntent(Intent intent)
         {
             if (intent.Action == null || intent.Package != null && intent.Package != PackageName) return null;
@@ -419,7 +424,12 @@ namespace Android.App
                     {
                         if (f.Actions?.Contains(intent.Action) != true) continue;
                         var schemes = (f.DataSchemes ?? Array.Empty<string>()).Concat(f.DataScheme == null ? Array.Empty<string>() : new[] { f.DataScheme }).ToArray();
-                        if (scheme == null ? schemes.Length == 0 : schemes.Any(s => ResolveValue(s) == scheme)) return t;
+                        if (scheme == null ? schemes.Length != 0 : !schemes.Any(s => ResolveValue(s) == scheme)) continue;
+                        var hosts = (f.DataHosts ?? Array.Empty<string>()).Append(f.DataHost).Where(h => h != null).Select(ResolveValue).ToArray();
+                        var prefixes = (f.DataPathPrefixes ?? Array.Empty<string>()).Append(f.DataPathPrefix).Where(p => p != null).Select(ResolveValue).ToArray();
+                        if (hosts.Length > 0 && !hosts.Contains(intent.Data?.Host)) continue;
+                        if (prefixes.Length > 0 && !prefixes.Any(p => intent.Data?.Path?.StartsWith(p) == true)) continue;
+                        return t;
                     }
                 }
             }
