@@ -44,6 +44,7 @@ signIn.Map(app);
 Account.Map(app, data);
 LetterEndpoints.Map(app, data);
 AccountServiceEndpoints.Map(app, data);
+ChatBotEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
