@@ -29,7 +29,7 @@ namespace WhiteLabel.Tests
                 Assert.True(await AppHost.TapView("IconSendChat"));
 
                 // The answer of the topic "eigen risico" in data/chatbot.json, not its fallback.
-                const string answer = "Het verplicht eigen risico is in 2026 € 385. U betaalt het voor de meeste zorg uit de basisverzekering, niet voor de huisarts.";
+                var answer = (string)AppHost.GatewayRecords("chatbot")["Topics"][0]["Text"][0];
                 var answered = await AppHost.WaitFor(() => ViewTreePrinter.VisibleViews(screen).OfType<Android.Webkit.WebView>().Any(w => w.PageText == answer), found => found);
                 Assert.True(answered, ViewTreePrinter.Print(screen, false));
             }
