@@ -29,9 +29,11 @@ public static class DeclarationEndpoints
 
     public static void Map(WebApplication app, GatewayData data)
     {
-        app.MapGet(Robin + "/beschikbaar", () => Answer(data, records => Ok(records["Beschikbaar"])));
+        var module = new ModuleRecords(data, "declarations");
 
-        app.MapPost(Robin + "/start_indienen", Post(data, (records, body) =>
+        app.MapGet(Robin + "/beschikbaar", () => module.Answer(records => Ok(records["Beschikbaar"])));
+
+        app.MapPost(Robin + "/start_indienen", module.Post((records, body) =>
         {
             // What the app sends (brand, origin, attempt, previous nota) is kept with the nota.
             var nota = body?.DeepClone().AsObject() ?? new JsonObject();
@@ -43,7 +45,7 @@ public static class DeclarationEndpoints
             return GatewayData.Json(new JsonObject { ["NotaId"] = (string)nota["NotaId"], ["Files"] = new JsonArray(), ["Fouten"] = new JsonArray() });
         }));
 
-        app.MapPost(Robin + "/bestand", Post(data, (records, body) =>
+        app.MapPost(Robin + "/bestand", module.Post((records, body) =>
         {
             if (Nota(records, body, Submitting) is not { } nota)
                 return RobinError(body, "NOTA_ONBEKEND", "Geen nota in behandeling met dit notaID.");
@@ -53,7 +55,7 @@ public static class DeclarationEndpoints
             return GatewayData.Json(new JsonObject { ["bestandsId"] = (string)file["bestandsId"], ["status"] = "Ok" });
         }));
 
-        app.MapPost(Robin + "/verwijder_bestand", Post(data, (records, body) =>
+        app.MapPost(Robin + "/verwijder_bestand", module.Post((records, body) =>
         {
             var files = Nota(records, body, Submitting)?["Bestanden"].AsArray();
             var file = files?.FirstOrDefault(f => (string)f["bestandsId"] == (string)body["bestandsId"]);
@@ -64,7 +66,7 @@ public static class DeclarationEndpoints
             return Ok("Ok");
         }));
 
-        app.MapPost(Robin + "/start_verwerking", Post(data, (records, body) =>
+        app.MapPost(Robin + "/start_verwerking", module.Post((records, body) =>
         {
             if (Nota(records, body, Submitting) is not { } nota)
                 return RobinError(body, "NOTA_ONBEKEND", "Geen nota in behandeling met dit notaID.");
@@ -85,7 +87,7 @@ public static class DeclarationEndpoints
             return GatewayData.Json(new JsonObject { ["Status"] = "Ok", ["Fouten"] = new JsonArray() });
         }));
 
-        app.MapPost(Robin + "/annuleer_declaratie", Post(data, (records, body) =>
+        app.MapPost(Robin + "/annuleer_declaratie", module.Post((records, body) =>
         {
             if (Nota(records, body, Submitting, RequestData) is not { } nota)
                 return RobinError(body, "NOTA_ONBEKEND", "Geen nota in behandeling met dit notaID.");
@@ -95,12 +97,12 @@ public static class DeclarationEndpoints
             return Ok("Ok");
         }));
 
-        app.MapGet(RobinStatus + "/status", (string notaID) => Answer(data, records =>
+        app.MapGet(RobinStatus + "/status", (string notaID) => module.Answer(records =>
             Nota(records, new JsonObject { ["notaID"] = notaID }) is { } nota
                 ? GatewayData.Json(new JsonObject { ["status"] = (string)nota["status"], ["toelichtingStatus"] = (string)nota["toelichtingStatus"], ["opTeVragenGegevens"] = nota["opTeVragenGegevens"]?.DeepClone() })
                 : RobinError(new JsonObject { ["notaID"] = notaID }, "NOTA_ONBEKEND", "Geen nota met dit notaID.")));
 
-        app.MapGet(RobinStatus + "/openstaand", (string merk) => Answer(data, records =>
+        app.MapGet(RobinStatus + "/openstaand", (string merk) => module.Answer(records =>
         {
             // Open: processed, not cancelled, and the app has not yet fed back that it showed this status.
             var open = new JsonArray(records["Notas"].AsArray()
@@ -110,7 +112,7 @@ public static class DeclarationEndpoints
             return GatewayData.Json(new JsonObject { ["aantalOpenstaandeNotas"] = open.Count, ["Notas"] = open, ["Fouten"] = new JsonArray() });
         }));
 
-        app.MapPost(RobinStatus + "/terugkoppeling_ontvangen", Post(data, (records, body) =>
+        app.MapPost(RobinStatus + "/terugkoppeling_ontvangen", module.Post((records, body) =>
         {
             if (Nota(records, body) is not { } nota)
                 return RobinError(body, "NOTA_ONBEKEND", "Geen nota met dit notaID.");
@@ -119,7 +121,7 @@ public static class DeclarationEndpoints
             return Ok("Ok");
         }));
 
-        app.MapPost(RobinStatus + "/aanvullen_gegevens", Post(data, (records, body) =>
+        app.MapPost(RobinStatus + "/aanvullen_gegevens", module.Post((records, body) =>
         {
             if (Nota(records, body, RequestData) is not { } nota)
                 return RobinError(body, "NOTA_ONBEKEND", "Geen nota die om gegevens vraagt met dit notaID.");
@@ -133,12 +135,12 @@ public static class DeclarationEndpoints
             return GatewayData.Json(new JsonObject { ["status"] = Accepted, ["toelichtingStatus"] = null });
         }));
 
-        app.MapPost("/documenten/v2/api/restitutiedeclaraties", Post(data, (records, _) => GatewayData.Json(new JsonArray(records["Declaraties"].AsArray()
+        app.MapPost("/documenten/v2/api/restitutiedeclaraties", module.Post((records, _) => GatewayData.Json(new JsonArray(records["Declaraties"].AsArray()
             .OrderByDescending(d => (string)d["Ontvangstdatum"], StringComparer.Ordinal)
             .Select(d => (JsonNode)new JsonObject { ["DeclaratieKey"] = (string)d["DeclaratieKey"], ["Titel"] = (string)d["Titel"], ["Ontvangstdatum"] = (string)d["Ontvangstdatum"] })
             .ToArray()))));
 
-        app.MapPost(Restitution, Post(data, (records, body) => Declaration(records, body) is { } declaration
+        app.MapPost(Restitution, module.Post((records, body) => Declaration(records, body) is { } declaration
             ? GatewayData.Json(new JsonObject
             {
                 ["Status"] = declaration["Status"]?.DeepClone(),
@@ -149,16 +151,16 @@ public static class DeclarationEndpoints
             })
             : Results.NotFound()));
 
-        app.MapPost(Restitution + "/regels", Post(data, (records, body) => Declaration(records, body) is { } declaration
+        app.MapPost(Restitution + "/regels", module.Post((records, body) => Declaration(records, body) is { } declaration
             ? GatewayData.Json(new JsonArray(Lines(declaration, body)?.AsArray().Select(Line).ToArray() ?? []))
             : Results.NotFound()));
 
-        app.MapPost(Restitution + "/details", Post(data, (records, body) =>
+        app.MapPost(Restitution + "/details", module.Post((records, body) =>
             Lines(Declaration(records, body), body)?.AsArray().FirstOrDefault(l => (string)l["Sleutel"] == (string)body["Sleutel"])?["Details"] is { } details
                 ? GatewayData.Json(details.DeepClone())
                 : Results.NotFound()));
 
-        app.MapPost("/documenten/v2/api/restitutiedeclaratie/bijlage", Post(data, (records, body) =>
+        app.MapPost("/documenten/v2/api/restitutiedeclaratie/bijlage", module.Post((records, body) =>
         {
             var declaration = Declaration(records, body);
             if ((string)declaration?["Bijlage"] is { } path)
@@ -170,23 +172,8 @@ public static class DeclarationEndpoints
                 : Results.Bytes(Convert.FromBase64String((string)file["bestandInhoud"]), (string)file["typeBestand"] == "pdf" ? "application/pdf" : "image/jpeg");
         }));
 
-        app.MapGet("/zorgverbruik/v2/api/submitclaims/InsuredPersons", () => Answer(data, records => GatewayData.Json(records["Verzekerden"].DeepClone())));
+        app.MapGet("/zorgverbruik/v2/api/submitclaims/InsuredPersons", () => module.Answer(records => GatewayData.Json(records["Verzekerden"].DeepClone())));
     }
-
-    /// <summary>Answers from the records of this module, under the records' lock.</summary>
-    private static IResult Answer(GatewayData data, Func<JsonNode, IResult> answer)
-    {
-        lock (data.Gate)
-            return answer(data.Records("declarations"));
-    }
-
-    /// <summary>A POST handler that reads the JSON body and then answers from the records.</summary>
-    private static Func<HttpRequest, Task<IResult>> Post(GatewayData data, Func<JsonNode, JsonNode, IResult> answer)
-        => async request =>
-        {
-            var body = await GatewayData.Body(request);
-            return Answer(data, records => answer(records, body));
-        };
 
     /// <summary>The nota the body names (notaID), if it is in one of the given statuses (any when none given).</summary>
     private static JsonNode Nota(JsonNode records, JsonNode body, params string[] statuses)

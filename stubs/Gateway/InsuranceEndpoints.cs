@@ -17,11 +17,13 @@ public static class InsuranceEndpoints
 
     public static void Map(WebApplication app, GatewayData data)
     {
-        app.MapGet("/verwerkingen/v2/api/Zorgpas/Verzekerden", () => Answer(data, records =>
+        var module = new ModuleRecords(data, "insurance");
+
+        app.MapGet("/verwerkingen/v2/api/Zorgpas/Verzekerden", () => module.Answer(records =>
             GatewayData.Json(Relations(records, "Relatienummer", "Naam", "Geboortedatum"))));
 
         // The index is the 1-based place in the list above (CareCardController numbers it so).
-        app.MapGet("/verwerkingen/v2/api/Zorgpas/Ophalen/{index:int}", (int index) => Answer(data, records =>
+        app.MapGet("/verwerkingen/v2/api/Zorgpas/Ophalen/{index:int}", (int index) => module.Answer(records =>
         {
             var insured = records["Verzekerden"].AsArray();
             return index >= 1 && index <= insured.Count
@@ -29,23 +31,23 @@ public static class InsuranceEndpoints
                 : Results.NotFound();
         }));
 
-        app.MapPost("/vergoedingen/v2/api/voorwaarden", Post(data, (records, body) =>
+        app.MapPost("/vergoedingen/v2/api/voorwaarden", module.Post((records, body) =>
             Covered(data, records, body, (string)body?["Year"], "Json_ConditionResponse.json", "Voorwaarden")));
 
         // The search keys are the insurer's words for its conditions; the app searches them itself.
-        app.MapPost("/vergoedingen/v2/api/voorwaarden/zoeksleutels", Post(data, (records, body) =>
+        app.MapPost("/vergoedingen/v2/api/voorwaarden/zoeksleutels", module.Post((records, body) =>
             Insured(records, body) == null ? Results.NotFound() : GatewayData.Json(data.AppJson(Demo + "Json_ConditionSearchKeyResponse.json"))));
 
-        app.MapPost("/vergoedingen/v2/api/snellecheck/verzekerden", Post(data, (records, _) => GatewayData.Json(new JsonObject
+        app.MapPost("/vergoedingen/v2/api/snellecheck/verzekerden", module.Post((records, _) => GatewayData.Json(new JsonObject
         {
             ["MagVerzekeringWijzigen"] = records["MagVerzekeringWijzigen"]?.DeepClone(),
             ["Verzekerden"] = Relations(records, "Relatienummer", "Naam", "Geboortedatum", "IsIngelogdeGebruiker", "SnelleCheckSituatie"),
         })));
 
-        app.MapPost("/vergoedingen/v2/api/snellecheck/vergoedingen", Post(data, (records, body) =>
+        app.MapPost("/vergoedingen/v2/api/snellecheck/vergoedingen", module.Post((records, body) =>
             Covered(data, records, body, null, "Json_CheckConditionResponse.json", "Onderwerpen")));
 
-        app.MapPost("/vergoedingen/v2/api/snellecheck/wijzigingen", Post(data, (records, body) =>
+        app.MapPost("/vergoedingen/v2/api/snellecheck/wijzigingen", module.Post((records, body) =>
         {
             if (Insured(records, body) is not { } insured)
                 return Results.NotFound();
@@ -63,19 +65,6 @@ public static class InsuranceEndpoints
             return GatewayData.Json(changes);
         }));
     }
-
-    private static IResult Answer(GatewayData data, Func<JsonNode, IResult> answer)
-    {
-        lock (data.Gate)
-            return answer(data.Records("insurance"));
-    }
-
-    private static Func<HttpRequest, Task<IResult>> Post(GatewayData data, Func<JsonNode, JsonNode, IResult> answer)
-        => async request =>
-        {
-            var body = await GatewayData.Body(request);
-            return Answer(data, records => answer(records, body));
-        };
 
     /// <summary>The insured persons with only the given fields, as the API gives them.</summary>
     private static JsonArray Relations(JsonNode records, params string[] fields)
