@@ -1,9 +1,10 @@
 // Stand-in for the insurer's insurance back end (care cards, reimbursement conditions and the quick check
 // of next year's changes; not served here): answers what 021's CareCardApiParser and ConditionApiParser
-// call, for the one user, from data/insurance.json (the insured persons, the insurance types each holds
-// this year and next, their care cards) and the reimbursement conditions in the app's demo data, read in
+// call, for the one user, from data/insurance.json (the insured persons, the insurance each holds this
+// year and next, their care cards) and the reimbursement conditions in the app's demo data, read in
 // place: each answer keeps the reimbursements of the insurance types that the insured person the request
-// names holds in the year it names (the quick check: this year and next; its changes: next year).
+// names holds in the year it names (the quick check: this year and next; its changes: next year), under
+// the names of that person's insurance.
 //   verwerkingen/v2/api/Zorgpas/Verzekerden, .../Zorgpas/Ophalen/{index}   the insured and a care card (PDF)
 //   vergoedingen/v2/api/voorwaarden, .../voorwaarden/zoeksleutels          conditions and their search keys
 //   vergoedingen/v2/api/snellecheck/verzekerden, .../vergoedingen, .../wijzigingen
@@ -57,7 +58,7 @@ public static class InsuranceEndpoints
             var categories = changes["Categorieen"].AsArray();
             foreach (var category in categories.ToList())
             {
-                Keep(category["Voorwaarden"].AsArray(), Types(insured, "volgendJaar"), true);
+                Keep(category["Voorwaarden"].AsArray(), Products(insured, "volgendJaar"), true);
                 if (category["Voorwaarden"].AsArray().Count == 0)
                     categories.Remove(category);
             }
@@ -73,9 +74,18 @@ public static class InsuranceEndpoints
     private static JsonNode Insured(JsonNode records, JsonNode body)
         => records["Verzekerden"].AsArray().FirstOrDefault(i => (string)i["Relatienummer"] == (string)body?["Relatienummer"]);
 
-    /// <summary>The insurance types the insured person holds in a year ("ditJaar", "volgendJaar"); none in another.</summary>
-    private static HashSet<int> Types(JsonNode insured, params string[] years)
-        => years.SelectMany(y => insured["Verzekeringen"]?[y ?? string.Empty]?.AsArray().Select(t => (int)t) ?? []).ToHashSet();
+    /// <summary>
+    /// The insurance the insured person holds in the given years ("ditJaar", "volgendJaar"; none in another):
+    /// its name by insurance type.
+    /// </summary>
+    private static Dictionary<int, string> Products(JsonNode insured, params string[] years)
+    {
+        var products = new Dictionary<int, string>();
+        foreach (var year in years)
+            foreach (var (type, name) in insured["Verzekeringen"]?[year ?? string.Empty]?.AsObject() ?? [])
+                products[int.Parse(type)] = (string)name;
+        return products;
+    }
 
     /// <summary>
     /// A demo file's list of conditions with the reimbursements of the types the named insured person holds:
@@ -87,19 +97,24 @@ public static class InsuranceEndpoints
             return Results.NotFound();
 
         var answer = data.AppJson(Demo + file);
-        var types = year == null ? Types(insured, "ditJaar", "volgendJaar") : Types(insured, YearKey(year));
-        Keep(answer[list].AsArray(), types, false);
+        var products = year == null ? Products(insured, "ditJaar", "volgendJaar") : Products(insured, YearKey(year));
+        Keep(answer[list].AsArray(), products, false);
         return GatewayData.Json(answer);
     }
 
-    /// <summary>Keeps in each condition only the reimbursements ("Vergoedingen") of the given insurance types.</summary>
-    private static void Keep(JsonArray conditions, HashSet<int> types, bool dropUncovered)
+    /// <summary>Keeps in each condition only the reimbursements ("Vergoedingen") of the person's insurance types, under its names.</summary>
+    private static void Keep(JsonArray conditions, Dictionary<int, string> products, bool dropUncovered)
     {
         foreach (var condition in conditions.ToList())
         {
             var compensations = condition["Vergoedingen"].AsArray();
-            foreach (var compensation in compensations.Where(c => !types.Contains((int)c["Verzekeringtype"])).ToList())
-                compensations.Remove(compensation);
+            foreach (var compensation in compensations.ToList())
+            {
+                if (products.TryGetValue((int)compensation["Verzekeringtype"], out var name))
+                    compensation["Subtitel"] = name;
+                else
+                    compensations.Remove(compensation);
+            }
             if (dropUncovered && compensations.Count == 0)
                 conditions.Remove(condition);
             // The quick check's condition has changed for this person when one of the reimbursements kept has.
