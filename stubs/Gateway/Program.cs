@@ -45,6 +45,8 @@ Account.Map(app, data);
 LetterEndpoints.Map(app, data);
 AccountServiceEndpoints.Map(app, data);
 ChatBotEndpoints.Map(app, data);
+DeclarationEndpoints.Map(app, data);
+InsuranceEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
