@@ -42,6 +42,7 @@ app.Use(signIn.RequireToken);
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
 signIn.Map(app);
 Account.Map(app, data);
+TransportEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
