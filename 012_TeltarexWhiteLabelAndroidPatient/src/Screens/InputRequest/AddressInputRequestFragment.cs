@@ -164,6 +164,21 @@ namespace Teltarex.WhiteLabel.Android.PatientTransport.Screens.InputRequest
             }
         }
 
+        /// <summary>
+        /// Bound to C_Send: kept for the send button, its icon shown on the button.
+        /// </summary>
+        public new Zaldenia.Core.Commands.ZaldeniaCommand SendCommand
+        {
+            get => _sendCommand;
+            set
+            {
+                _sendCommand = value;
+                base.SendCommand = value;
+                if ((value as Core.Contracts.IIconCommand)?.Icon is { } icon)
+                    _sendIcon.SetImageDrawable(icon.ToDrawable());
+            }
+        }
+
         private void OnSendClick(object? sender, EventArgs e)
         {
             // Does nothing until a command is present; the zip code text is passed as the command
