@@ -233,6 +233,12 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                             LatestResponseBeforeEdit = null;
                             LatestResponseForEdit = LatestResponse;
                             LatestResponse = t.Result;
+                            // A finished request or change is listed in the open authorization
+                            // lists, which reload it.
+                            if (LatestResponse.Status != null)
+                            {
+                                Controller.RefreshViewModels(RelationNumber);
+                            }
                             return true;
                         }
                         // Clearing LatestResponse on failure makes a later GetOutput return an
@@ -351,6 +357,11 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
         }
 
         protected abstract IEnumerable<BaseType> StartFlow();
+
+        /// <summary>
+        /// The relation number of the insured person the request or change is for.
+        /// </summary>
+        protected abstract string RelationNumber { get; }
 
         private IEnumerable<BaseType> SendAnswerFlow()
             => CreateANewFlow()

@@ -25,6 +25,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
 
         #endregion
 
+        protected override string RelationNumber => (FlowController as EditPatientTransportFlowController)?.EditRequest?.RelationNumber;
+
         /// <summary>
         /// Without an EditPatientTransportFlowController carrying an EditRequest the flow takes the
         /// error branch without calling the server.

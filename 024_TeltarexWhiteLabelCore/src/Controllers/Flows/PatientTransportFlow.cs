@@ -22,6 +22,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
     {
         List<PatientTransportInsured> Insured { get; set; }
         string SelectedRelation { get; set; }
+        protected override string RelationNumber => SelectedRelation;
         bool OpenedOverview { get; set; }
         bool EditInsured { get; set; }
 
