@@ -93,9 +93,14 @@ namespace MvvmCross.Platforms.Android.Core
             name == "netstandard" || name == "mscorlib" || name.StartsWith("xunit", StringComparison.Ordinal) ||
             name.StartsWith("SkiaSharp", StringComparison.Ordinal) || name.StartsWith("Newtonsoft", StringComparison.Ordinal) || name.StartsWith("SQLite", StringComparison.Ordinal);
 
-        /// <summary>Adds view-model/view pairs for views that name their view model as a type argument (MvxActivity&lt;TViewModel&gt;, ...).</summary>
+        /// <summary>
+        /// Adds view-model/view pairs for views that name their view model as a type argument (MvxActivity&lt;TViewModel&gt;, ...):
+        /// the first view naming a view model gets it, whichever view its base view model has (AppDialog's DialogViewModel
+        /// does not take DatePickerViewModel from DatePickerDialog).
+        /// </summary>
         protected virtual void InitializeViewsContainer(IMvxViewsContainer container)
         {
+            var named = new HashSet<Type>();
             foreach (var assembly in GetViewAssemblies())
             {
                 foreach (var type in TypesOf(assembly))
@@ -103,7 +108,7 @@ namespace MvvmCross.Platforms.Android.Core
                     if (type.IsAbstract || type.ContainsGenericParameters || !typeof(IMvxAndroidView).IsAssignableFrom(type))
                         continue;
                     var viewModelType = ViewModelTypeOf(type);
-                    if (viewModelType != null && !container.TryGetViewType(viewModelType, out _))
+                    if (viewModelType != null && named.Add(viewModelType))
                         container.Add(viewModelType, type);
                 }
             }
