@@ -315,5 +315,21 @@ namespace WhiteLabel.Tests
 
         public static Task<T> Screen<T>(Func<T, bool> condition = null) where T : class
             => WaitFor(() => Navigation.GetViewModel<T>(), v => v != null && (condition?.Invoke(v) ?? true));
+
+        /// <summary>The repository root (the folder holding stubs/), above the tests' folder.</summary>
+        public static string RepoRoot { get; } = FindRepoRoot();
+
+        private static string FindRepoRoot()
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs", "Gateway", "data")))
+                dir = dir.Parent;
+            return dir.FullName;
+        }
+
+        /// <summary>The gateway stand-in's records of one module, as it reads them (stubs/Gateway/data/NAME.json).</summary>
+        public static System.Text.Json.Nodes.JsonNode GatewayRecords(string name)
+            => System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(RepoRoot, "stubs", "Gateway", "data", name + ".json")),
+                documentOptions: new System.Text.Json.JsonDocumentOptions { CommentHandling = System.Text.Json.JsonCommentHandling.Skip, AllowTrailingCommas = true });
     }
 }
