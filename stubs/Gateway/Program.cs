@@ -47,6 +47,7 @@ AccountServiceEndpoints.Map(app, data);
 ChatBotEndpoints.Map(app, data);
 DeclarationEndpoints.Map(app, data);
 InsuranceEndpoints.Map(app, data);
+TransportEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
