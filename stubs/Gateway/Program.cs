@@ -41,6 +41,7 @@ app.Use(signIn.RequireToken);
 
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
 signIn.Map(app);
+new ChatEndpoints(data, config).Map(app);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
