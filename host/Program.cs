@@ -4,7 +4,7 @@
 //
 //   dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--no-cms] [--log]]
 //
-//   tap TEXT     clicks the view showing TEXT (or #id-name), or the list item / parent that takes the click
+//   tap TEXT     clicks the view showing TEXT (or #id-name, or by kinds Outer/Inner), or the list item / parent that takes the click
 //   type TEXT    types TEXT into the focused text field, else the first empty one
 //   back         the back key
 //   wait [S]     lets the app run S seconds (default 3) and prints the screen
@@ -62,6 +62,7 @@ static class Program
 
         if (cms) StartStandIn("Cms", "cms.sh", "CMS_URL", "https://localhost:44380");
         StartStandIn("Gateway", "gateway.sh", "GATEWAY_URL", "https://localhost:44381");
+        StartStandIn("Chat", "chat.sh", "CHAT_URL", "https://localhost:44382");
 
         // The app's assemblies sit next to this program: load them so their types can be found.
         var app = LoadAppAssemblies();
@@ -155,7 +156,7 @@ static class Program
         catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
     }
 
-    /// <summary>Starts a server stand-in under stubs/ (the CMS, the gateway) with its script, unless one already answers at its address.</summary>
+    /// <summary>Starts a server stand-in under stubs/ (the CMS, the gateway, the chat server) with its script, unless one already answers at its address.</summary>
     static void StartStandIn(string name, string script, string urlVariable, string defaultUrl)
     {
         var root = FindRepoRoot();
@@ -331,7 +332,9 @@ static class Program
                 string T(View v) => ViewTreePrinter.TextOf(v);
                 candidates = views.Where(v => T(v) == text)
                     .Concat(views.Where(v => string.Equals(T(v), text, StringComparison.OrdinalIgnoreCase)))
-                    .Concat(views.Where(v => T(v)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true));
+                    .Concat(views.Where(v => T(v)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true))
+                    // A view that shows no text (an icon button) by the kinds the screen prints, outer/inner.
+                    .Concat(text.Contains('/') ? Inside(views, text.Split('/')) : []);
             }
             // The first view showing it whose tap someone takes (the view, its list item or another parent).
             foreach (var v in candidates.Distinct())
@@ -339,6 +342,11 @@ static class Program
         }
         return false;
     }
+
+    /// <summary>The visible views of the last kind (class name as printed) inside one of the kind before it, and so on.</summary>
+    static IEnumerable<View> Inside(IEnumerable<View> views, string[] kinds) =>
+        kinds.Skip(1).Aggregate(views.Where(v => v.GetType().Name == kinds[0]),
+            (outer, kind) => outer.SelectMany(v => ViewTreePrinter.VisibleViews(v).Skip(1)).Where(v => v.GetType().Name == kind));
 
     static bool Type(string text)
     {
