@@ -169,6 +169,23 @@ namespace WhiteLabel.Tests
         private static Task Started()
             => WaitFor(() => Navigation.Stack.LastOrDefault(), v => v != null && v is not Teltarex.WhiteLabel.Core.ViewModels.Common.SplashViewModel);
 
+        /// <summary>
+        /// Opens the live chat over the screen in front, as its view does (it appears); its question about
+        /// notifications (at most once per ten days) is answered no, which starts the chat.
+        /// </summary>
+        public static async Task<Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel> OpenLiveChat()
+        {
+            await OnMain(() => Navigation.Navigate<Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel>());
+            var chat = await Screen<Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel>(c => c.Header != null);
+            await OnMain(chat.ViewAppeared);
+            Zaldenia.Core.ViewModels.DialogViewModel Ask() => Navigation.GetViewModels<Zaldenia.Core.ViewModels.DialogViewModel>()
+                .FirstOrDefault(d => d.Title == Zaldenia.Core.Extensions.Translate("AppChat_NotificationWarning_Title"));
+            await WaitFor(() => Ask() != null || !chat.ChatDisabled || chat.HasError, either => either);
+            if (Ask() is { } dialog)
+                await TapText(dialog.Commands[0].Text);
+            return chat;
+        }
+
         /// <summary>Taps the PIN's digits on the PIN screen once it asks in <paramref name="mode"/>.</summary>
         public static async Task EnterPin(Teltarex.WhiteLabel.Core.PincodeMode mode, string pin)
         {

@@ -105,14 +105,7 @@ namespace WhiteLabel.Tests
             {
                 for (var opened = 0; opened < 2; opened++)
                 {
-                    await AppHost.OnMain(() => AppHost.Navigation.Navigate<Live.ChatViewModel>());
-                    var chat = await AppHost.Screen<Live.ChatViewModel>(c => c.Header != null);
-                    await AppHost.OnMain(chat.ViewAppeared);
-                    // Without notifications on, the chat first asks for them (at most once per ten days); "no" starts it.
-                    DialogViewModel Ask() => AppHost.Navigation.GetViewModels<DialogViewModel>().FirstOrDefault(d => d.Title == "AppChat_NotificationWarning_Title".Translate());
-                    await AppHost.WaitFor(() => Ask() != null || !chat.ChatDisabled || chat.HasError, either => either);
-                    if (Ask() is { } dialog)
-                        await AppHost.OnMain(() => dialog.Commands[0].Execute(null));
+                    var chat = await AppHost.OpenLiveChat();
 
                     // The chat fills its list on the app's main thread, where WaitFor reads it: once the waiting message and the history are in.
                     IMessageItem[] Items() => chat.Items.ToArray();
