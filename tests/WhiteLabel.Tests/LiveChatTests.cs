@@ -82,6 +82,27 @@ namespace WhiteLabel.Tests
         private static async Task<bool> Shows(Live.ChatViewModel chat, Func<IMessageItem, bool> item) => await AppHost.WaitFor(() => chat.Items.ToArray().Any(item), shown => shown);
 
         [Fact]
+        public async Task A_chat_left_waiting_for_its_first_message_at_a_sign_in_takes_no_part_in_the_users_chat()
+        {
+            // The demo's chat waits for its first message when the sign-in clears the stack (it is not closed with its own close).
+            await AppHost.DebugDemo();
+            var waiting = await AppHost.OpenLiveChat();
+            await AppHost.WaitFor(() => waiting.ChatDisabled, disabled => !disabled);
+            var chat = await OpenChat();
+            try
+            {
+                var before = (await Call(HttpMethod.Get, "_stub/sessions")).AsArray().Count;
+                await Send("Vraag na de demo");
+                Assert.True(await Shows(chat, i => i is Message m && m.Text == "Vraag na de demo"));
+                Assert.Equal(before + 1, (await Call(HttpMethod.Get, "_stub/sessions")).AsArray().Count);
+            }
+            finally
+            {
+                await Close();
+            }
+        }
+
+        [Fact]
         public async Task A_message_reaches_the_agent_whose_answer_and_end_of_the_chat_show_and_the_chat_is_listed_afterwards()
         {
             const string question = "Wordt een bril vergoed?", answer = "Ja, tot 100 euro per twee jaar.";

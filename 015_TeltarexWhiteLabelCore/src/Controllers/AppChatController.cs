@@ -887,6 +887,12 @@ public class AppChatController : BaseController
         this.IsStopping = false;
         this.IsInitialized = false;
         this.InBackground = false;
+        // A start still waiting (for the first message) is cancelled before its token is dropped, and
+        // its slot given back as DoStop does; else it goes on and requests a second chat for the next
+        // user's first message.
+        this.StartTokenSource?.Cancel();
+        if (this.StartSemaphore.CurrentCount == 0)
+            this.StartSemaphore.Release();
         this.StartTokenSource = null;
         this.StartTask = null;
         this.StopTask = null;
