@@ -64,6 +64,7 @@ static class Program
 
         if (cms) StartStandIn("Cms", "cms.sh", "CMS_URL", "https://localhost:44380");
         StartStandIn("Gateway", "gateway.sh", "GATEWAY_URL", "https://localhost:44381");
+        StartStandIn("Chat", "chat.sh", "CHAT_URL", "https://localhost:44382");
 
         // The app's assemblies sit next to this program: load them so their types can be found.
         var app = LoadAppAssemblies();
@@ -157,7 +158,7 @@ static class Program
         catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
     }
 
-    /// <summary>Starts a server stand-in under stubs/ (the CMS, the gateway) with its script, unless one already answers at its address.</summary>
+    /// <summary>Starts a server stand-in under stubs/ (the CMS, the gateway, the chat server) with its script, unless one already answers at its address.</summary>
     static void StartStandIn(string name, string script, string urlVariable, string defaultUrl)
     {
         var root = FindRepoRoot();

@@ -48,6 +48,7 @@ ChatBotEndpoints.Map(app, data);
 DeclarationEndpoints.Map(app, data);
 InsuranceEndpoints.Map(app, data);
 TransportEndpoints.Map(app, data);
+new ChatEndpoints(data, config).Map(app);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
