@@ -8,27 +8,15 @@
 //   GET  /Upload/<name>                         images for pages and toggles
 // plus /_stub/... calls for tests (see CmsEndpoints.Admin). Start and stop it with cms.sh.
 using System.IO;
-using System.Security.Cryptography.X509Certificates;
+using WhiteLabel.Stubs;
 using WhiteLabel.Stubs.Cms;
 
 var builder = WebApplication.CreateBuilder(args);
 var config = builder.Configuration;
 var baseDir = builder.Environment.ContentRootPath;
-string PathOf(string key) => string.IsNullOrWhiteSpace(config[key]) ? null : Path.GetFullPath(Path.Combine(baseDir, config[key]));
-
-var certFile = PathOf("CertificateFile");
-var keyFile = PathOf("CertificateKeyFile");
-if (certFile == null || !File.Exists(certFile) || keyFile == null || !File.Exists(keyFile))
-{
-    Console.Error.WriteLine($"[cms] No TLS certificate at {certFile} / {keyFile}: run make-certs.sh first.");
+string PathOf(string key) => StandInServer.PathOf(builder, key);
+if (!StandInServer.UseCertificate(builder, "cms"))
     return 2;
-}
-
-// Loaded from PEM and exported once, so the private key is usable by the TLS stack on every platform.
-using var pemCertificate = X509Certificate2.CreateFromPemFile(certFile, keyFile);
-var certificate = X509CertificateLoader.LoadPkcs12(pemCertificate.Export(X509ContentType.Pkcs12), null);
-
-builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = certificate));
 
 var endpoints = new CmsEndpoints(
     new ContentStore(PathOf("ContentDir") ?? Path.Combine(baseDir, "content")),
@@ -40,11 +28,7 @@ var endpoints = new CmsEndpoints(
 
 var app = builder.Build();
 
-app.Use(async (context, next) =>
-{
-    await next();
-    Console.WriteLine($"{DateTime.Now:HH:mm:ss.fff} {context.Request.Method} {context.Request.Path}{context.Request.QueryString} -> {context.Response.StatusCode}");
-});
+StandInServer.LogRequests(app);
 
 app.Run(endpoints.Handle);
 

@@ -5,38 +5,21 @@
 //   the sign-in (SignIn.cs) and each module's endpoints (one file a group), from data/<module>.json and the
 //   demo data that ships with the app (GatewayData). Calls without a valid access token get 401, except
 //   those marked AllowAnonymous. /_stub/... calls are for tests. Start and stop it with gateway.sh.
-using System.IO;
-using System.Security.Cryptography.X509Certificates;
+using WhiteLabel.Stubs;
 using WhiteLabel.Stubs.Gateway;
 
 var builder = WebApplication.CreateBuilder(args);
 var config = builder.Configuration;
-var baseDir = builder.Environment.ContentRootPath;
-string PathOf(string key) => string.IsNullOrWhiteSpace(config[key]) ? null : Path.GetFullPath(Path.Combine(baseDir, config[key]));
-
-var certFile = PathOf("CertificateFile");
-var keyFile = PathOf("CertificateKeyFile");
-if (certFile == null || !File.Exists(certFile) || keyFile == null || !File.Exists(keyFile))
-{
-    Console.Error.WriteLine($"[gateway] No TLS certificate at {certFile} / {keyFile}: run stubs/Cms/make-certs.sh first.");
+string PathOf(string key) => StandInServer.PathOf(builder, key);
+if (!StandInServer.UseCertificate(builder, "gateway"))
     return 2;
-}
-
-// Loaded from PEM and exported once, so the private key is usable by the TLS stack on every platform.
-using var pemCertificate = X509Certificate2.CreateFromPemFile(certFile, keyFile);
-var certificate = X509CertificateLoader.LoadPkcs12(pemCertificate.Export(X509ContentType.Pkcs12), null);
-builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = certificate));
 
 var data = new GatewayData(PathOf("DataDir"), PathOf("AppRoot"));
 var signIn = new SignIn(data, config);
 
 var app = builder.Build();
 
-app.Use(async (context, next) =>
-{
-    await next();
-    Console.WriteLine($"{DateTime.Now:HH:mm:ss.fff} {context.Request.Method} {context.Request.Path}{context.Request.QueryString} -> {context.Response.StatusCode}");
-});
+StandInServer.LogRequests(app);
 app.Use(signIn.RequireToken);
 
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
