@@ -41,6 +41,8 @@ app.Use(signIn.RequireToken);
 
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
 signIn.Map(app);
+CareCostEndpoints.Map(app, data);
+InvoiceEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
