@@ -41,6 +41,7 @@ app.Use(signIn.RequireToken);
 
 app.MapGet("/", () => "Gateway stand-in").AllowAnonymous();
 signIn.Map(app);
+Account.Map(app, data);
 CareCostEndpoints.Map(app, data);
 InvoiceEndpoints.Map(app, data);
 
