@@ -28,13 +28,13 @@ public static class InvoiceEndpoints
     {
         app.MapPost(Root + "notas", () => Locked(data, records =>
         {
-            var invoices = Invoices(data, records);
+            var invoices = Invoices(records);
             return invoices.Count == 0 ? Results.NoContent() : GatewayData.Json(new JsonObject { ["Notas"] = invoices.DeepClone() });
         }));
 
         app.MapPost(Root + "totalen", () => Locked(data, records =>
         {
-            var open = Invoices(data, records).Where(i => (int)i["Status"] == Open).ToList();
+            var open = Invoices(records).Where(i => (int)i["Status"] == Open).ToList();
             return GatewayData.Json(new JsonObject
             {
                 ["DatumLaatstBijgewerkt"] = (string)records["DatumLaatstBijgewerkt"],
@@ -49,12 +49,11 @@ public static class InvoiceEndpoints
             var code = (string)(await GatewayData.Body(request))?["Vorderingskenmerk"];
             return Locked(data, records =>
             {
-                if (Invoice(data, records, code) == null)
+                if (Invoice(records, code) == null)
                     return Results.NotFound();
 
                 var lines = records["Notaregels"]?[code];
-                lines = lines is JsonValue file ? data.AppJson((string)file) : lines?.DeepClone();
-                return lines is not JsonArray { Count: > 0 } ? Results.NoContent() : GatewayData.Json(new JsonObject { ["Notaregels"] = lines });
+                return lines is not JsonArray { Count: > 0 } ? Results.NoContent() : GatewayData.Json(new JsonObject { ["Notaregels"] = lines.DeepClone() });
             });
         });
 
@@ -64,7 +63,7 @@ public static class InvoiceEndpoints
             return Locked(data, records =>
             {
                 // Only the user's own open invoices that may be paid through the bank can be paid.
-                if (codes is not { Length: > 0 } || codes.Any(c => Invoice(data, records, c) is not { } i || (int)i["Status"] != Open || !(bool)i["IdealBetalingToegestaan"]))
+                if (codes is not { Length: > 0 } || codes.Any(c => Invoice(records, c) is not { } i || (int)i["Status"] != Open || !(bool)i["IdealBetalingToegestaan"]))
                     return Results.BadRequest("Unknown, paid or not payable invoice");
 
                 var payments = (JsonArray)records["Betalingen"];
@@ -87,7 +86,7 @@ public static class InvoiceEndpoints
                 if ((bool)payment["Betaald"])
                 {
                     foreach (var code in ((JsonArray)payment["Kenmerken"]).Select(c => (string)c))
-                        SetPaid(Invoice(data, records, code));
+                        SetPaid(Invoice(records, code));
                     records["DatumLaatstBijgewerkt"] = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 }
 
@@ -127,16 +126,10 @@ public static class InvoiceEndpoints
             return answer(records);
     }
 
-    /// <summary>The invoices, read from the demo data's file at the first call and then kept in the records with their changes.</summary>
-    private static JsonArray Invoices(GatewayData data, JsonNode records)
-    {
-        if (records["Notas"] is JsonValue file)
-            records["Notas"] = data.AppJson((string)file);
-        return (JsonArray)records["Notas"];
-    }
+    private static JsonArray Invoices(JsonNode records) => (JsonArray)records["Notas"];
 
-    private static JsonNode Invoice(GatewayData data, JsonNode records, string code)
-        => code == null ? null : Invoices(data, records).FirstOrDefault(i => (string)i["Vorderingskenmerk"] == code);
+    private static JsonNode Invoice(JsonNode records, string code)
+        => code == null ? null : Invoices(records).FirstOrDefault(i => (string)i["Vorderingskenmerk"] == code);
 
     private static JsonNode Payment(JsonNode records, string key)
         => key == null ? null : ((JsonArray)records["Betalingen"]).FirstOrDefault(p => (string)p["Betaalkenmerk"] == key);
