@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.Maui Essentials (the served package's net10.0 build throws NotImplementedInReferenceAssemblyException): Launcher.
-// There is no other app to hand a URI to here, so every URI that would have been opened is recorded in OpenedUris and reported through Opened.
+// Every URI opened is recorded in OpenedUris and reported through Opened, and handed to the Android host stand-in as a VIEW
+// intent, as Essentials does on Android: an app activity whose intent filter takes it gets it, an http(s) address its browser.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -38,6 +39,8 @@ namespace Microsoft.Maui.ApplicationModel
                 _openedUris.Add(parsed);
 
             Opened?.Invoke(null, parsed);
+            Platform.AppContext?.StartActivity(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(parsed.OriginalString))
+                .AddFlags(Android.Content.ActivityFlags.ClearTop | Android.Content.ActivityFlags.NewTask));
             return Task.FromResult(true);
         }
 
