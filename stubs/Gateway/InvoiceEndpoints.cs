@@ -10,6 +10,7 @@
 //   GET  bank/betalen?bkId=KEY                      the bank's page: sends the browser back to the app's payment-return
 //                                                   link with mislukt/ (not paid), or gelukt/ when the test set it paid
 //   PUT  _stub/bank/next-paid                       a test's own call: the bank's page pays the next payment
+//   PUT  _stub/invoices/reset                       a test's own call: the invoices and payments as data/invoices.json has them
 using System.Globalization;
 using System.Text.Json.Nodes;
 
@@ -26,6 +27,8 @@ public static class InvoiceEndpoints
 
     public static void Map(WebApplication app, GatewayData data)
     {
+        var shipped = data.Records("invoices").DeepClone();
+
         app.MapPost(Root + "notas", () => Locked(data, records =>
         {
             var invoices = Invoices(records);
@@ -114,6 +117,13 @@ public static class InvoiceEndpoints
         app.MapPut("/_stub/bank/next-paid", () => Locked(data, records =>
         {
             records["VolgendeBetalingBetaald"] = true;
+            return Results.NoContent();
+        }));
+
+        app.MapPut("/_stub/invoices/reset", () => Locked(data, records =>
+        {
+            foreach (var (name, value) in shipped.AsObject())
+                records[name] = value?.DeepClone();
             return Results.NoContent();
         }));
     }
