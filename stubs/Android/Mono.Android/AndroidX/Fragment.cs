@@ -65,7 +65,9 @@ namespace AndroidX.Fragment.App
 
         protected override void OnStart() { base.OnStart(); _fm?.MoveAllTo(FragmentState.Started); }
         protected override void OnPostCreate(Bundle savedInstanceState) { base.OnPostCreate(savedInstanceState); _fm?.MoveAllTo(FragmentState.ViewCreated); }
-        protected override void OnResume() { base.OnResume(); _fm?.MoveAllTo(FragmentState.Resumed); }
+        // As AndroidX (onPostResume, onResumeFragments): the fragments resume after the activity's OnResume, so one
+        // its OnResume adds (a view model's ViewAppeared showing its tabs) resumes too.
+        protected override void OnPostResume() { base.OnPostResume(); _fm?.MoveAllTo(FragmentState.Resumed); }
         protected override void OnPause() { _fm?.MoveAllTo(FragmentState.Started); base.OnPause(); }
         protected override void OnStop() { _fm?.MoveAllTo(FragmentState.ViewCreated); base.OnStop(); }
         protected override void OnDestroy() { _fm?.DestroyAll(); base.OnDestroy(); }
