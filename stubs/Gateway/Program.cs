@@ -32,6 +32,8 @@ DeclarationEndpoints.Map(app, data);
 InsuranceEndpoints.Map(app, data);
 TransportEndpoints.Map(app, data);
 new ChatEndpoints(data, config).Map(app);
+CareCostEndpoints.Map(app, data);
+InvoiceEndpoints.Map(app, data);
 
 Console.WriteLine($"[gateway] Records from {data.DataDir}, app data from {data.AppRoot}");
 await app.RunAsync();
