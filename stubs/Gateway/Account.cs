@@ -9,24 +9,15 @@ public static class Account
 {
     public static void Map(WebApplication app, GatewayData data)
     {
-        app.MapPost("/aanmelden/v2/api/initialize", () => Read(data, "Account"));
-        app.MapPost("/aanmelden/v2/api/polis", () => Read(data, "Polis"));
-        app.MapPost("/aanmelden/v2/api/Account/GetHashedRelatienummer", async (HttpRequest request) =>
+        var accountRecords = new ModuleRecords(data, "account");
+        app.MapPost("/aanmelden/v2/api/initialize", () => accountRecords.Answer(account => GatewayData.Json(account["Account"])));
+        app.MapPost("/aanmelden/v2/api/polis", () => accountRecords.Answer(account => GatewayData.Json(account["Polis"])));
+        app.MapPost("/aanmelden/v2/api/Account/GetHashedRelatienummer", accountRecords.Post((records, body) =>
         {
-            var asked = (await GatewayData.Body(request))?["Relatienummer"]?.GetValue<string>();
-            lock (data.Gate)
-            {
-                var account = data.Records("account")["Account"];
-                return asked == account["Relatienummer"]?.GetValue<string>()
-                    ? GatewayData.Json(new JsonObject { ["Relatienummer"] = account["HashedRelatienummer"]?.DeepClone() })
-                    : Results.NotFound();
-            }
-        });
-    }
-
-    private static IResult Read(GatewayData data, string part)
-    {
-        lock (data.Gate)
-            return GatewayData.Json(data.Records("account")[part]);
+            var account = records["Account"];
+            return (string)body?["Relatienummer"] == (string)account["Relatienummer"]
+                ? GatewayData.Json(new JsonObject { ["Relatienummer"] = account["HashedRelatienummer"]?.DeepClone() })
+                : Results.NotFound();
+        }));
     }
 }

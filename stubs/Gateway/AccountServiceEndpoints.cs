@@ -118,7 +118,7 @@ public static class AccountServiceEndpoints
                 relation = (string)data.Records("account")["Account"]["Relatienummer"];
             return module.Answer(records =>
             {
-                var id = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
+                var id = GatewayData.NewId();
                 var expires = DateTimeOffset.UtcNow.AddMinutes(1).ToUnixTimeSeconds();
                 records["Otps"].AsArray().Add(new JsonObject { ["jti"] = id, ["exp"] = expires });
                 var header = new JsonObject { ["alg"] = "none", ["typ"] = "JWT" };

@@ -20,7 +20,7 @@ public static class ChatBotEndpoints
 
         app.MapPost("/zoechat/v2/connect/", module.Post((records, body) =>
         {
-            var id = Guid.NewGuid().ToString("N");
+            var id = GatewayData.NewId();
             Conversations(records)[id] = new JsonObject
             {
                 ["conversation_source"] = body?["conversation_source"]?.DeepClone(),

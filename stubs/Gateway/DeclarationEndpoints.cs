@@ -37,7 +37,7 @@ public static class DeclarationEndpoints
         {
             // What the app sends (brand, origin, attempt, previous nota) is kept with the nota.
             var nota = body?.DeepClone().AsObject() ?? new JsonObject();
-            nota["NotaId"] = NewId();
+            nota["NotaId"] = GatewayData.NewId();
             nota["status"] = Submitting;
             nota["Ontvangen"] = DateTime.Now.ToString("s");
             nota["Bestanden"] = new JsonArray();
@@ -50,7 +50,7 @@ public static class DeclarationEndpoints
             if (Nota(records, body, Submitting) is not { } nota)
                 return RobinError(body, "NOTA_ONBEKEND", "Geen nota in behandeling met dit notaID.");
 
-            var file = new JsonObject { ["bestandsId"] = NewId(), ["typeBestand"] = (string)body["typeBestand"], ["bestandInhoud"] = (string)body["bestandInhoud"] };
+            var file = new JsonObject { ["bestandsId"] = GatewayData.NewId(), ["typeBestand"] = (string)body["typeBestand"], ["bestandInhoud"] = (string)body["bestandInhoud"] };
             nota["Bestanden"].AsArray().Add(file);
             return GatewayData.Json(new JsonObject { ["bestandsId"] = (string)file["bestandsId"], ["status"] = "Ok" });
         }));
@@ -217,6 +217,4 @@ public static class DeclarationEndpoints
         {
             ["Fouten"] = new JsonArray(new JsonObject { ["code"] = code, ["context"] = "aanbieden_bestand", ["herkomst"] = "robin", ["notaID"] = (string)body?["notaID"], ["foutmelding"] = message }),
         }.ToJsonString(), "application/json", statusCode: StatusCodes.Status400BadRequest);
-
-    private static string NewId() => Guid.NewGuid().ToString("N");
 }

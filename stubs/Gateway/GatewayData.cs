@@ -50,6 +50,9 @@ public sealed class GatewayData
         return string.IsNullOrWhiteSpace(text) ? null : JsonNode.Parse(text, documentOptions: ReadOptions);
     }
 
+    /// <summary>A fresh random id (32 hex digits): codes, tokens, sessions, conversations.</summary>
+    public static string NewId() => Convert.ToHexString(System.Security.Cryptography.RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
+
     public static IResult Json(JsonNode node) => Results.Content(node?.ToJsonString() ?? "null", "application/json");
 
     private string AppPath(string path) => Path.GetFullPath(Path.Combine(AppRoot, path));

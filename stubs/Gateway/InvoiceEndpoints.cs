@@ -28,14 +28,15 @@ public static class InvoiceEndpoints
     public static void Map(WebApplication app, GatewayData data)
     {
         var shipped = data.Records("invoices").DeepClone();
+        var invoiceRecords = new ModuleRecords(data, "invoices");
 
-        app.MapPost(Root + "notas", () => Locked(data, records =>
+        app.MapPost(Root + "notas", () => invoiceRecords.Answer(records =>
         {
             var invoices = Invoices(records);
             return invoices.Count == 0 ? Results.NoContent() : GatewayData.Json(new JsonObject { ["Notas"] = invoices.DeepClone() });
         }));
 
-        app.MapPost(Root + "totalen", () => Locked(data, records =>
+        app.MapPost(Root + "totalen", () => invoiceRecords.Answer(records =>
         {
             var open = Invoices(records).Where(i => (int)i["Status"] == Open).ToList();
             return GatewayData.Json(new JsonObject
@@ -50,7 +51,7 @@ public static class InvoiceEndpoints
         app.MapPost(Root + "regels", async (HttpRequest request) =>
         {
             var code = (string)(await GatewayData.Body(request))?["Vorderingskenmerk"];
-            return Locked(data, records =>
+            return invoiceRecords.Answer(records =>
             {
                 if (Invoice(records, code) == null)
                     return Results.NotFound();
@@ -63,7 +64,7 @@ public static class InvoiceEndpoints
         app.MapPost(Root + "betalen", async (HttpRequest request) =>
         {
             var codes = ((await GatewayData.Body(request))?["Kenmerken"] as JsonArray)?.Select(c => (string)c).ToArray();
-            return Locked(data, records =>
+            return invoiceRecords.Answer(records =>
             {
                 // Only the user's own open invoices that may be paid through the bank can be paid.
                 if (codes is not { Length: > 0 } || codes.Any(c => Invoice(records, c) is not { } i || (int)i["Status"] != Open || !(bool)i["IdealBetalingToegestaan"]))
@@ -79,7 +80,7 @@ public static class InvoiceEndpoints
         app.MapPost(Root + "betalingafronden", async (HttpRequest request) =>
         {
             var body = await GatewayData.Body(request);
-            return Locked(data, records =>
+            return invoiceRecords.Answer(records =>
             {
                 var payment = Payment(records, (string)body?["Betaalkenmerk"]);
                 if (payment == null)
@@ -98,7 +99,7 @@ public static class InvoiceEndpoints
         });
 
         // The bank's page: the browser comes without the app's token.
-        app.MapGet("/bank/betalen", (string bkId) => Locked(data, records =>
+        app.MapGet("/bank/betalen", (string bkId) => invoiceRecords.Answer(records =>
         {
             var payment = Payment(records, bkId);
             if (payment == null)
@@ -114,26 +115,18 @@ public static class InvoiceEndpoints
             return Results.Redirect($"{(string)records["BetaalTerugLink"]}{status}?bkId={Uri.EscapeDataString(bkId)}");
         })).AllowAnonymous();
 
-        app.MapPut("/_stub/bank/next-paid", () => Locked(data, records =>
+        app.MapPut("/_stub/bank/next-paid", () => invoiceRecords.Answer(records =>
         {
             records["VolgendeBetalingBetaald"] = true;
             return Results.NoContent();
         }));
 
-        app.MapPut("/_stub/invoices/reset", () => Locked(data, records =>
+        app.MapPut("/_stub/invoices/reset", () => invoiceRecords.Answer(records =>
         {
             foreach (var (name, value) in shipped.AsObject())
                 records[name] = value?.DeepClone();
             return Results.NoContent();
         }));
-    }
-
-    /// <summary>Runs <paramref name="answer"/> on the invoice records under the records' lock (they are read and changed).</summary>
-    private static IResult Locked(GatewayData data, Func<JsonNode, IResult> answer)
-    {
-        var records = data.Records("invoices");
-        lock (data.Gate)
-            return answer(records);
     }
 
     private static JsonArray Invoices(JsonNode records) => (JsonArray)records["Notas"];

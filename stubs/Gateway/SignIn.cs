@@ -10,7 +10,6 @@
 // artifact in its "app-app" answer, which the token endpoint exchanges like a code.
 // POST /_stub/signin/cancel: the user cancels at the next sign-in page (it redirects with error=cancelled).
 using System.Collections.Concurrent;
-using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 using Microsoft.AspNetCore.Authorization;
@@ -35,7 +34,7 @@ public sealed class SignIn(GatewayData data, IConfiguration config)
         app.MapGet("/connect/v1/idpselection", (HttpRequest request) =>
             Results.Json(new { response = request.Headers["acr_values"].ToString(), status = StatusCodes.Status200OK })).AllowAnonymous();
         app.MapPost("/connect/v1/startapp2app", (HttpRequest request) =>
-            Results.Json(new { url = $"{request.Scheme}://{request.Host}/auth/app2app?RelayState={NewSecret()}" })).AllowAnonymous();
+            Results.Json(new { url = $"{request.Scheme}://{request.Host}/auth/app2app?RelayState={GatewayData.NewId()}" })).AllowAnonymous();
         app.MapGet("/auth/app2app", IdApp).AllowAnonymous();
         app.MapPost("/_stub/signin/cancel", () => _cancelNext = true);
     }
@@ -66,7 +65,7 @@ public sealed class SignIn(GatewayData data, IConfiguration config)
             return Results.Redirect($"{redirect_uri}{separator}error=cancelled&state={Uri.EscapeDataString(state)}");
         }
 
-        var code = NewSecret();
+        var code = GatewayData.NewId();
         _codes[code] = true;
         return Results.Redirect($"{redirect_uri}{separator}code={code}&state={Uri.EscapeDataString(state)}");
     }
@@ -74,7 +73,7 @@ public sealed class SignIn(GatewayData data, IConfiguration config)
     /// <summary>The DigiD app's part: its one user confirms and it sends the app back with a one-time artifact.</summary>
     private IResult IdApp(string RelayState)
     {
-        var artifact = NewSecret();
+        var artifact = GatewayData.NewId();
         _artifacts[artifact] = true;
         var answer = JsonSerializer.Serialize(new { SAMLart = artifact, RelayState });
         var returnUri = config["SignIn:App2AppReturnUri"];
@@ -93,10 +92,8 @@ public sealed class SignIn(GatewayData data, IConfiguration config)
         if (!granted)
             return Results.Json(new { error = "invalid_grant" }, statusCode: StatusCodes.Status400BadRequest);
 
-        var token = NewSecret();
+        var token = GatewayData.NewId();
         _tokens[token] = true;
         return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = 3600 });
     }
-
-    private static string NewSecret() => Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
 }

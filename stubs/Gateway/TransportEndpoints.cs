@@ -108,7 +108,7 @@ public static class TransportEndpoints
     /// <summary>A new session, kept in the records while the stand-in runs, and its first question.</summary>
     private static IResult Start(GatewayData data, JsonNode records, JsonObject session)
     {
-        var id = Guid.NewGuid().ToString("N");
+        var id = GatewayData.NewId();
         session["Vraag"] = 0;
         session["Antwoorden"] = new JsonObject();
         (records["Sessies"] ??= new JsonObject())[id] = session;
