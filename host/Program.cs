@@ -7,6 +7,8 @@
 //   tap TEXT     clicks the view showing TEXT or the image named TEXT (or #id-name), or the list item / parent that takes the click
 //   type TEXT    types TEXT into the focused text field, else the first empty one
 //   back         the back key
+//   home         the Home key: the app goes to the background
+//   launch       the app's icon: the app comes back to the front where it was, or starts
 //   wait [S]     lets the app run S seconds (default 3) and prints the screen
 //   screen       prints the screen again
 //   quit         ends the app and the host
@@ -114,10 +116,12 @@ static class Program
                 case "tap": Step(line, () => { if (!Tap(rest)) Console.WriteLine($"[host] nothing to tap showing \"{rest}\""); }); break;
                 case "type": Step(line, () => { if (!Type(rest)) Console.WriteLine("[host] no text field to type into"); }); break;
                 case "back": Step(line, () => { if (!ActivityHost.Back()) Console.WriteLine("[host] no activity"); }); break;
+                case "home": Step(line, ActivityHost.Home); Console.WriteLine("[host] the app is in the background (launch brings it back)"); continue;
+                case "launch": Step(line, () => ActivityHost.Launch(launcherType)); break;
                 case "open": Step(line, () => ActivityHost.StartActivity(ActivityHost.Application, new Intent(Intent.ActionView, Android.Net.Uri.Parse(rest)).AddFlags(ActivityFlags.NewTask), -1, null)); break;
                 case "wait": Pump(TimeSpan.FromSeconds(double.TryParse(rest, out var s) ? s : 3)); break;
                 case "screen": Print(force: true); continue;
-                default: Console.WriteLine("[host] commands: tap TEXT | type TEXT | open URL | back | wait [S] | screen | quit"); continue;
+                default: Console.WriteLine("[host] commands: tap TEXT | type TEXT | open URL | back | home | launch | wait [S] | screen | quit"); continue;
             }
             Settle();
             Print(force: !_printedInStep);
@@ -130,7 +134,7 @@ static class Program
     }
 
     const string Usage = "usage: dotnet run --project host [-- [--data DIR] [--picture FILE | FILE] [--file FILE] [--no-cms] [--log]]\n" +
-        "then type: tap TEXT | type TEXT | open URL | back | wait [S] | screen | quit";
+        "then type: tap TEXT | type TEXT | open URL | back | home | launch | wait [S] | screen | quit";
 
     // --- the app ------------------------------------------------------------------------------------
     static List<Assembly> LoadAppAssemblies()

@@ -55,6 +55,17 @@ namespace Teltarex.WhiteLabel.Android.Base
             Zaldenia.Core.Modules.SetCoreAssembly(Assembly);
             base.OnCreate();
         }
+
+        private static IAppController AppController => Mvx.IoCProvider.Resolve<IAppController>();
+
+        /// <summary>The app controller hears of the app's life cycle before the open screens.</summary>
+        protected override void OnApplicationStart() { AppController.OnApplicationStart(); base.OnApplicationStart(); }
+
+        protected override void OnEnterBackground() { AppController.OnEnterBackground(); base.OnEnterBackground(); }
+
+        protected override void OnEnterForeground() { AppController.OnEnterForeground(); base.OnEnterForeground(); }
+
+        protected override void OnApplicationClose() { AppController.OnApplicationClose(); base.OnApplicationClose(); }
         #endregion
         #endregion
     }

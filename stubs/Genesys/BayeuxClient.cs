@@ -1,8 +1,8 @@
 // Stand-in for Genesys.Bayeux.Client (not served here): a minimal Bayeux 1.0 client over HTTP long
 // polling. Every request is a POST of a JSON array of messages to the endpoint given to the
 // constructor (from the app's configuration); answers are JSON arrays of messages. Meta answers
-// (/meta/*) drive the connection state, all other messages are raised as EventReceived. Everything
-// sent is recorded in SentMessages.
+// (/meta/*) drive the connection state; all other messages, and the answer to /meta/disconnect, are
+// raised as EventReceived. Everything sent is recorded in SentMessages.
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
@@ -273,7 +273,7 @@ namespace Genesys.Bayeux.Client
             foreach (var answer in result)
             {
                 var channel = (string)answer["channel"];
-                if (channel != null && !channel.StartsWith("/meta/", StringComparison.Ordinal) && answer["data"] != null)
+                if (channel == "/meta/disconnect" || channel != null && !channel.StartsWith("/meta/", StringComparison.Ordinal) && answer["data"] != null)
                     EventReceived?.Invoke(this, new EventReceivedArgs(answer));
             }
             return result;

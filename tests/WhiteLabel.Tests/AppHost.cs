@@ -345,9 +345,20 @@ namespace WhiteLabel.Tests
         }
 
         /// <summary>The gateway stand-in's records of one module, as it reads them (stubs/Gateway/data/NAME.json).</summary>
-        public static System.Text.Json.Nodes.JsonNode GatewayRecords(string name)
-            => System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(RepoRoot, "stubs", "Gateway", "data", name + ".json")),
+        public static System.Text.Json.Nodes.JsonNode GatewayRecords(string name) => StandInData("Gateway", "data", name + ".json");
+
+        /// <summary>A stand-in's data file under stubs/, as the stand-in reads it (// comments allowed).</summary>
+        public static System.Text.Json.Nodes.JsonNode StandInData(params string[] path)
+            => System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(path.Prepend("stubs").Prepend(RepoRoot).ToArray())),
                 documentOptions: new System.Text.Json.JsonDocumentOptions { CommentHandling = System.Text.Json.JsonCommentHandling.Skip, AllowTrailingCommas = true });
+
+        /// <summary>The Home key, and after <paramref name="away"/> the app's icon, as the host's home and launch lines do.</summary>
+        public static async Task AwayFor(TimeSpan away)
+        {
+            await OnMain(Android.App.ActivityHost.Home);
+            await Task.Delay(away);
+            await OnMain(() => Android.App.ActivityHost.Launch());
+        }
 
         /// <summary>The gateway the app talks to (its mag_config.json's ServerEndpoint), for a test's own /_stub/ calls.</summary>
         public static string Gateway { get; } = (string)System.Text.Json.Nodes.JsonNode.Parse(

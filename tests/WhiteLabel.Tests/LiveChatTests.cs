@@ -136,6 +136,31 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
+        public async Task Back_from_the_background_the_chat_shows_it_was_disconnected_and_its_banner_reconnects()
+        {
+            var chat = await OpenChat();
+            try
+            {
+                await Send("Vraag voor de achtergrond");
+                Assert.True(await Shows(chat, i => i is Message m && m.Text == "Vraag voor de achtergrond"));
+                await AppHost.AwayFor(TimeSpan.FromSeconds(2));
+
+                await AppHost.TapText(chat.T_Disconnected_Title);
+                Assert.False(await AppHost.WaitFor(() => chat.ShowDisconnect, shown => !shown), "The chat did not reconnect");
+                await Send("Vraag na de achtergrond");
+                Assert.True(await Shows(chat, i => i is Message m && m.Text == "Vraag na de achtergrond"));
+                var session = await NewestSession();
+                for (var tries = 0; tries < 100 && !Holds(session, "Vraag na de achtergrond"); tries++)
+                    session = await Task.Delay(100).ContinueWith(_ => NewestSession()).Unwrap();
+                Assert.True(Holds(session, "Vraag voor de achtergrond") && Holds(session, "Vraag na de achtergrond"));
+            }
+            finally
+            {
+                await Close();
+            }
+        }
+
+        [Fact]
         public async Task A_message_sent_while_the_connection_is_down_shows_an_error_and_the_next_one_gets_through()
         {
             var chat = await OpenChat();

@@ -49,6 +49,40 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
+        public async Task Back_from_the_background_main_shows_as_it_was_and_after_the_inactivity_limit_the_sign_in_is_asked_again()
+        {
+            var main = await AppHost.SignIn();
+            await AppHost.AwayFor(TimeSpan.FromSeconds(1));
+            await Task.Delay(1500);
+            Assert.Same(main, (Android.App.ActivityHost.Current as MvvmCross.Platforms.Android.Views.IMvxAndroidView)?.ViewModel);
+            Assert.Null(AppHost.Navigation.GetViewModel<Onboarding.ExpiredViewModel>());
+
+            // The limit is the synced setting AppSettings_MaxInactiveTimeInSeconds: two seconds in the CMS stand-in's content for this test.
+            using var cms = new HttpClient();
+            var translations = AppHost.StandInData("Cms", "content", "translate.json");
+            translations.AsArray().Single(t => (string)t["Code"] == "AppSettings_MaxInactiveTimeInSeconds")["Text"] = "2";
+            Onboarding.ExpiredViewModel expired;
+            try
+            {
+                (await cms.PutAsync("https://localhost:44380/_stub/content/translate", new StringContent(translations.ToJsonString()))).EnsureSuccessStatusCode();
+                await Zaldenia.Core.Modules.GetModule<AppCore>().ReSyncCms();
+                await AppHost.AwayFor(TimeSpan.FromSeconds(3));
+                expired = await AppHost.Screen<Onboarding.ExpiredViewModel>(e => e.C_Login?.CanExecute(null) == true);
+            }
+            finally
+            {
+                (await cms.PostAsync("https://localhost:44380/_stub/reload", null)).EnsureSuccessStatusCode();
+                await Zaldenia.Core.Modules.GetModule<AppCore>().ReSyncCms();
+            }
+
+            await AppHost.TapText(expired.C_Login.Text);
+            await AppHost.EnterPin(PincodeMode.Create, AppHost.Pin);
+            await AppHost.EnterPin(PincodeMode.Repeat, AppHost.Pin);
+            await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
+            await ShowsUsersName();
+        }
+
+        [Fact]
         public async Task Logging_out_locks_the_app_a_wrong_pin_is_refused_and_the_right_one_opens_main()
         {
             var main = await AppHost.SignIn();

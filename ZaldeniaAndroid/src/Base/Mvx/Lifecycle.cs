@@ -46,6 +46,27 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
             ZaldeniaBindings.EnsureRegistered();
             RegisterSingletons();
             InitializeApp(App);
+            RegisterActivityLifecycleCallbacks(new AppLifeCycle(this));
+        }
+
+        /// <summary>The app's first activity was created. Override to add (call base).</summary>
+        protected virtual void OnApplicationStart() => LifeCycleViewModels(v => v.OnApplicationStart());
+
+        /// <summary>The app's last visible activity stopped: the app is in the background. Override to add (call base).</summary>
+        protected virtual void OnEnterBackground() => LifeCycleViewModels(v => v.OnEnterBackground());
+
+        /// <summary>An activity of the app in the background started again. Override to add (call base).</summary>
+        protected virtual void OnEnterForeground() => LifeCycleViewModels(v => v.OnEnterForeground());
+
+        /// <summary>The app's last activity finished. Override to add (call base).</summary>
+        protected virtual void OnApplicationClose() => LifeCycleViewModels(v => v.OnApplicationClose());
+
+        /// <summary>Tells each open view model that wants to know the app's life cycle.</summary>
+        private static void LifeCycleViewModels(Action<Zaldenia.Core.ViewModels.Contracts.ILifeCycleViewModel> call)
+        {
+            if (global::MvvmCross.Mvx.IoCProvider.TryResolve<Zaldenia.Core.Services.IZaldeniaNavigationService>(out var navigation))
+                foreach (var viewModel in navigation.Stack.OfType<Zaldenia.Core.ViewModels.Contracts.ILifeCycleViewModel>().ToArray())
+                    call(viewModel);
         }
 
         /// <summary>The platform's services; override to add (call base).</summary>
@@ -56,6 +77,72 @@ namespace Zaldenia.Android.Base.Mvx.Lifecycle
 
         /// <summary>Registers a service (a later registration of the same type replaces it).</summary>
         public void Register<T>(T instance) where T : class => global::MvvmCross.Mvx.IoCProvider.RegisterSingleton(instance);
+
+        /// <summary>
+        /// Follows the activities as Android's process life cycle does: the app goes to the background
+        /// when no activity of it is started any more, and closes when none is left. Both are decided
+        /// on the main looper after the activity manager's step, so an activity that replaces another
+        /// (one finishing as the next starts) is neither.
+        /// </summary>
+        private sealed class AppLifeCycle : Java.Lang.Object, global::Android.App.IActivityLifecycleCallbacks
+        {
+            private readonly BaseApplication<TSetup, TApp> _application;
+            private readonly Handler _main = new(Looper.MainLooper);
+            private readonly HashSet<global::Android.App.Activity> _alive = new();
+            private readonly HashSet<global::Android.App.Activity> _started = new();
+            private bool _running;
+            private bool _inBackground;
+
+            public AppLifeCycle(BaseApplication<TSetup, TApp> application) => _application = application;
+
+            public void OnActivityCreated(global::Android.App.Activity activity, Bundle savedInstanceState)
+            {
+                _alive.Add(activity);
+                if (_running)
+                    return;
+                _running = true;
+                _application.OnApplicationStart();
+            }
+
+            public void OnActivityStarted(global::Android.App.Activity activity)
+            {
+                _started.Add(activity);
+                if (!_inBackground)
+                    return;
+                _inBackground = false;
+                _application.OnEnterForeground();
+            }
+
+            public void OnActivityStopped(global::Android.App.Activity activity)
+            {
+                _started.Remove(activity);
+                _main.Post(() =>
+                {
+                    if (_inBackground || _started.Count > 0 || _alive.Count == 0)
+                        return;
+                    _inBackground = true;
+                    _application.OnEnterBackground();
+                });
+            }
+
+            public void OnActivityDestroyed(global::Android.App.Activity activity)
+            {
+                _alive.Remove(activity);
+                _main.Post(() =>
+                {
+                    if (!_running || _alive.Count > 0)
+                        return;
+                    _running = _inBackground = false;
+                    _application.OnApplicationClose();
+                });
+            }
+
+            public void OnActivityResumed(global::Android.App.Activity activity) { }
+
+            public void OnActivityPaused(global::Android.App.Activity activity) { }
+
+            public void OnActivitySaveInstanceState(global::Android.App.Activity activity, Bundle outState) { }
+        }
 
         /// <summary>Runs the core app's <c>Initialize()</c> (services, translations) once the platform is set up.</summary>
         protected virtual void InitializeApp(TApp app) =>

@@ -3,8 +3,9 @@
 // StartActivity creates the activity the intent names, runs OnCreate/OnStart/OnResume and pauses and
 // stops the one below (honouring NoHistory, SingleTask/SingleTop and the ClearTop/ClearTask/NewTask
 // flags); Finish pauses, resumes the one below (with OnActivityResult when it asked for a result) and
-// destroys. Calls made while a transition runs (an activity starting another in OnCreate) are queued
-// and run right after it, like Android defers them. Intents that name no activity of the app (a URL
+// destroys; Home stops the one in front and Launch brings a task in the background back. Calls made
+// while a transition runs (an activity starting another in OnCreate) are queued and run right after
+// it, like Android defers them. Intents that name no activity of the app (a URL
 // to view, a number to call) are kept in ExternalIntents; one started for a result that a device app
 // answers (DeviceApps: the camera, a file picker) gets that result back; an http(s) address among them
 // opens in the browser stand-in (DeviceBrowser).
@@ -91,9 +92,17 @@ namespace Android.App
             return null;
         }
 
-        /// <summary>Starts the launcher activity (MAIN/LAUNCHER intent) and returns the activity on top afterwards.</summary>
+        /// <summary>
+        /// The app's icon: a task in the background comes back to the front where it was; without one the
+        /// launcher activity starts (MAIN/LAUNCHER intent). Returns the activity on top afterwards.
+        /// </summary>
         public static Activity Launch(Type activityType = null)
         {
+            if (Current is { } task)
+            {
+                Run(() => BringUp(task));
+                return Current;
+            }
             activityType ??= FindLauncherActivity() ?? throw new InvalidOperationException("No activity has MainLauncher = true");
             var context = (Context)Application ?? throw new InvalidOperationException("StartApplication first");
             var intent = new Intent(context, activityType).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).AddFlags(ActivityFlags.NewTask);
@@ -111,6 +120,13 @@ namespace Android.App
             if (top == null) return false;
             Run(() => top.OnBackPressed());
             return true;
+        }
+
+        /// <summary>The Home key: the activity in front pauses and stops, and the app's task stays in the background.</summary>
+        public static void Home()
+        {
+            if (Current is { } top)
+                Run(() => Stop(top));
         }
 
         /// <summary>Runs what was posted to the main looper and is due, then lays the screen out again.</summary>
@@ -259,7 +275,7 @@ namespace Android.App
 
             if (top != null && top != activity && !top.IsFinishing)
             {
-                if (top.State != ActivityState.Stopped) { top.PerformStop(); top.State = ActivityState.Stopped; Callbacks(c => c.OnActivityStopped(top)); }
+                Stop(top);
                 var topAttr = top.GetType().GetCustomAttribute<ActivityAttribute>();
                 if (topAttr?.NoHistory == true || (top.Intent?.Flags & ActivityFlags.NoHistory) != 0)
                     DoFinish(top, resumeBelow: false);
@@ -271,9 +287,10 @@ namespace Android.App
             if (activity.State == ActivityState.Stopped) { activity.PerformRestart(); }
             if (activity.State is ActivityState.Created or ActivityState.Stopped)
             {
+                // Android's Activity.onStart tells the callbacks, so they hear it before the subclass's code after base.OnStart.
+                Callbacks(c => c.OnActivityStarted(activity));
                 activity.PerformStart();
                 activity.State = ActivityState.Started;
-                Callbacks(c => c.OnActivityStarted(activity));
                 if (activity.IsFinishing) return;
             }
             if (activity.State is ActivityState.Started or ActivityState.Paused)
@@ -291,6 +308,15 @@ namespace Android.App
             activity.PerformPause();
             activity.State = ActivityState.Paused;
             Callbacks(c => c.OnActivityPaused(activity));
+        }
+
+        static void Stop(Activity activity)
+        {
+            if (activity.State is not (ActivityState.Started or ActivityState.Paused or ActivityState.Resumed)) return;
+            if (activity.State == ActivityState.Resumed) Pause(activity);
+            activity.PerformStop();
+            activity.State = ActivityState.Stopped;
+            Callbacks(c => c.OnActivityStopped(activity));
         }
 
         internal static void Finish(Activity activity)
@@ -326,13 +352,7 @@ namespace Android.App
 
         static void DestroyNow(Activity activity)
         {
-            if (activity.State is ActivityState.Started or ActivityState.Paused or ActivityState.Resumed)
-            {
-                if (activity.State == ActivityState.Resumed) Pause(activity);
-                activity.PerformStop();
-                activity.State = ActivityState.Stopped;
-                Callbacks(c => c.OnActivityStopped(activity));
-            }
+            Stop(activity);
             if (activity.State == ActivityState.Destroyed) return;
             activity.PerformDestroy();
             activity.State = ActivityState.Destroyed;
