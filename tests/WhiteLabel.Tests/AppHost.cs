@@ -333,6 +333,10 @@ namespace WhiteLabel.Tests
         public static Task<T> Screen<T>(Func<T, bool> condition = null) where T : class
             => WaitFor(() => Navigation.GetViewModel<T>(), v => v != null && (condition?.Invoke(v) ?? true));
 
+        /// <summary>The visible texts of the screen in front, one a line in tree order (a row's label, then its value).</summary>
+        public static string ScreenTexts() => string.Join("\n", Android.Views.ViewTreePrinter.VisibleViews(Android.App.ActivityHost.Current?.Window.DecorView)
+            .Select(Android.Views.ViewTreePrinter.TextOf).Where(t => !string.IsNullOrEmpty(t)));
+
         /// <summary>The repository root (the folder holding stubs/), above the tests' folder.</summary>
         public static string RepoRoot { get; } = FindRepoRoot();
 

@@ -71,6 +71,11 @@ namespace WhiteLabel.Tests
                 Assert.Contains(detail.Items.OfType<HeaderListItem>(), h => h.Title == "M. de Vries-Jansen");
                 var total = detail.Items.OfType<FinancialTotalHelper>().Single();
                 Assert.Equal(premium.AmountOpen, total.Amount);
+                var line = detail.Items.OfType<InvoiceLine>().First();
+                var row = $"{line.Title}\n{line.Subtitle}\n{line.Amount}";
+                var texts = await AppHost.WaitFor(AppHost.ScreenTexts, t => t.Contains(row));
+                Assert.Contains(row, texts);
+                Assert.Contains($"{total.Title}\n{total.Amount}", texts);
 
                 await AppHost.OnMain(() => total.C_OpenPaymentOptions.Execute(null));
                 var options = await AppHost.Screen<Financial.PaymentOptionsViewModel>(o => o.Sections?.Any() == true);

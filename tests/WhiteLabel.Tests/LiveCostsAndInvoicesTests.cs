@@ -28,6 +28,10 @@ namespace WhiteLabel.Tests
                 // A. Bakker's hospital claim of 2026; her own risk used that year is 46,50 + 50,00 of her claims.
                 await AppHost.TapText("Dermatologie");
                 Assert.Contains("\"€ 96,50\"", await AppHost.WaitFor(Screen, s => s.Contains("\"€ 96,50\"")));
+                // Each row's value beside its label, and the claim's descriptions (data/carecosts.json).
+                var texts = await AppHost.WaitFor(AppHost.ScreenTexts, t => t.Contains("Behandelaar\nDr. L. Visser"));
+                Assert.Contains("CareCost_SubmittedBy\nZorgverlener\nCareCost_ReceivedDate\n12 oktober 2026\nCareCost_CareGiver\nZiekenhuis Rivierenland", texts);
+                Assert.Contains("Specialisme\nDermatologie\nBehandelaar\nDr. L. Visser", texts);
             }
             finally
             {
@@ -49,7 +53,7 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
-        public async Task Paying_is_refused_by_the_bank_until_the_test_sets_it_paid_and_then_the_invoices_show_paid()
+        public async Task An_invoice_shows_its_rows_and_lines_and_paying_is_refused_by_the_bank_until_the_test_sets_it_paid_and_then_the_invoices_show_paid()
         {
             Uri bank = null;
             using var gateway = new HttpClient();
@@ -58,6 +62,14 @@ namespace WhiteLabel.Tests
                 await AppHost.SignIn();
                 await AppHost.TapText("MoreListFragment");
                 await AppHost.TapText("More_More_Financial");
+
+                // December's premium in data/invoices.json: its rows, each insured person's lines with their amounts, then what is open.
+                await AppHost.TapText("Premie december 2026");
+                var texts = await AppHost.WaitFor(AppHost.ScreenTexts, t => t.Contains("Financial_Total_NotPaid\n€ 171,30"));
+                Assert.Contains("Financial_Detail_InvoiceDate\n20 november 2026\nFinancial_Detail_PremiumForPeriod\n1 december 2026 t/m 31 december 2026\nFinancial_Detail_InvoiceCode\nP-26-12", texts);
+                Assert.Contains("A. Bakker\nZorg Restitutie\nBasisverzekering\n€ 152,10\nAanvullend Basis\nAanvullende verzekering\n€ 19,20", texts);
+                Assert.Contains("Basisverzekering (kind)\n€ 0,00\nFinancial_Total_NotPaid\n€ 171,30", texts);
+                await AppHost.Shut<Financial.DetailViewModel>();
 
                 bank = await Pay("De betaling is mislukt.");
                 (await gateway.PutAsync(new Uri(bank, "/_stub/bank/next-paid"), null)).EnsureSuccessStatusCode();

@@ -78,7 +78,8 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaratio
             _list.AddSelector(typeof(DateListHeaderItem), typeof(DateListItem));
             _list.AddSelector(typeof(SkeletonCareCostDetailItem), typeof(SkeletonCareCostDetail));
             _list.AddSelector(typeof(HtmlItemView), typeof(HtmlListItem));
-            _list.AddSelector(typeof(BaseListItemView), typeof(BaseListItem));
+            _list.AddSelector(typeof(BaseListItemItem), typeof(BaseListItem));
+            _list.AddSelector(typeof(BaseListItemItem), typeof(CareCostDescription));
             _list.BindingContext = BindingContext;
             View.AddView(_list);
             _list.SetWeight(1);
