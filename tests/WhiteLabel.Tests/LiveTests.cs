@@ -38,6 +38,16 @@ namespace WhiteLabel.Tests
             await AppHost.TapText(profile.C_Logout.Text);
         }
 
+        /// <summary>The expired screen's sign-in and a new PIN, created twice: a new main shows the user's name.</summary>
+        private static async Task SignInAgain(Onboarding.ExpiredViewModel expired, Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel before)
+        {
+            await AppHost.TapText(expired.C_Login.Text);
+            await AppHost.EnterPin(PincodeMode.Create, AppHost.Pin);
+            await AppHost.EnterPin(PincodeMode.Repeat, AppHost.Pin);
+            await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != before);
+            await ShowsUsersName();
+        }
+
         [Fact]
         public async Task Signing_in_through_the_gateway_creates_the_pin_and_main_shows_the_users_name()
         {
@@ -75,11 +85,7 @@ namespace WhiteLabel.Tests
                 await Zaldenia.Core.Modules.GetModule<AppCore>().ReSyncCms();
             }
 
-            await AppHost.TapText(expired.C_Login.Text);
-            await AppHost.EnterPin(PincodeMode.Create, AppHost.Pin);
-            await AppHost.EnterPin(PincodeMode.Repeat, AppHost.Pin);
-            await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
-            await ShowsUsersName();
+            await SignInAgain(expired, main);
         }
 
         [Fact]
@@ -123,12 +129,7 @@ namespace WhiteLabel.Tests
             await Mvx.IoCProvider.Resolve<MagController>().Reset();
 
             await AppHost.EnterPin(PincodeMode.Validate, AppHost.Pin);
-            await AppHost.TapText((await AppHost.Screen<Onboarding.ExpiredViewModel>(e => e.C_Login?.CanExecute(null) == true)).C_Login.Text);
-            await AppHost.EnterPin(PincodeMode.Create, AppHost.Pin);
-            await AppHost.EnterPin(PincodeMode.Repeat, AppHost.Pin);
-
-            await AppHost.Screen<Teltarex.WhiteLabel.Core.ViewModels.Common.MainViewModel>(m => m != main);
-            await ShowsUsersName();
+            await SignInAgain(await AppHost.Screen<Onboarding.ExpiredViewModel>(e => e.C_Login?.CanExecute(null) == true), main);
         }
 
         [Fact]
