@@ -158,8 +158,11 @@ namespace WhiteLabel.Tests
 
             var detail = await AppHost.Screen<Restitution.DetailViewModel>(d => d.Items?.OfType<FileHelper>().Any() == true);
             Assert.Equal(2, detail.Items.OfType<RestitutionDeclarationInsured>().Count());
-            var line = detail.Items.OfType<RestitutionDeclarationLine>().First();
-            await AppHost.OnMain(() => detail.C_ItemTapped.Execute(line));
+            // The screen shows each line's title with its amount (not its key), and the files' explanation.
+            var texts = await AppHost.WaitFor(AppHost.ScreenTexts, t => t.Contains(detail.T_Files_Body));
+            Assert.Contains("Periodieke controle\n€ 27,50", texts);
+            Assert.DoesNotContain("demo-line-1", texts);
+            await AppHost.TapText("Periodieke controle");
             var lineDetail = await AppHost.Screen<Restitution.LineDetailViewModel>();
             Assert.NotNull(lineDetail);
             await AppHost.Shut<Restitution.LineDetailViewModel>();

@@ -5,7 +5,9 @@ using Teltarex.WhiteLabel.Android.Base.UI.Elements;
 using Teltarex.WhiteLabel.Android.Base.UI.Elements.Skeleton;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders;
 using Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost;
+using Teltarex.WhiteLabel.Android.CareCosts.UI.ViewHolders;
 using Teltarex.WhiteLabel.Android.Declarations.UI.ViewHolders;
+using Teltarex.WhiteLabel.Core.BL.Api;
 using Teltarex.WhiteLabel.Core.BL.Helpers;
 using Teltarex.WhiteLabel.Core.BL.Helpers.Costs;
 using Teltarex.WhiteLabel.Core.ViewModels.RestitutionDeclaration;
@@ -62,7 +64,10 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaratio
             _list.AddSelector(typeof(FileHelperItem), typeof(FileHelper));
             _list.AddSelector(typeof(ColoredBaseListItemItem), typeof(ColoredBaseListItem));
             _list.AddSelector(typeof(BaseListItemItem), typeof(BaseListItem));
-            // Insured persons and their declaration lines: title and value rows.
+            _list.AddSelector(typeof(HtmlItemView), typeof(HtmlListItem));
+            // Declaration lines: title, amount and arrow, as in the care costs overview.
+            _list.AddSelector(typeof(CareCostItem), typeof(RestitutionDeclarationLine));
+            // Insured persons: title and value rows.
             _list.AddSelector(typeof(BaseListItemItem), typeof(IListItem));
             _list.BindingContext = BindingContext;
             View.AddView(_list);
