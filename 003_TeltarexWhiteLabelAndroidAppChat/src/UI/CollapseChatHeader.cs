@@ -86,6 +86,7 @@ namespace Teltarex.WhiteLabel.Android.AppChat.UI
                 // drive this view.
                 _chatHeader.PropertyChanged -= OnChatHeaderChanged;
                 _chatHeader.PropertyChanged += OnChatHeaderChanged;
+                SetCollapsed(_chatHeader.Collapsed);
             }
         }
 
