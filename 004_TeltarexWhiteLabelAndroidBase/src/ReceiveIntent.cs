@@ -39,7 +39,14 @@ namespace Teltarex.WhiteLabel.Android.Base
 
                 // The second argument marks the request as coming from an external link, the same
                 // as in the dynamic link activity.
-                await AppUrlController.Instance.OnRequestReceived(data.ToString(), true);
+                try
+                {
+                    await AppUrlController.Instance.OnRequestReceived(data.ToString(), true);
+                }
+                catch (Exception ex)
+                {
+                    AppData.TrackError(ex);
+                }
             }
 
             this.Finish();
