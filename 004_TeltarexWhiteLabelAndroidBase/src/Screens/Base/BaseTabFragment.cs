@@ -70,6 +70,7 @@ public abstract class BaseTabFragment<T> : MvxFragment<T>, IMvxOverridePresentat
     {
         base.OnCreateView(inflater, container, savedInstanceState);
         this.EnsureBindingContextIsSet();
+        _isBound = false;
         // Child order in this RelativeLayout is the z-order. Content goes first, then the error
         // view, then the loader, so the loader covers both when visible.
         var contentView = ViewBuilder.CreateView<RelativeLayout>(Context, ViewBuilder.Match, ViewBuilder.Match);
@@ -179,7 +180,7 @@ public abstract class BaseTabFragment<T> : MvxFragment<T>, IMvxOverridePresentat
 
     /// <summary>
     /// Bind runs on the first resume rather than in OnCreateView, so subclass bindings see a fully
-    /// created view. _isBound keeps it from running again on later resumes.
+    /// created view. _isBound keeps it from running again on later resumes of the same view.
     /// </summary>
     public override void OnResume()
     {
