@@ -87,8 +87,9 @@ namespace Teltarex.WhiteLabel.Android.Base.UI
         private MvxFluentBindingDescriptionSet<BaseNoticeView, INotice> _bindingSet;
         private void CreateBindings()
         {
-            // The previous set is disposed first so the old bindings no longer write into this
-            // view.
+            // The previous bindings are cleared and the old set disposed first so the old bindings
+            // no longer write into this view.
+            BindingContext.ClearAllBindings();
             _bindingSet?.Dispose();
             _bindingSet = this.CreateBindingSet<BaseNoticeView, INotice>();
             
