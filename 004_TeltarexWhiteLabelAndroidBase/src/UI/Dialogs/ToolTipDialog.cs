@@ -159,9 +159,8 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Dialogs
                 bottomBarHeight = 0;
             }
 
-            // This subtraction accumulates across calls, so each later layout pass lowers the
-            // offset by the bar height again.
-            _yOffset -= bottomBarHeight;
+            // The bar height is taken from the cutout offset afresh on each layout pass.
+            var yOffset = _yOffset - bottomBarHeight;
 
             var padding = Dimensions.Padding;
 
@@ -221,9 +220,9 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Dialogs
             // a bubble sitting below the icon.
             _triangle.Rotation = reversed ? 0 : 180;
             _triangle.SetX(triangleX);
-            _triangle.SetY(triangleY - _yOffset);
+            _triangle.SetY(triangleY - yOffset);
             
-            _container.SetY(containerY - _yOffset);
+            _container.SetY(containerY - yOffset);
             _container.SetX(containerX);
         }
 
