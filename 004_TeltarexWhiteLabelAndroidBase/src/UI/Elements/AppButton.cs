@@ -156,7 +156,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             // Outlined and text-only styles have no fill behind the caption. These overrides pick
             // a text colour that contrasts with the surrounding background rather than with the
             // fill.
-            if (type == ButtonType.Border && scheme == ColorScheme.Primary)
+            if ((type == ButtonType.Border || type == ButtonType.Text) && scheme == ColorScheme.Primary)
             {
                 textColor =  Colors.PrimaryButton.ToColor();
             }
