@@ -36,10 +36,10 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 
             var drawable = new StateListDrawable();
 
-            var checkedState = new int[] { global::Android.Resource.Attribute.StateChecked };
-            var unCheckedState = new int[] { global::Android.Resource.Attribute.StateEnabled };
-            var checkedStateDisabled = new int[] { -global::Android.Resource.Attribute.StateChecked };
-            var unCheckedStateDisabled = new int[] { -global::Android.Resource.Attribute.StateEnabled };
+            var checkedState = new int[] { global::Android.Resource.Attribute.StateChecked, global::Android.Resource.Attribute.StateEnabled };
+            var unCheckedState = new int[] { -global::Android.Resource.Attribute.StateChecked, global::Android.Resource.Attribute.StateEnabled };
+            var checkedStateDisabled = new int[] { global::Android.Resource.Attribute.StateChecked, -global::Android.Resource.Attribute.StateEnabled };
+            var unCheckedStateDisabled = new int[] { -global::Android.Resource.Attribute.StateChecked, -global::Android.Resource.Attribute.StateEnabled };
 
             // StateListDrawable picks the first entry that matches, so the order of these states
             // sets which image is shown.
