@@ -201,9 +201,8 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             _right.Click -= OnRightClick;
             _right.Click += OnRightClick;
             AddView(_right);
-            // Right slot is aligned the same way as the help text, so both occupy the same place
-            // if both are shown.
-            _right.AlignToParent(ViewProperties.XAlign.Center, ViewProperties.YAlign.Bottom);
+            // Right slot is aligned to the right edge, clear of the centered help text.
+            _right.AlignToParent(ViewProperties.XAlign.Right, ViewProperties.YAlign.Bottom);
 
             _rightIcon = ViewBuilder.CreateView<ImageView>(context, Dimensions.NavigationBarIconSize);
             _right.AddView(_rightIcon);
