@@ -16,7 +16,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 		private readonly ImageView _component;
 		private readonly TextView _title;
 
-		private bool _enabled;
+		private bool _enabled = true;
 		private bool _checked;
 
 		public CheckBox(Context context) : base(context)
@@ -43,10 +43,9 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose(disposing);
 			// The click handler is removed only on an explicit dispose.
-			if (!disposing) return;
-			Click -= OnClick;
+			if (disposing) Click -= OnClick;
+			base.Dispose(disposing);
 		}
 
 		private void OnClick(object sender, System.EventArgs e)
@@ -67,6 +66,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 				if (_enabled != value)
 				{
 					_enabled = value;
+					base.Enabled = value;
 					// Only the icon dims; the label keeps its colour.
 					_component.Alpha = _enabled ? 1f : 0.5f;
 					PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Enabled)));
