@@ -185,8 +185,8 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
             base.OnSizeChanged(w, h, oldWidth, oldHeight);
 
             // With a 200x100 view at position 0, the centre is (100, 50).
-            _centerX = (GetX() + w) / 2.0f;
-            _centerY = (GetY() + h) / 2.0f;
+            _centerX = w / 2.0f;
+            _centerY = h / 2.0f;
 
             // Radius comes from the shorter side, minus half the stroke so the ring stays inside
             // the view.
