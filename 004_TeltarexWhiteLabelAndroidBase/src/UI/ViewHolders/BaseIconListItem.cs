@@ -99,8 +99,8 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
         {
             set
             {
-                // The setter only toggles visibility; the value text itself is never written to
-                // _value here.
+                // The setter writes the value text and toggles visibility.
+                _value.Text = value;
                 _value.Visibility = !string.IsNullOrWhiteSpace(value) ? Views.ViewStates.Visible : Views.ViewStates.Gone;
             }
         }
