@@ -132,10 +132,14 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders.CareCost
             // at position 5 gets the padding.
             if (position == total - 1 || compensationIndex != -1 && position == compensationIndex - 1)
             {
-                // Nothing resets this padding for other positions, so the bottom padding stays on
-                // when the view is reused for another position.
+                // Other positions get the constructor's padding back when the view is reused.
                 _itemView.SetPadding(Dimensions.Padding, 0, Dimensions.Padding, Dimensions.Padding);
                 _holder.SetPadding(Dimensions.Padding * 2, 0, Dimensions.Padding, Dimensions.Padding);
+            }
+            else
+            {
+                _itemView.SetPadding(Dimensions.Padding, 0);
+                _holder.SetPadding(Dimensions.Padding * 2, 0, Dimensions.Padding, 0);
             }
         }
     }
