@@ -34,8 +34,7 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
     private readonly AppHorizontalDivider _divider;
     
     /// <summary>
-    /// Kept so the IsCollapsed setter can decide whether the footer may appear; it must be set
-    /// before IsCollapsed takes effect.
+    /// Kept so the IsCollapsed and CanCollapse setters can decide whether the footer may appear.
     /// </summary>
     private bool _canCollapse;
     
@@ -78,6 +77,7 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         // expanded and collapsing is allowed.
         set
         {
+            _isCollapsed = value;
             ((View)_itemView).SetBackgroundColor(value ? Colors.White.ToColor() : Colors.Background.ToColor());
             ((View)_list).Visibility = value ? ViewStates.Gone : ViewStates.Visible;
             ((View)_footer).Visibility = (!value) ? (_canCollapse ? ViewStates.Visible : ViewStates.Gone) : ViewStates.Gone;
@@ -88,9 +88,9 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
     {
         set
         {
-            // Only stores the flag; it does not refresh the footer, so the footer picks up a
-            // change only on the next IsCollapsed set.
+            // Stores the flag and refreshes the footer against the current collapsed state.
             _canCollapse = value;
+            ((View)_footer).Visibility = (!_isCollapsed && _canCollapse) ? ViewStates.Visible : ViewStates.Gone;
         }
     }
     
@@ -101,8 +101,7 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         val.Bind<CareCostLineHeaderView>(_header).For("SubTitle").To((CareCostLineHelper x) => x.Status);
         val.Bind<CareCostLineHeaderView>(_header).For("Value").To((CareCostLineHelper x) => x.Amount);
         val.Bind<AppBaseRecyclerView>(_list).For("ItemsSource").To((CareCostLineHelper x) => x.InfoList);
-        // CanCollapse is bound after IsCollapsed, so on the first apply IsCollapsed may read a
-        // stale _canCollapse from a reused holder.
+        // CanCollapse is bound after IsCollapsed; its setter refreshes the footer itself.
         val.Bind<CareCostLineHelperItem>(this).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
         val.Bind<CareCostLineHelperItem>(this).For("CanCollapse").To((CareCostLineHelper x) => x.CanToggleCollapse);
         val.Bind<CareCostLineHeaderView>(_header).For("Collapsable").To((CareCostLineHelper x) => x.CanToggleCollapse);
