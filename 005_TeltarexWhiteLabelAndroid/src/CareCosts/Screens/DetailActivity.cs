@@ -161,9 +161,12 @@ namespace Teltarex.WhiteLabel.Android.CareCosts.Screens
             }
 
             // The casts assume the view model is a ListViewModel<IListItem> whose Items is a
-            // Collection. IndexOf returns -1 when the item is absent, and that value still goes to
-            // the scroller.
+            // Collection. IndexOf returns -1 when the item is absent, and then no scroll happens.
             var targetPosition = ((Collection<IListItem>)((ListViewModel<IListItem>)ViewModel).Items).IndexOf(listItem);
+            if (targetPosition < 0)
+            {
+                return;
+            }
             _scroller.TargetPosition = targetPosition;
             (_list?.GetLayoutManager() as LinearLayoutManager)?.StartSmoothScroll(_scroller);
         }
