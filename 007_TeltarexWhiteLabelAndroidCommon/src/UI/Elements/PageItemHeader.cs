@@ -57,8 +57,8 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.Elements
 			_icon = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize);
 			_icon.SetImageDrawable(Core.UI.Images.IconArrowRight.ToDrawable());
 			_icon.SetColorFilter(Core.UI.Colors.Text.ToColor());
-			// Starts rotated 90 degrees, the same angle the IsCollapsed setter picks while the
-			// stored flag is still false.
+			// Starts rotated 90 degrees with the collapsed colour, the same angle and colour the
+			// IsCollapsed setter picks when it is set to true.
 			_icon.Rotation = 90;
 			_iconHolder.AddView(_icon);
 			AddView(_iconHolder);
@@ -86,11 +86,10 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.Elements
 			get { return _isCollapsed; }
 			set
 			{
-				// The angle comes from the current stored flag, not from the new value, and the
-				// flag is written only at the end, so the arrow reflects the state before this
-				// assignment.
+				// The angle comes from the new value, so the arrow reflects the state set by this
+				// assignment: 90 when collapsed, -90 when expanded.
 				int angle = -90;
-				if(!_isCollapsed)
+				if(value)
 				{
 					angle = 90;
 				}
