@@ -72,6 +72,7 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.Page
     {
       set
       {
+        _isCollapsed = value;
         _itemView.SetBackgroundColor(value ? Colors.White.ToColor() : Colors.Background.ToColor());
         _content.Visibility = value ? ViewStates.Gone : ViewStates.Visible;
         _footer.Visibility = value ? ViewStates.Gone : _canCollapse ? ViewStates.Visible : ViewStates.Gone;
@@ -79,12 +80,15 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.Page
     }
 
     /// <summary>
-    /// Stores the flag without refreshing the views, so it takes effect at the next IsCollapsed
-    /// update.
+    /// Stores the flag and refreshes the footer using the last collapse state.
     /// </summary>
     public bool CanCollapse
     {
-      set { _canCollapse = value; }
+      set
+      {
+        _canCollapse = value;
+        _footer.Visibility = !_isCollapsed && _canCollapse ? ViewStates.Visible : ViewStates.Gone;
+      }
     }
 
     protected override void Bind()
@@ -96,9 +100,8 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders.Page
 
       set.Bind(_webView).For(x => x.Data).To(x => x.DisplayHtml);
 
-      // Bound by name since these are properties of the holder itself. Order matters: IsCollapsed
-      // reads _canCollapse, so a CanCollapse change arriving later is only seen on the next
-      // collapse change.
+      // Bound by name since these are properties of the holder itself. IsCollapsed and
+      // CanCollapse each refresh the footer from both flags.
       set.Bind(this).For("IsCollapsed").To(x => x.Collapsed);
       set.Bind(this).For("CanCollapse").To(x => x.CanToggleCollapse);
       set.Bind(_header).For("Collapsable").To(x => x.CanToggleCollapse);
