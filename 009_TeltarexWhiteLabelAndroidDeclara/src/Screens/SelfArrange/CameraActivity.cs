@@ -357,8 +357,8 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
 
         /// <summary>
         /// Rotates and re-encodes the captured bytes before handing them to C_TakePicture. If
-        /// decoding yields null, the rotation step would throw on picture.Width, so the null check
-        /// below only covers a successful decode that was not rotated.
+        /// decoding yields null, rotation and re-encoding are skipped and the raw capture is
+        /// passed on.
         /// </summary>
         public async void PictureTaken(byte[] image, int imageOrientation)
         {
@@ -367,7 +367,7 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
             Bitmap picture = BitmapFactory.DecodeByteArray(image, 0, image.Length, options);
             // Orientation is in degrees from the capture info; zero means the bytes are already
             // upright and no second bitmap is allocated.
-            if (imageOrientation > 0)
+            if (imageOrientation > 0 && picture != null)
             {
                 Matrix matrix = new Matrix();
                 // Rotating about the centre and then using CreateBitmap lets the result take the
