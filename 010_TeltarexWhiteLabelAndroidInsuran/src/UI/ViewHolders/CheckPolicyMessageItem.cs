@@ -121,8 +121,7 @@ public class CheckPolicyHeaderView : LinearLayout
         _icon = ViewBuilder.CreateView<ImageView>(context, Dimensions.ButtonIconSize);
         _icon.SetImageDrawable(Images.IconArrowRight.ToDrawable());
         _icon.SetColorFilter(Colors.Text.ToColor());
-        // Starts at 90 degrees, matching the expanded state that IsCollapsed assumes before its
-        // first set.
+        // Starts at 90 degrees, the angle IsCollapsed sets for the collapsed state.
         _icon.Rotation = 90;
         _iconHolder.AddView(_icon);
         this.AddView(_iconHolder);
@@ -174,8 +173,8 @@ public class CheckPolicyHeaderView : LinearLayout
     }
 
     /// <summary>
-    /// Picks the rotation from the stored state before the new value is saved. So the arrow shows
-    /// the previous state: setting true while expanded gives 90, and only the next set gives -90.
+    /// Picks the rotation from the new value, so the arrow shows the current state: collapsed
+    /// gives 90 and expanded gives -90.
     /// </summary>
     public bool IsCollapsed
     {
@@ -184,7 +183,7 @@ public class CheckPolicyHeaderView : LinearLayout
         {
             var rotation = -90;
             
-            if (!_isCollapsed)
+            if (value)
             {
                 rotation = 90;
             }
