@@ -177,7 +177,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             _icon.SetImageDrawable(Core.UI.Images.IconArrowRight.ToDrawable());
             _icon.SetColorFilter(Core.UI.Colors.Text.ToColor());
             // The starting rotation of 90 degrees is the same angle the IsCollapsed setter uses
-            // when the stored flag is false.
+            // when the new value is true.
             _icon.Rotation = 90f;
             _iconHolder.AddView(_icon);
             AddView(_iconHolder);
@@ -234,8 +234,8 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
         }
 
         /// <summary>
-        /// The arrow angle is set before the new value is stored, so it follows the flag held
-        /// before this assignment.
+        /// The arrow angle is set from the new value (90 collapsed, -90 expanded), and then the
+        /// value is stored.
         /// </summary>
         public bool IsCollapsed
         {
@@ -243,7 +243,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             set
             {
                 var angle = -90;
-                if (_isCollapsed == false)
+                if (value)
                 {
                     angle = 90;
                 }
