@@ -281,6 +281,16 @@ namespace Teltarex.WhiteLabel.Android.PatientTransport.Screens.InputRequest.Telt
             }
         }
 
+        public ZaldeniaCommand SendCommand
+        {
+            set => _sendCommand = value;
+        }
+
+        public ZaldeniaCommand ClearCommand
+        {
+            set => _clearCommand = value;
+        }
+
         private void OnSendClick(object sender, EventArgs e)
         {
             // Sends the field's current text rather than the view model value.
