@@ -16,6 +16,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
     public class AppProgressBar : RelativeLayout, ValueAnimator.IAnimatorUpdateListener
     {
         private RelativeLayout _progress;
+        private int _percentage;
 
         public AppProgressBar(Context context) : base(context)
         {
@@ -42,17 +43,25 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.Elements
             _progress.LayoutParameters = progressParams;
         }
 
+        protected override void OnSizeChanged(int w, int h, int oldw, int oldh)
+        {
+            base.OnSizeChanged(w, h, oldw, oldh);
+            if (w != oldw)
+                Post(() => Percentage = _percentage);
+        }
+
         public bool Show { set { this.Visibility = value ? ViewStates.Visible : ViewStates.Gone; } }
 
         public int Percentage
         {
             set
             {
+                _percentage = value;
                 // Example: 40 on a 500px-wide bar gives 0.4 and a 200px target.
                 var percentage = value / 100f;
                 var progressParams = _progress.LayoutParameters;
-                // Width is 0 until the bar has been laid out, so a value set earlier animates to 0
-                // width.
+                // Width is 0 until the bar has been laid out; OnSizeChanged applies the value
+                // again once the bar has a width.
                 var width = (int)(Width * percentage);
                 // Starts from the current width, so a new value continues from where the fill is
                 // now.
