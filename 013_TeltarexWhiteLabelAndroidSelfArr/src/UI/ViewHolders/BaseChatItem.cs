@@ -244,6 +244,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
 
         public override void Update(T data, int position, int total)
         {
+            base.Update(data, position, total);
             if (_item != null)
             {
                 var lp = _item.LayoutParameters;
