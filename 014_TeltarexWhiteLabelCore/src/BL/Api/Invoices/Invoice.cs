@@ -156,7 +156,7 @@ namespace Teltarex.WhiteLabel.Core.BL.Api.Invoices {
         /// <summary>
         /// Falls back to an empty string so list diffing never sees a null id.
         /// </summary>
-        public string Id => DisplaySubtitle ?? string.Empty;
+        public string Id => Code ?? DisplaySubtitle ?? string.Empty;
 
         public DateTime? FilterDate => Date?.ToDateTime ();
     }
