@@ -312,9 +312,9 @@ namespace Teltarex.WhiteLabel.Core.Common.Extensions
 
               return period switch
               {
-                  PeriodFilterType.Week => lines.Where(l => l.FilterDate >= actualTime.FirstDayOfWeek() && l.FilterDate <= actualTime.LastDayOfWeek()),
-                  PeriodFilterType.Month => lines.Where(l => l.FilterDate >= actualTime.FirstDayOfMonth() && l.FilterDate <= actualTime.LastDayOfMonth()),
-                  PeriodFilterType.Quarter => lines.Where(l => l.FilterDate >= actualTime.FirstDayOfQuarter() && l.FilterDate <= actualTime.LastDayOfQuarter()),
+                  PeriodFilterType.Week => lines.Where(l => l.FilterDate >= actualTime.FirstDayOfWeek() && l.FilterDate < actualTime.LastDayOfWeek().AddDays(1d)),
+                  PeriodFilterType.Month => lines.Where(l => l.FilterDate >= actualTime.FirstDayOfMonth() && l.FilterDate < actualTime.LastDayOfMonth().AddDays(1d)),
+                  PeriodFilterType.Quarter => lines.Where(l => l.FilterDate >= actualTime.FirstDayOfQuarter() && l.FilterDate < actualTime.LastDayOfQuarter().AddDays(1d)),
                   _ => lines
               };
           }
