@@ -89,10 +89,9 @@ namespace Teltarex.WhiteLabel.Core.Controllers {
         private async Task SendInteractions(KeyValuePair<Guid, Interaction>[] interactions, int retry = 0, bool forceSync = false) {
             try {
                 if (!forceSync && retry > 0) {
-                    // Backoff grows as 2200 to the power of the retry count, in milliseconds:
-                    // retry 1 waits 2.2 s, retry 2 about 4.8 million ms (roughly 80 minutes). A
-                    // forced send never waits.
-                    await Task.Delay((int)Math.Pow(2200, retry));
+                    // Backoff starts at 2200 ms and doubles with each retry: retry 1 waits 2.2 s,
+                    // retry 2 waits 4.4 s. A forced send never waits.
+                    await Task.Delay((int)(2200 * Math.Pow(2, retry - 1)));
                 }
                 // Events logged before SetPartnerId carry a blank partnerId. If any event in the
                 // batch lacks one, the current id is stamped on every event in it.
