@@ -18,22 +18,22 @@ namespace Teltarex.WhiteLabel.Core.SAL
         {
             Task waitTask;
 
-            // A delay from an earlier call that is still running is reused, so the gap counts from
-            // that call, not from this one.
-            if (_semaphoreTimeoutTask != null && !_semaphoreTimeoutTask.IsCompleted)
-            {
-                waitTask = _semaphoreTimeoutTask;
-            } else
-            {
-                waitTask = Task.Delay( LimitByMilliseconds );
-            }
-
-            // Blocking Wait, not WaitAsync: only one call runs at a time, and callers queue by
+            // Asynchronous WaitAsync: only one call runs at a time, and callers queue without
             // blocking their thread.
-            SemaphoreSlim.Wait();
+            await SemaphoreSlim.WaitAsync();
 
             try
             {
+                // A delay from an earlier call that is still running is reused, so the gap counts from
+                // that call, not from this one.
+                if (_semaphoreTimeoutTask != null && !_semaphoreTimeoutTask.IsCompleted)
+                {
+                    waitTask = _semaphoreTimeoutTask;
+                } else
+                {
+                    waitTask = Task.Delay( LimitByMilliseconds );
+                }
+
                 Task<T> requestTask = request();
 
                 // The result comes back only after both the request and the delay finish, so a
