@@ -99,6 +99,9 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
                     // used, and files are downloaded afterwards.
                     DiResolver.TranslationService.Reset();
                     await GetService<FileController>().DownloadFiles();
+                    // A failed sync is rethrown only now, after the reset and the downloads, so
+                    // the catch below tracks it.
+                    await o;
                     return o;
                 });
 
