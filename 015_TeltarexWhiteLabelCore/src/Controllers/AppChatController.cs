@@ -257,9 +257,9 @@ public class AppChatController : BaseController
         });
 
         // The secure key is filled in by OnEventReceived from the first notification that carries
-        // one. This loop has no timeout and does not observe the cancellation token.
+        // one. This loop has no timeout but ends when the start is cancelled.
         while (string.IsNullOrWhiteSpace(this.SecureKey))
-            await Task.Delay(50);
+            await Task.Delay(50, cancellationToken);
 
         var chatViewModel = this.FlowContainer as IChatViewModel;
         chatViewModel?.ChatConnected();
@@ -337,7 +337,7 @@ public class AppChatController : BaseController
         // Wait until we receive the first notification and display any existing conversation between Chatter and Agent
         do
         {
-            await Task.Delay(50);
+            await Task.Delay(50, this.StartTokenSource?.Token ?? CancellationToken.None);
         }
         while (!this.FirstNotificationReceived);
 
@@ -666,7 +666,12 @@ public class AppChatController : BaseController
             AppData.TrackInfo("[AppChat] SecureKey has been changed");
             // The key change stops and restarts the chat, so it runs off the notification thread.
             // Otherwise the event handler would await its own disconnect.
-            _ = Task.Run(() => this.SecureKeyHasChanged(this.SecureKey!, notification.SecureKey!, notification.ChatEnded));
+            if (!this.SecureKeyChanged)
+            {
+                this.SecureKeyChanged = true;
+                _ = Task.Run(() => this.SecureKeyHasChanged(this.SecureKey!, notification.SecureKey!, notification.ChatEnded));
+            }
+
             quitFlows = true;
         }
 
@@ -807,7 +812,7 @@ public class AppChatController : BaseController
                 var relationNumber = t.Result?.RelationNumber ?? string.Empty;
                 // Padded to nine digits on the left, for example "12345" becomes "000012345". If
                 // account data fails to load, RelationNumber stays unset and DoStart throws.
-                this.RelationNumber = relationNumber.PadLeft(9, '0');
+                this.RelationNumber = string.IsNullOrWhiteSpace(relationNumber) ? null : relationNumber.PadLeft(9, '0');
                 this.Name = t.Result?.Name;
             }
         });
