@@ -107,6 +107,13 @@ public class ChatViewModel : BaseChatViewModel, IChatViewModel, IFlowContainer, 
     {
         await base.Load();
 
+        // Assign only once, so a repeated Load does not start a second availability check and
+        // ViewAppeared always awaits the same task.
+        ToggleTask ??= Task.Run(() =>
+        {
+            return CheckAppChatAvailability();
+        });
+
         var task = Controller.AccountHasAlternativeContactInfo();
         var alternativeContactInfo = await task;
         Header = new ChatHeader()
@@ -114,13 +121,6 @@ public class ChatViewModel : BaseChatViewModel, IChatViewModel, IFlowContainer, 
             Title = T_Header_Title,
             Body = alternativeContactInfo ? T_Header_Body_Alternative : T_Header_Body
         };
-
-        // Assign only once, so a repeated Load does not start a second availability check and
-        // ViewAppeared always awaits the same task.
-        ToggleTask ??= Task.Run(() =>
-        {
-            return CheckAppChatAvailability();
-        });
     }
 
     private Task CheckAppChatAvailability()
