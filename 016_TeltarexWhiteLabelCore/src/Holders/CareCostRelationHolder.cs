@@ -21,7 +21,7 @@ namespace Teltarex.WhiteLabel.Core.Holders
 				return Task.FromException<IEnumerable<CareCostsInsured>>(new NoUppTokenException("UppToken needs to be set before getting data"));
 			}
 
-			if(CareCostsInsuredTask != null)
+			if(CareCostsInsuredTask != null && !CareCostsInsuredTask.IsFaulted && !CareCostsInsuredTask.IsCanceled)
 			{
 				return CareCostsInsuredTask;
 			}
