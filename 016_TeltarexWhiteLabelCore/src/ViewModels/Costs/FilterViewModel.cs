@@ -131,7 +131,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Costs
             {
                 // A faulted task must not be read through Result, which would rethrow; the else
                 // branch also catches a cancelled load.
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     CurrentItem.CareCosts = t.Result;
                 }
