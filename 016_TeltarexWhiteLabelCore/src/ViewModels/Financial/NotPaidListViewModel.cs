@@ -55,7 +55,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
             // check leaves IdealAvailable unchanged.
             await ToggleController.IsToggleEnabled(ToggleType.DIGOA).ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.Status == TaskStatus.RanToCompletion)
                 {
                     if (!t.Result)
                     {
@@ -170,7 +170,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
             await InvoiceController.GetInvoicePayment(InvoiceCodes).ContinueWith(t =>
             {
                 // A successful call that returns a blank link does nothing, with no toast.
-                if (!t.IsFaulted && !string.IsNullOrWhiteSpace(t.Result))
+                if (t.Status == TaskStatus.RanToCompletion && !string.IsNullOrWhiteSpace(t.Result))
                 {
                     if (C_IdealPayment != null)
                     {
@@ -189,9 +189,9 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
                         }
                     });
                 }
-                else if (t.IsFaulted)
+                else if (t.IsFaulted || t.IsCanceled)
                 {
-                    AppData.TrackError(t.Exception);
+                    if (t.IsFaulted) AppData.TrackError(t.Exception);
                     // After a failed request the cache is cleared, so the next load fetches fresh
                     // data.
                     InvoiceController.ClearCache(true);
