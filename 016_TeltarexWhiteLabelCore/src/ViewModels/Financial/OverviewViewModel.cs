@@ -144,7 +144,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
                 // for the financial flag does.
                 await GetService<DataController>().GetAccountData().ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         var result = t.Result;
                         if(result != null && result.IsFinancieleGegevensEnabled == false)
@@ -176,7 +176,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
                 bool infoFailed = false;
                 await InvoiceController.GetInvoicesInfo().ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         // Missing info counts as zero open items, e.g. "{0} not paid" becomes "0
                         // not paid".
@@ -193,7 +193,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
                         // replace an info error.
                         if (!HasError)
                         {
-                            if (t.Exception.GetException() is FinancialException financialException)
+                            if (t.Exception?.GetException() is FinancialException financialException)
                             {
                                 ShowError(new ErrorHelper(T_SpecialFinancial_Title, T_SpecialFinancial_Body, false));
                             }
@@ -202,7 +202,8 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Financial
                                 ShowError(new ErrorHelper(new LoaderCommand(DoReload, true, GetType().FullName + "_TryAgain") { Text = T_TryAgain }));
                             }
                         }
-                        AppData.TrackError(t.Exception);    
+                        if (t.Exception != null)
+                            AppData.TrackError(t.Exception);    
                     }
                 });
                 
