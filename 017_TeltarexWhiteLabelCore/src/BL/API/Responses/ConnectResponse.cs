@@ -49,7 +49,7 @@ namespace Teltarex.WhiteLabel.Core.BL.API.Responses
                     }).Where(m => !string.IsNullOrWhiteSpace(m.Text)));
                 
                 return out1;
-            });
+            }).ToArray();
 
             buttons = internalButtons;
 
