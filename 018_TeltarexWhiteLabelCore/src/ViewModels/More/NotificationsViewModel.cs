@@ -107,7 +107,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
                 {
                     Title = T_Declarations,
                     SubTitle = T_Declarations_SubTitle,
-                    IsVisible = NotificationController.NotificationsEnabled,
+                    IsVisible = true,
                     Value = NotificationController.DeclarationNotificationEnabled,
                     OnValueChanged = (sectionItem, newValue) =>
                     {
@@ -121,7 +121,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
                 {
                     Title = T_AppChat,
                     SubTitle = T_AppChat_SubTitle,
-                    IsVisible = NotificationController.NotificationsEnabled,
+                    IsVisible = true,
                     Value = NotificationController.AppChatNotificationEnabled,
                     OnValueChanged = (sectionItem, newValue) =>
                     {
