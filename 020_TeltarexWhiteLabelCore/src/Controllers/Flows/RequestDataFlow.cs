@@ -124,7 +124,7 @@ public class RequestDataFlow : BaseRobinFlow
             // the status check.
             DeclarationController.HandlingDeclaration = null;
 
-            if (t.IsCompleted && !t.IsFaulted)
+            if (t.IsCompletedSuccessfully)
             {
                 DiResolver.LogService.Log(this, "Command", "Common_SendingRequestedData_Success".Translate());
                 ExplanationStatus = t.Result.ExplanationStatus?.ToLower();
@@ -251,7 +251,7 @@ public class RequestDataFlow : BaseRobinFlow
     {
         return await DeclarationController.GetInsured().ContinueWith(t =>
         {
-            if (t.IsCompleted && !t.IsFaulted)
+            if (t.IsCompletedSuccessfully)
             {
                 Insured = t.Result;
                 return true;
