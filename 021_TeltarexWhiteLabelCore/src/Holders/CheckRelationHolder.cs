@@ -33,7 +33,7 @@ public class CheckRelationHolder : BaseRelationHolder<PolicyInsured>
         return PolicyTask = GetService<DataController>().GetPolicy<PolicyInsured<CheckRelationHolder>>()
             .ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.Status == TaskStatus.RanToCompletion)
                 {
                     if (SelectedRelation is null)
                     {
