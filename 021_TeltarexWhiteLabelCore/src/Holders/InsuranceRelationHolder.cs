@@ -51,7 +51,7 @@ public class InsuranceRelationHolder : BaseRelationHolder<PolicyInsured>
             return PolicyTask = GetService<DataController>().GetPolicy<PolicyInsured<InsuranceRelationHolder>>()
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.Status == TaskStatus.RanToCompletion)
                     {
                         if (SelectedRelation is null)
                         {
@@ -65,7 +65,7 @@ public class InsuranceRelationHolder : BaseRelationHolder<PolicyInsured>
 
                     // Failures are tracked and turned into a null policy, which FetchData maps to
                     // an empty list.
-                    AppData.TrackError(t.Exception);
+                    AppData.TrackError(t.Exception ?? new AggregateException(new TaskCanceledException(t)));
 
                     return null;
                 });
