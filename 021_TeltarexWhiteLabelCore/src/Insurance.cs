@@ -146,6 +146,7 @@ namespace Teltarex.WhiteLabel.Core
         public async Task DeleteUserData()
         {
             await ClearCache();
+            AccountData = null;
             // The caches are cleared first so that nothing in memory reloads rows from the tables
             // being emptied.
             Database.ClearTable<ConditionSearch>();
@@ -294,9 +295,8 @@ namespace Teltarex.WhiteLabel.Core
             // Check if there is already AccountData
             if (AccountData != null)
             {
-                // Account data is cached for the module's lifetime once loaded. ClearCache does
-                // not reset it, so a different user keeps the stale value until the module
-                // reloads.
+                // Account data is cached once loaded. ClearCache does not reset it;
+                // DeleteUserData does, so a different user loads fresh data.
                 return;
             }
 
