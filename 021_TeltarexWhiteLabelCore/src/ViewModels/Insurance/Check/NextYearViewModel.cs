@@ -90,10 +90,10 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
                 }
 
                 // A faulted task sets the error rows; a cancelled task also lands there because
-                // Result is read only when it completed without fault.
+                // Result is read only when it ran to completion.
                 await Controller.GetChanges(CurrentItem?.Relationnumber).ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.Status == TaskStatus.RanToCompletion)
                     {
                         Filter.CategoryResponse = t.Result;
                         ApplyFilter();
