@@ -144,7 +144,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
                         await LoadRecentConditions();
 
                         LoadedSearchKeys = true;
-                        C_Search?.Execute();
+                        C_Search?.Execute(SearchTerm);
                         HideError();
                     }
                     else
@@ -229,8 +229,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
         private async void DoSearch(object obj)
         {
             // Set before the LoadedSearchKeys check so the typed text is kept while keys are still
-            // loading; once they load, C_Search is executed and shows the recent list or the "no
-            // data" state for it.
+            // loading; once they load, C_Search is executed again with it.
             SearchTerm = obj as string;
 
             if (!LoadedSearchKeys)
@@ -265,6 +264,11 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
                 .SearchCheck(SearchTerm, CurrentItem.SelectedRelation, NextYear)
                 .ContinueWith(t =>
                 {
+                    if (SearchTerm != obj.ToString())
+                    {
+                        return;
+                    }
+
                     if (t.IsCompleted && !t.IsFaulted)
                     {
                         // A null result leaves Items null, which the "no data" check below then
