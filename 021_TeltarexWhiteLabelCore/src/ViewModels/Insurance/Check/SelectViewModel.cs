@@ -75,8 +75,8 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
             await await Controller.GetCheck(SelectedRelation).ContinueWith(async t =>
             {
                 // A cancelled task also counts as completed, so t.Result is read only when the
-                // task did not fault; faults go to the error and retry branch.
-                if (t.IsCompleted && !t.IsFaulted)
+                // task neither faulted nor was cancelled; both go to the error and retry branch.
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     CurrentItem.Response = t.Result;
                     await UpdateSections();
