@@ -72,7 +72,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Common
             // A failed policy fetch leaves Policy unchanged and the current item is still set.
             await this.Holder.FetchPolicy().ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.Status == TaskStatus.RanToCompletion)
                     this.Policy = t.Result;
             });
 
