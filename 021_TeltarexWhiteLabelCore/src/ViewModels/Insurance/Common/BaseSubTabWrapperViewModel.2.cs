@@ -190,7 +190,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Common
             // so HasBothYears is false and no New badge is shown.
             await Holder.FetchPolicy().ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     Policy = t.Result;
                 }
