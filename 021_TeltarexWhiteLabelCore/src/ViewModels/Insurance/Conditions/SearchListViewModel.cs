@@ -96,7 +96,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
                 }
 
                 await this.LoadSearchKeys();
-                this.C_Search?.Execute();
+                this.C_Search?.Execute(this.SearchTerm);
             }
             finally
             {
@@ -129,7 +129,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
 
                         // Runs the search again now that keys are loaded, because calls made
                         // before that returned early.
-                        this.C_Search?.Execute();
+                        this.C_Search?.Execute(this.SearchTerm);
                         this.HideError();
                         return;
                     }
