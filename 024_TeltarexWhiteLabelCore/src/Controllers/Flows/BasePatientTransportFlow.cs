@@ -227,7 +227,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                         // On success the previous question becomes the edit target and any pending
                         // edit snapshot is dropped, so an answer sent during an edit commits the
                         // revision.
-                        if (t.IsCompleted && !t.IsFaulted)
+                        if (t.Status == TaskStatus.RanToCompletion)
                         {
                             SentAnswer = true;
                             LatestResponseBeforeEdit = null;
@@ -243,7 +243,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                         }
                         // Clearing LatestResponse on failure makes a later GetOutput return an
                         // empty flow instead of re-showing a stale question.
-                        AppData.TrackError(t.Exception);
+                        AppData.TrackError(t.Exception ?? new AggregateException(new TaskCanceledException(t)));
                         LatestResponse = null;
                         return false;
                     });
