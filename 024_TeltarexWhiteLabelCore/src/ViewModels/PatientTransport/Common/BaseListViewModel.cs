@@ -55,7 +55,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.Common
 			// as an empty list and shows the no-data message.
 			await task.ContinueWith(t =>
 			{
-				if (t.IsCompleted && !t.IsFaulted)
+				if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
 				{
 					SetItems(t.Result ?? new List<TransportAuthorization>());
 					HideError();
