@@ -37,7 +37,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
         {
             return await GetService<DataController>().GetAccountData().ContinueWith(t =>
             {
-                if (t.IsCompleted && t.IsFaulted == false)
+                if (t.IsCompleted && t.IsFaulted == false && t.IsCanceled == false)
                 {
                     Name = t.Result.Name;
                     return true;
