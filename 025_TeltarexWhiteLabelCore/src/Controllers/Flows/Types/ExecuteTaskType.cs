@@ -93,9 +93,9 @@ public class ExecuteTaskType : BaseSelfArrangeType, IBrancheTypeResult
 
         ScrollToEnd();
 
-        // Runs off the UI thread. A null Function gives a null task, which Task.Run treats as a
+        // Runs off the UI thread. A null Function, or a null task from it, is treated as a
         // task that completes with false.
-        IsSuccess = await Task.Run(() => Function?.Invoke());
+        IsSuccess = await Task.Run(() => Function?.Invoke() ?? Task.FromResult(false));
 
         if (loader != null)
         {
