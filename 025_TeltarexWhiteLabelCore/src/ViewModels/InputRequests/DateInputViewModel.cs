@@ -112,10 +112,10 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
             if ( ( oldInput?.Length ?? 0 ) > ( _input?.Length ?? 0 ) )
             {
                 //Delete
-                var newPosition = oldCursorPosition - 1;
-                // After a deletion the cursor skips back over a dash. Substring throws if
-                // newPosition is outside the new text.
-                if ( _input?.Substring( newPosition, 1 ) == "-" )
+                var newPosition = Math.Min( Math.Max( oldCursorPosition - 1, 0 ), _input?.Length ?? 0 );
+                // After a deletion the cursor skips back over a dash. The new text is only read
+                // when newPosition lies inside it.
+                if ( newPosition < ( _input?.Length ?? 0 ) && _input?.Substring( newPosition, 1 ) == "-" )
                     newPosition--;
 
                 CursorPosition = newPosition;
