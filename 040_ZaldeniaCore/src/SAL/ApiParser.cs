@@ -212,7 +212,7 @@ namespace Zaldenia.Core.SAL
         {
             // Only error codes "1000" and "1010" replace local data; any other code leaves the
             // table untouched.
-            if (response.Errorcode == "1000" || response.Errorcode == "1010")
+            if (response?.Errorcode == "1000" || response?.Errorcode == "1010")
             {
                 if (Modules.IsDebug)
                     Debug($"[{GetType().Name}] - Response count of type: {typeof(T).Name}: {response.List.Count}");
