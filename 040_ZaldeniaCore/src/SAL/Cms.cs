@@ -199,12 +199,16 @@ namespace Zaldenia.Core.SAL
             // The whole update runs inside one database transaction so table clears and inserts
             // land together.
             Modules.Database.StartTransaction();
-
-            // An empty code is passed on to every table update; ResetData forces each table to
-            // download whether or not it changed.
-            await UpdateManager.Update("", Configuration.ResetData).ConfigureAwait(false);
-
-            Modules.Database.EndTransaction();
+            try
+            {
+                // An empty code is passed on to every table update; ResetData forces each table to
+                // download whether or not it changed.
+                await UpdateManager.Update("", Configuration.ResetData).ConfigureAwait(false);
+            }
+            finally
+            {
+                Modules.Database.EndTransaction();
+            }
 
             if (Modules.IsDebug)
                 Debug("[Cms][SyncCms] - End");
