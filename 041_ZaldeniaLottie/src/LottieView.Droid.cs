@@ -176,10 +176,10 @@ namespace Zaldenia.Lottie
             if (_animation is null || _timer is null || _playState is not PlayState playState)
                 return _progress ?? TimeSpan.Zero;
 
-            // Playback time is offset from the range start and multiplied by PlaybackRate, so the
-            // rate scales the offset too. Example: duration 2 s, FromProgress 0.5, 0.25 s elapsed,
-            // rate 2 gives (0.25 + 1.0) * 2 = 2.5 s.
-            var sec = (_stopwatch.Elapsed + playState.GetFromProgressUsingDuration(_animation.Duration)).TotalSeconds * PlaybackRate;
+            // Playback time is the elapsed time multiplied by PlaybackRate, offset from the range
+            // start. Example: duration 2 s, FromProgress 0.5, 0.25 s elapsed,
+            // rate 2 gives 0.25 * 2 + 1.0 = 1.5 s.
+            var sec = _stopwatch.Elapsed.TotalSeconds * PlaybackRate + playState.GetFromProgressUsingDuration(_animation.Duration).TotalSeconds;
             var elapsed = TimeSpan.FromSeconds(sec);
             // Past the range end, a looped play restarts the stopwatch, so the next frame begins
             // again at the range start; a single play records the overshoot in _progress and
