@@ -25,7 +25,7 @@ namespace Zaldenia.MAS.Foundation.Screens
             {
                 try
                 {
-                    await MASUser.LoginWithAuthorizationCode(Intent?.Data?.ToString());
+                    await MASUser.LoginWithAuthorizationCode(intent?.Data?.ToString());
                     MASUser.OnBrowserBasedAuthenticated(true, null);
                 }
                 catch (Exception exception)
