@@ -8,6 +8,7 @@ namespace IO.Lorvovo.Sdk.UI.View.Genericdocument.List {
 	[global::Android.Runtime.Register ("io/lorvovo/sdk/ui/view/genericdocument/list/IGenericDocumentFieldListView", DoNotGenerateAcw=true)]
 	internal interface IGenericDocumentFieldListView : global::Java.Interop.IJavaPeerable {
 
+		[Register ("attachViewModel", "(Lio/lorvovo/sdk/ui/view/genericdocument/list/IGenericDocumentFieldListView$ViewModel;)V", "GetAttachViewModel_Lio_lorvovo_sdk_ui_view_genericdocument_list_IGenericDocumentFieldListView_ViewModel_Handler:IO.Lorvovo.Sdk.UI.View.Genericdocument.List.IGenericDocumentFieldListViewInvoker, Lorvovo.GenericDocument.UI")]
 		void AttachViewModel (global::IO.Lorvovo.Sdk.UI.View.Genericdocument.List.IGenericDocumentFieldListViewViewModel viewModel);
 	}
 
