@@ -225,9 +225,9 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
                     break;
             }
 
-            // A Border button has no fill, so the primary text takes the border colour instead of
-            // the text colour meant for a filled button.
-            if (type == ButtonType.Border && scheme == ColorScheme.Primary)
+            // A Border or Text button has no fill, so the primary text takes the border colour
+            // instead of the text colour meant for a filled button.
+            if ((type == ButtonType.Border || type == ButtonType.Text) && scheme == ColorScheme.Primary)
             {
                 text = Colors.PrimaryButton.ToColor();
             }
