@@ -63,9 +63,9 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaratio
             var viewModel = ViewModel as LineDetailViewModel;
             // Without a list there is no position to scroll to.
             if (viewModel.Items == null) return;
-            // IndexOf returns -1 when the item is not in Items, and that value is passed to the
-            // scroller as is.
+            // IndexOf returns -1 when the item is not in Items, and then no scroll happens.
             int position = viewModel.Items.IndexOf(item);
+            if (position < 0) return;
             _scroller.TargetPosition = position;
             // Scrolls only when the list exists and its layout manager is a LinearLayoutManager.
             _list?.GetLayoutManager().AsType<LinearLayoutManager>()?.StartSmoothScroll(_scroller);
