@@ -207,7 +207,7 @@ namespace Teltarex.WhiteLabel.Core.BL
 			{
 				// An empty or blank payment URL without a fault ends silently, with no toast and
 				// no cache clear.
-				if (!t.IsFaulted && !string.IsNullOrWhiteSpace(t.Result))
+				if (t.Status == TaskStatus.RanToCompletion && !string.IsNullOrWhiteSpace(t.Result))
 				{
 					if (this.C_IdealPayment != null)
 					{
@@ -228,7 +228,7 @@ namespace Teltarex.WhiteLabel.Core.BL
 				}
 				else
 				{
-					if (t.IsFaulted)
+					if (t.IsFaulted || t.IsCanceled)
 					{
 						AppData.TrackError(t.Exception!);
 						// On failure the cache is cleared and an error toast is shown.
