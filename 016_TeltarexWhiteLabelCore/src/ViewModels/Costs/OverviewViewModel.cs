@@ -138,7 +138,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Costs
 
 				await CareCostController.GetCareCosts(Filter?.RelationNumber , Filter?.SelectedYear).ContinueWith(t =>
 				{
-					if(t.IsCompleted && !t.IsFaulted)
+					if(t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
 					{
 						if(Filter != null)
 						{
