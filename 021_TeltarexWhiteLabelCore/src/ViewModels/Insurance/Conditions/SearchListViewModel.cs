@@ -199,6 +199,10 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
                 .Search(this.SearchTerm, this.CurrentItem.RelationNumber, this.CurrentItem?.Year)
                 .ContinueWith(t =>
                 {
+                    // A newer term was typed while this search ran, so its results are dropped.
+                    if (this.SearchTerm != obj.ToString())
+                        return;
+
                     // A null result sets Items to null, which SetNoData then treats as having no
                     // items.
                     if (t.IsCompleted && !t.IsFaulted)
