@@ -42,5 +42,19 @@ namespace WhiteLabel.Tests
 
             Assert.Contains(title, await AppHost.WaitFor(ActivityHost.DumpScreen, s => s.Contains(title)));
         }
+
+        [Fact]
+        public async Task After_the_demo_a_signed_in_users_overview_shows_her_own_risk_notice()
+        {
+            // The demo's overview lists its own user's own-risk notice first.
+            const string action = "\"Overview_Detail_OwnRiskLeft_Action\"";
+            await AppHost.Demo(afresh: true);
+            Assert.Contains(action, await AppHost.WaitFor(ActivityHost.DumpScreen, s => s.Contains(action)));
+
+            await AppHost.SignIn(anew: true);
+            await AppHost.TapText("OverViewFragment");
+
+            Assert.Contains(action, await AppHost.WaitFor(ActivityHost.DumpScreen, s => s.Contains(action)));
+        }
     }
 }
