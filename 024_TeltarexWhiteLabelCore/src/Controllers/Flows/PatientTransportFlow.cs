@@ -53,7 +53,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                 .StartRequest(SelectedRelation)
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.Status == TaskStatus.RanToCompletion)
                     {
                         // A successful start drops the response saved before an edit, because the
                         // new request replaces it.
@@ -62,7 +62,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                         return true;
                     }
 
-                    AppData.TrackError(t.Exception);
+                    AppData.TrackError(t.Exception ?? new AggregateException(new TaskCanceledException(t)));
                     LatestResponse = null;
                     return false;
                 });
@@ -82,13 +82,13 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
             return await Controller.GetInsuredForRequest()
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.Status == TaskStatus.RanToCompletion)
                     {
                         Insured = t.Result;
                         return true;
                     }
 
-                    AppData.TrackError(t.Exception);
+                    AppData.TrackError(t.Exception ?? new AggregateException(new TaskCanceledException(t)));
                     return false;
                 });
         }
