@@ -44,12 +44,12 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
                         // A successful start replaces LatestResponse but leaves
                         // LatestResponseForEdit untouched, so editing is unavailable until the
                         // first answer is sent.
-                        if (t.IsCompleted && !t.IsFaulted)
+                        if (t.Status == TaskStatus.RanToCompletion)
                         {
                             LatestResponse = t.Result;
                             return true;
                         }
-                        AppData.TrackError(t.Exception);
+                        AppData.TrackError(t.Exception ?? new AggregateException(new TaskCanceledException(t)));
                         LatestResponse = null;
                         return false;
                     });
