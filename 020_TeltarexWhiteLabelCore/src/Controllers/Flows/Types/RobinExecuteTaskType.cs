@@ -73,7 +73,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types
             }
             else
             {
-                IsSuccess = await Task.Run(() => Function?.Invoke()!);
+                IsSuccess = await Task.Run(() => Function?.Invoke() ?? Task.FromResult(false));
             }
             
             // Both messages are removed once the task ends, whether it succeeded or not.
