@@ -47,7 +47,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
                 await AppData.EnsureMainIsVisible(true);
 
                 // Haal accountdata op wanneer dit noodzakelijk is
-                var accountChecker = accountCheck == null || await GetService<DataController>().GetAccountData().ContinueWith(f => f.IsCompleted && !f.IsFaulted && f.Result != null && accountCheck(f.Result));
+                var accountChecker = accountCheck == null || await GetService<DataController>().GetAccountData().ContinueWith(f => f.IsCompleted && !f.IsFaulted && !f.IsCanceled && f.Result != null && accountCheck(f.Result));
                 // With no accountCheck the account data is never fetched. A faulted fetch or a
                 // null result counts as a failed check, so navigation is skipped quietly instead
                 // of throwing.
