@@ -62,7 +62,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             {
                 // This continuation never throws. A faulted request or a null account result gives
                 // false.
-                helper.AlternativeContactInfo = await _dataController.GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && t.Result != null && t.Result.UseAlternativeContactInfo);
+                helper.AlternativeContactInfo = await _dataController.GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.IsCanceled && t.Result != null && t.Result.UseAlternativeContactInfo);
 
                 await NavigationService.Navigate(new CallViewModel(helper));
             }
