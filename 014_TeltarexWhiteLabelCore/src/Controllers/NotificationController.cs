@@ -413,7 +413,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 		{
 			return _dataController.GetAccountData().ContinueWith(t =>
 			{
-				if (t.IsCompleted && !t.IsFaulted)
+				if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
 				{
 					var account = t.Result;
 					return account != null && account.IsPushNotificatiesEnabled;
@@ -439,7 +439,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 		{
 			return _dataController.GetAccountData().ContinueWith(t =>
 			{
-				if (t.IsCompleted && !t.IsFaulted)
+				if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
 				{
 					var account = t.Result;
 					return account?.SupportedPushCategories?.Contains(pushCategory) == true;
