@@ -420,7 +420,7 @@ namespace Teltarex.WhiteLabel.Core
             // false, so callers never see the exception.
             return await GetService<DataController>().GetAccountData().ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     var accountData = t.Result;
 
@@ -499,7 +499,7 @@ namespace Teltarex.WhiteLabel.Core
             // fetch leaves chatSessions null and callers treat that as no open session.
             await AppChatController.GetChatHistory(force).ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     chatSessions = t.Result?.ChatSessions;
                 }
