@@ -807,7 +807,7 @@ public class AppChatController : BaseController
 
         await this.GetService<DataController>().GetAccountData().ContinueWith(t =>
         {
-            if (t.IsCompleted && !t.IsFaulted)
+            if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
             {
                 var relationNumber = t.Result?.RelationNumber ?? string.Empty;
                 // Padded to nine digits on the left, for example "12345" becomes "000012345". If
@@ -822,7 +822,7 @@ public class AppChatController : BaseController
     {
         return await this.GetService<DataController>().GetAccountData().ContinueWith(t =>
         {
-            if (t.IsCompleted && !t.IsFaulted)
+            if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 return t.Result?.UseAlternativeContactInfo is true;
 
             return false;
