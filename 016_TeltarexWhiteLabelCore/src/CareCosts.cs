@@ -147,7 +147,7 @@ namespace Teltarex.WhiteLabel.Core
             return await GetService<DataController>().GetAccountData()
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         var accountData = t.Result;
 
