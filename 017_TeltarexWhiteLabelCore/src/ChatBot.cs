@@ -285,12 +285,12 @@ namespace Teltarex.WhiteLabel.Core
         /// </summary>
         private async Task<bool> AccountHasChatBot()
         {
-            return await GetService<DataController>().GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && t.Result?.IsChatBotEnabled == true);
+            return await GetService<DataController>().GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.IsCanceled && t.Result?.IsChatBotEnabled == true);
         }
         
         private async Task<bool> AccountHasAppChat()
         {
-            return await GetService<DataController>().GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && t.Result?.IsAppChatEnabled == true);
+            return await GetService<DataController>().GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.IsCanceled && t.Result?.IsAppChatEnabled == true);
         }
 
         /// <summary>
