@@ -87,7 +87,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
             var result = await Controller.Connect()   
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         LatestResponse = t.Result;
                         // The conversation id from this reply is used by every later continue.
@@ -114,7 +114,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
             var result = await Controller.Continue(ConversationId, sendInput)
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         LatestResponse = t.Result;
                         return true;
