@@ -115,7 +115,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Messages
             // error branch instead of throwing out of Load.
             await Controller.GetItems().ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted &&
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled &&
                     t.Result?.Any() is true)
                 {
                     // Groups keep the order the controller returns, and each distinct
