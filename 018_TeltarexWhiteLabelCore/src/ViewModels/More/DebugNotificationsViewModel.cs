@@ -74,7 +74,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
           // then stays unset and its row shows an empty value.
           await DataController.GetAccountData().ContinueWith(task =>
           {
-            if (task.IsCompleted && !task.IsFaulted)
+            if (task.IsCompleted && !task.IsFaulted && !task.IsCanceled)
             {
               HashedRelationNumber = task.Result.HashedRelationNumber;
             }
