@@ -83,7 +83,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
             // so a failed fetch only hides the patient transport entry and the menu is still
             // built.
             var showPatientTransport = await GetService<DataController>().GetAccountData()
-                .ContinueWith(t => t is { IsFaulted: false, IsCompleted: true } && t.Result is { IsViewPatientTransportEnabled: true });
+                .ContinueWith(t => t is { IsFaulted: false, IsCompleted: true, IsCanceled: false } && t.Result is { IsViewPatientTransportEnabled: true });
 
             ShowPatientTransport = showPatientTransport;
 
