@@ -58,7 +58,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.More
             // switches.
             await GetService<DataController>().GetAccountData().ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     AccountData = t.Result;
                 }
