@@ -101,7 +101,7 @@ namespace Teltarex.WhiteLabel.Core.Declarations.ViewModels.Declarations
             await DeclarationController.GetRestitutionDeclarations()
                                        .ContinueWith(t =>
                                                      {
-                                                         if (t.IsCompleted && !t.IsFaulted && t.Result?.Any() == true)
+                                                         if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled && t.Result?.Any() == true)
                                                          {
                                                              GroupedItems = t.Result.GroupBy(i => i.ReceivedDate.ToCulture("MMMM yyyy"));
                                                              Items = GroupedItems.Select(q =>
