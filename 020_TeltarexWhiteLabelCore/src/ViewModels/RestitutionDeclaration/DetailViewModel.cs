@@ -99,7 +99,7 @@ public class DetailViewModel : ListViewModel<IListItem>, IMvxViewModel<string>,
             {
                 // A faulted fetch leaves the current rows and shows the error with a try-again
                 // command instead.
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     SetStatus(t.Result);
 
@@ -189,7 +189,7 @@ public class DetailViewModel : ListViewModel<IListItem>, IMvxViewModel<string>,
                 .ContinueWith(t =>
                 {
                     items.Add(insured);
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         items.AddRange(t.Result.Select(q =>
                         {
@@ -235,7 +235,7 @@ public class DetailViewModel : ListViewModel<IListItem>, IMvxViewModel<string>,
             await Controller.GetRestitutionDeclarationFile(DeclarationKey)
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         items.Add(new HtmlListItem { DisplayHtml = GenerateHtml(content: T_Files_Body) });
                         // The file is shown as PDF when its bytes are recognised as one, else as
