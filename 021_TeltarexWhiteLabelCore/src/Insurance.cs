@@ -303,7 +303,7 @@ namespace Teltarex.WhiteLabel.Core
             // Get the account data
             AccountData = await GetService<DataController>().GetAccountData().ContinueWith(t =>
             {
-                if (!t.IsCompleted || t.IsFaulted)
+                if (!t.IsCompleted || t.IsFaulted || t.IsCanceled)
                 {
                     // On failure AccountData stays null and the next call tries again.
                     return default;
