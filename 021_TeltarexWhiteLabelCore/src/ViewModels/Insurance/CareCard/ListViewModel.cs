@@ -188,7 +188,7 @@ public class ListViewModel : BaseRelationViewModel<CareCardInsured, CareCardRela
         await Controller.GetCareCardFile(CurrentItem?.Index ?? 0).ContinueWith(t =>
         {
             var items = new List<IListItem>();
-            if (t.IsCompleted && !t.IsFaulted)
+            if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
             {
                 // The detail view receives these bytes on tap, so they must belong to the
                 // currently shown relation.
