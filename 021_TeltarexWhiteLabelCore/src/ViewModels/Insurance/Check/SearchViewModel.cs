@@ -184,7 +184,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
                 .GetRecentCheckSearches(CurrentItem.SelectedRelation, NextYear)
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         if (t.Result?.Any() == true)
                         {
@@ -269,7 +269,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Check
                         return;
                     }
 
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         // A null result leaves Items null, which the "no data" check below then
                         // reports as having no items.
