@@ -158,7 +158,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
                 {
                     // Account data is fetched again here, separately from the enabled flag above;
                     // a failed call means no chat notice.
-                    var hasChatbot = await DataController.GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted ? t.Result?.IsChatBotEnabled == true : false).ConfigureAwait(false);
+                    var hasChatbot = await DataController.GetAccountData().ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.IsCanceled ? t.Result?.IsChatBotEnabled == true : false).ConfigureAwait(false);
                     // Like the conditions toggle, this toggle reads inverted: the notice is
                     // offered only while the toggle reports false.
                     var chatbotEnabledToggle = await ToggleController.IsToggleEnabled(ToggleType.ChatBotNotifyUser).ContinueWith(t => t.IsCompleted && !t.IsFaulted && !t.Result).ConfigureAwait(false);
@@ -225,7 +225,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
             // soon as the lambda hit its first await.
             await await Controller.Get(CurrentItem?.Relationnumber, Year).ContinueWith(async t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     var response = t.Result;
                     List<Condition> topConditions = null;
@@ -233,7 +233,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
                     // section.
                     await Controller.GetTop5(CurrentItem?.Relationnumber, Year).ContinueWith(tt =>
                     {
-                        if (tt.IsCompleted && !tt.IsFaulted)
+                        if (tt.IsCompleted && !tt.IsFaulted && !tt.IsCanceled)
                             topConditions = tt.Result;
                     }).ConfigureAwait(false);
                     ShowConditionItems(response, topConditions);
