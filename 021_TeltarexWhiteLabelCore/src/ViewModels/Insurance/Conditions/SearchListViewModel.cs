@@ -205,7 +205,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
 
                     // A null result sets Items to null, which SetNoData then treats as having no
                     // items.
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                         this.Items = t.Result?.Cast<IListItem>().ToAppObservableCollection();
                     else
                         AppData.TrackError(t.Exception);
@@ -296,7 +296,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Insurance.Conditions
                 .GetRecentSearches(this.CurrentItem.RelationNumber, this.CurrentItem.Year)
                 .ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                     {
                         var rListItems = new System.Collections.Generic.List<IListItem>();
                         if (t.Result?.Any() == true)
