@@ -140,7 +140,7 @@ namespace Teltarex.WhiteLabel.Core
             // to the caller.
             return await GetService<DataController>().GetAccountData().ContinueWith(t =>
             {
-                if (t.IsCompleted && !t.IsFaulted)
+                if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                 {
                     var accountData = t.Result;
                     return accountData != null && accountData.IsRequestPatientTransportEnabled;
