@@ -42,7 +42,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.InputRequests
 			return await Controller.SearchPoi(searchTerm)
 				.ContinueWith(t =>
 				{
-					if (t.IsCompleted && !t.IsFaulted)
+					if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
 					{
 						return t.Result;
 					}
