@@ -271,7 +271,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.PatientTransport.TransportAuthoriz
                 .ContinueWith(
                     t =>
                     {
-                        if (t.IsCompleted && !t.IsFaulted)
+                        if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                         {
                             AccountData accountData = t.Result;
                             return accountData != null && accountData.IsRequestPatientTransportEnabled;
