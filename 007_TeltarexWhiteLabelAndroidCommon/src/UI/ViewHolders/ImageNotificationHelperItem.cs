@@ -80,9 +80,7 @@ public class ImageNotificationHelperItem : BaseViewHolder<ImageNotificationHelpe
         // rounded left edge and meets the text column with a straight edge.
         var roundedRadius = Dimensions.NotificationRadius;
         var squaredRadius = 0.DpToPx();
-        var rr = roundedRadius; var rs = squaredRadius;
-        var sr = squaredRadius; var ss = roundedRadius;
-        var corners = new float[] { rr, rr, rs, rs, sr, sr, ss, ss };
+        var corners = new float[] { roundedRadius, roundedRadius, squaredRadius, squaredRadius, squaredRadius, squaredRadius, roundedRadius, roundedRadius };
 
         var shape = new GradientDrawable();
         shape.SetColor(Color.White);
