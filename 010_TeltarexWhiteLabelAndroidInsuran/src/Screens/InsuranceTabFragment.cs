@@ -73,7 +73,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.Screens
         private void OnTabSelected(object sender, TabLayout.TabSelectedEventArgs e)
         {
             var tabView = e.Tab.CustomView as AppCommonTab;
-            ((ITabViewModel)ViewModel).TabSwitched(tabView?.Attribute);
+            ViewModel.TabSwitched(tabView?.Attribute);
 
             // With no tabs there is no second tab to label, so the method returns early.
             if (_tabBar.TabCount <= 0) {

@@ -60,11 +60,10 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.RestitutionDeclaratio
             // goes on to the scroll step.
             if (item != null && item.GetType() != typeof(CareCostLineHelper)) return;
 
-            var viewModel = ViewModel as LineDetailViewModel;
             // Without a list there is no position to scroll to.
-            if (viewModel.Items == null) return;
+            if (ViewModel.Items == null) return;
             // IndexOf returns -1 when the item is not in Items, and then no scroll happens.
-            int position = viewModel.Items.IndexOf(item);
+            int position = ViewModel.Items.IndexOf(item);
             if (position < 0) return;
             _scroller.TargetPosition = position;
             // Scrolls only when the list exists and its layout manager is a LinearLayoutManager.

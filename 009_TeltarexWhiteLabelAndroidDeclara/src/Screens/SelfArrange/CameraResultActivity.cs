@@ -67,12 +67,12 @@ namespace Teltarex.WhiteLabel.Android.Declarations.Screens.SelfArrange
             _retryButton.SetWeight(50);
             // Each button gets half the padding on its inner side, so the gap between them equals
             // one full padding.
-            _retryButton.SetMarginRight((int)(Dimensions.Padding / 2));
+            _retryButton.SetMarginRight(Dimensions.Padding / 2);
             
             _continueButton = ViewBuilder.CreateView<AppButton>(this, ViewBuilder.Match, Dimensions.ButtonHeight);
             _footer.AddView(_continueButton);
             _continueButton.SetWeight(50);
-            _continueButton.SetMarginLeft((int)(Dimensions.Padding / 2));
+            _continueButton.SetMarginLeft(Dimensions.Padding / 2);
             
             var set = this.CreateBindingSet<CameraResultActivity, ResultViewModel>();
             // The image shows the raw bytes of the current scan result and redraws when

@@ -35,44 +35,44 @@ public class CareCostLineFooter : LinearLayout
     {
         _context = context;
         
-        ((View)this).LayoutParameters = new LinearLayout.LayoutParams(-1, ViewBuilder.Wrap);
+        LayoutParameters = new LinearLayout.LayoutParams(-1, ViewBuilder.Wrap);
         
         Orientation = Orientation.Vertical;
         // Divider drawn white to stand out against the darker expanded background behind it.
         var val = ViewBuilder.CreateView<AppHorizontalDivider>(_context);
-        ((View)val).SetBackgroundColor(Colors.White.ToColor());
-        ((ViewGroup)this).AddView((View)val);
+        val.SetBackgroundColor(Colors.White.ToColor());
+        AddView(val);
         var val2 = ViewBuilder.CreateView<LinearLayout>(_context, ViewBuilder.Match, 64.DpToPx(), null);
-        ((View)val2).SetMinimumHeight(64.DpToPx());
+        val2.SetMinimumHeight(64.DpToPx());
         val2.SetGravity(GravityFlags.CenterVertical);
         
         val2.Orientation = Orientation.Horizontal;
-        ((View)val2).SetPadding(Dimensions.Padding / 2, 0);
+        val2.SetPadding(Dimensions.Padding / 2, 0);
         
         var val3 = ViewBuilder.CreateView<LinearLayout>(_context, 24.DpToPx(), 24.DpToPx(), null);
         val3.SetGravity(GravityFlags.Center);
-        ((View)val3).SetMarginRight(Dimensions.Padding / 2);
+        val3.SetMarginRight(Dimensions.Padding / 2);
         _bg = new GradientDrawable();
         
         // Always uses the expanded badge colour, as the footer is only visible while the line is
         // expanded.
         _bg.SetColor(Colors.CollapseArrowBackground.ToColor().ToArgb());
         _bg.SetShape(ShapeType.Oval);
-        ((View)val3).Background = (Drawable)_bg;
+        val3.Background = _bg;
         _icon = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize);
         _icon.SetImageDrawable(Images.IconArrowRight.ToDrawable());
         _icon.SetColorFilter(Colors.Text.ToColor());
-        ((View)_icon).Rotation = -90f;
-        ((ViewGroup)val3).AddView((View)_icon);
-        ((ViewGroup)val2).AddView((View)val3);
+        _icon.Rotation = -90f;
+        val3.AddView(_icon);
+        val2.AddView(val3);
         _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap, null);
         TextUtils.SetSize(_title, (float)Dimensions.ValueSize);
         TextUtils.SetFont(_title, Fonts.Regular);
         _title.SetTextColor(Colors.Text.ToColor());
         _title.SetMaxLines(1);
         _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
-        ((ViewGroup)val2).AddView((View)_title);
-        ((ViewGroup)this).AddView((View)val2);
+        val2.AddView(_title);
+        AddView(val2);
     }
     
     public string Title

@@ -42,31 +42,31 @@ public class CareCostLineHeaderView : LinearLayout
     {
         _context = context;
         
-        ((View)this).LayoutParameters = new LinearLayout.LayoutParams(-1, 64.DpToPx());
-        ((View)this).SetMinimumHeight(64.DpToPx());
+        LayoutParameters = new LinearLayout.LayoutParams(-1, 64.DpToPx());
+        SetMinimumHeight(64.DpToPx());
         // Centres the icon, texts and amount vertically within the fixed 64dp height.
         SetGravity(GravityFlags.CenterVertical);
         
         Orientation = Orientation.Horizontal;
-        ((View)this).SetPadding(Dimensions.Padding / 2, 0, Dimensions.Padding * 2, 0);
+        SetPadding(Dimensions.Padding / 2, 0, Dimensions.Padding * 2, 0);
         _iconHolder = ViewBuilder.CreateView<LinearLayout>(_context, 24.DpToPx(), 24.DpToPx(), null);
         _iconHolder.SetGravity(GravityFlags.Center);
-        ((View)_iconHolder).SetMarginRight(Dimensions.Padding / 2);
+        _iconHolder.SetMarginRight(Dimensions.Padding / 2);
         
         // Kept as a field so the IsCollapsed setter can recolour the badge without rebuilding it.
         _bg = new GradientDrawable();
         
         _bg.SetColor(Colors.CollapsedArrowBackground.ToColor().ToArgb());
         _bg.SetShape(ShapeType.Oval);
-        ((View)_iconHolder).Background = (Drawable)_bg;
+        _iconHolder.Background = _bg;
         _icon = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize);
         // A right-pointing arrow rotated 90 degrees points down, the collapsed look; IsCollapsed
         // turns it to -90 (up) when expanded.
         _icon.SetImageDrawable(Images.IconArrowRight.ToDrawable());
         _icon.SetColorFilter(Colors.Text.ToColor());
-        ((View)_icon).Rotation = 90f;
-        ((ViewGroup)_iconHolder).AddView((View)_icon);
-        ((ViewGroup)this).AddView((View)_iconHolder);
+        _icon.Rotation = 90f;
+        _iconHolder.AddView(_icon);
+        AddView(_iconHolder);
         
         // Width 0 with weight 1 lets the text column fill the space between the badge and the
         // amount, so long titles ellipsize instead of pushing the amount off screen.
@@ -84,20 +84,20 @@ public class CareCostLineHeaderView : LinearLayout
         _subTitle.SetTextColor(Colors.Text.ToColor());
         _subTitle.SetMaxLines(1);
         _subTitle.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
-        ((View)_subTitle).Visibility = ViewStates.Gone;
-        ((ViewGroup)val).AddView((View)_title);
-        ((ViewGroup)val).AddView((View)_subTitle);
-        ((ViewGroup)this).AddView((View)val);
-        ((View)val).SetWeight(1f);
+        _subTitle.Visibility = ViewStates.Gone;
+        val.AddView(_title);
+        val.AddView(_subTitle);
+        AddView(val);
+        val.SetWeight(1f);
         _value = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap, null);
-        ((View)_value).SetMinimumWidth(64.DpToPx());
+        _value.SetMinimumWidth(64.DpToPx());
         // A 64dp minimum width with right alignment keeps amounts lined up at the right edge
         // across rows.
         _value.Gravity = GravityFlags.Right;
         TextUtils.SetSize(_value, (float)Dimensions.ValueSize);
         TextUtils.SetFont(_value, Fonts.Regular);
         _value.SetTextColor(Colors.Text.ToColor());
-        ((ViewGroup)this).AddView((View)_value);
+        AddView(_value);
     }
     
     public bool IsCollapsed
@@ -115,7 +115,7 @@ public class CareCostLineHeaderView : LinearLayout
             {
                 rotation = 90;
             }
-            ((View)_icon).Rotation = (float)rotation;
+            _icon.Rotation = (float)rotation;
             _bg.SetColor(value ? Colors.CollapsedArrowBackground.ToColor().ToArgb() : Colors.CollapseArrowBackground.ToColor().ToArgb());
             _isCollapsed = value;
         }
@@ -129,8 +129,8 @@ public class CareCostLineHeaderView : LinearLayout
     {
         set
         {
-            ((View)_iconHolder).Visibility = (!value) ? ViewStates.Gone : ViewStates.Visible;
-            ((View)this).SetPadding((!value) ? (Dimensions.Padding * 2) : (Dimensions.Padding / 2), 0, Dimensions.Padding * 2, 0);
+            _iconHolder.Visibility = (!value) ? ViewStates.Gone : ViewStates.Visible;
+            SetPadding((!value) ? (Dimensions.Padding * 2) : (Dimensions.Padding / 2), 0, Dimensions.Padding * 2, 0);
         }
     }
     
@@ -147,7 +147,7 @@ public class CareCostLineHeaderView : LinearLayout
         set
         {
             _subTitle.Text = value;
-            ((View)_subTitle).Visibility = (!string.IsNullOrWhiteSpace(value)) ? ViewStates.Visible : ViewStates.Gone;
+            _subTitle.Visibility = (!string.IsNullOrWhiteSpace(value)) ? ViewStates.Visible : ViewStates.Gone;
         }
     }
     

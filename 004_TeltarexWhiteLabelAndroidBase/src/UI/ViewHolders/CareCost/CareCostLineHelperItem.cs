@@ -46,29 +46,29 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         _itemView = itemView;
         // itemView is cast to LinearLayout below, so the holder needs a LinearLayout (or subclass)
         // as its root or construction throws.
-        var context2 = ((View)_itemView).Context;
+        var context2 = _itemView.Context;
         ((LinearLayout)_itemView).Orientation = Orientation.Vertical;
         _divider = ViewBuilder.CreateView<AppHorizontalDivider>(context2);
-        itemView.AddView((View)_divider);
+        itemView.AddView(_divider);
         _header = ViewBuilder.CreateView<CareCostLineHeaderView>(context2, ViewBuilder.Match, ViewBuilder.Wrap, null);
-        _itemView.AddView((View)_header);
+        _itemView.AddView(_header);
         // Height 0 with weight 1 lets the nested list take the space left after the header and
         // footer.
         _list = ViewBuilder.CreateView<AppBaseRecyclerView>(context2, ViewBuilder.Match, 0, null);
-        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(BaseListItemViewNoDivider), typeof(BaseListItem));
-        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CareCostCompensationHeaderItem), typeof(CareCostCompensationHeader));
-        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CareCostCompensationHelperItem), typeof(CareCostCompensationHelper));
-        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CareCostCompensationSubHelperItem), typeof(CareCostCompensationSubHelper));
-        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).AddSelector(typeof(CompensationInformationItem), typeof(CompensationInformation));
-        ((BaseRecyclerView<Zaldenia.Android.Lists.Mvx.Helpers.BaseRecyclerAdapter>)_list).BindingContext = base.BindingContext;
+        _list.AddSelector(typeof(BaseListItemViewNoDivider), typeof(BaseListItem));
+        _list.AddSelector(typeof(CareCostCompensationHeaderItem), typeof(CareCostCompensationHeader));
+        _list.AddSelector(typeof(CareCostCompensationHelperItem), typeof(CareCostCompensationHelper));
+        _list.AddSelector(typeof(CareCostCompensationSubHelperItem), typeof(CareCostCompensationSubHelper));
+        _list.AddSelector(typeof(CompensationInformationItem), typeof(CompensationInformation));
+        _list.BindingContext = base.BindingContext;
         // Children are added in order divider, header, list, footer; that order is the on-screen
         // order.
-        _itemView.AddView((View)_list);
-        ((View)_list).SetWeight(1f);
-        ((View)_list).Visibility = ViewStates.Gone;
+        _itemView.AddView(_list);
+        _list.SetWeight(1f);
+        _list.Visibility = ViewStates.Gone;
         _footer = ViewBuilder.CreateView<CareCostLineFooter>(context2, ViewBuilder.Match, ViewBuilder.Wrap, null);
-        ((View)_footer).Visibility = ViewStates.Gone;
-        _itemView.AddView((View)_footer);
+        _footer.Visibility = ViewStates.Gone;
+        _itemView.AddView(_footer);
     }
     
     public bool IsCollapsed
@@ -78,9 +78,9 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         set
         {
             _isCollapsed = value;
-            ((View)_itemView).SetBackgroundColor(value ? Colors.White.ToColor() : Colors.Background.ToColor());
-            ((View)_list).Visibility = value ? ViewStates.Gone : ViewStates.Visible;
-            ((View)_footer).Visibility = (!value) ? (_canCollapse ? ViewStates.Visible : ViewStates.Gone) : ViewStates.Gone;
+            _itemView.SetBackgroundColor(value ? Colors.White.ToColor() : Colors.Background.ToColor());
+            _list.Visibility = value ? ViewStates.Gone : ViewStates.Visible;
+            _footer.Visibility = (!value) ? (_canCollapse ? ViewStates.Visible : ViewStates.Gone) : ViewStates.Gone;
         }
     }
     
@@ -90,7 +90,7 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         {
             // Stores the flag and refreshes the footer against the current collapsed state.
             _canCollapse = value;
-            ((View)_footer).Visibility = (!_isCollapsed && _canCollapse) ? ViewStates.Visible : ViewStates.Gone;
+            _footer.Visibility = (!_isCollapsed && _canCollapse) ? ViewStates.Visible : ViewStates.Gone;
         }
     }
     
@@ -107,7 +107,7 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         val.Bind<CareCostLineHeaderView>(_header).For("Collapsable").To((CareCostLineHelper x) => x.CanToggleCollapse);
         val.Bind<CareCostLineHeaderView>(_header).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
         val.Bind<CareCostLineFooter>(_footer).For("Title").To((CareCostLineHelper x) => x.T_HideDetails);
-        ((MvvmCross.Base.MvxApplicable)val).Apply();
+        val.Apply();
     }
     
     public override void Update(CareCostLineHelper data, int position, int total)

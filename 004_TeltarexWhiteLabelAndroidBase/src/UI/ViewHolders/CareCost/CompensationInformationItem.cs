@@ -27,7 +27,7 @@ public class CompensationInformationItem : BaseViewHolder<CompensationInformatio
         var val = ViewBuilder.CreateView<LinearLayout>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
         val.Orientation = Orientation.Vertical;
         
-        ((global::Android.Views.View)val).SetPadding(Dimensions.Padding);
+        val.SetPadding(Dimensions.Padding);
         _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
         TextUtils.SetFont(_title, Fonts.Title);
         _title.SetTextColor(Colors.Text.ToColor());
@@ -38,9 +38,9 @@ public class CompensationInformationItem : BaseViewHolder<CompensationInformatio
         TextUtils.SetFont(_text, Fonts.Regular);
         _text.SetTextColor(Colors.Text.ToColor());
         TextUtils.SetSize(_text, (float)Dimensions.TextSize);
-        ((global::Android.Views.ViewGroup)val).AddView(_title);
-        ((global::Android.Views.ViewGroup)val).AddView(_text);
-        itemView.AddView((global::Android.Views.View)val);
+        val.AddView(_title);
+        val.AddView(_text);
+        itemView.AddView(val);
     }
     
     /// <summary>
@@ -52,6 +52,6 @@ public class CompensationInformationItem : BaseViewHolder<CompensationInformatio
         var val = this.CreateBindingSet<CompensationInformationItem, CompensationInformation>();
         val.Bind<TextView>(_title).For("Text").To((CompensationInformation x) => x.Title);
         val.Bind<TextView>(_text).For("Text").To((CompensationInformation x) => x.Description);
-        ((MvvmCross.Base.MvxApplicable)val).Apply();
+        val.Apply();
     }
 }

@@ -30,8 +30,8 @@ public class AnimatingFooter : LinearLayout
     {
         // Fixed 80dp height. SetMinimumHeight keeps it from shrinking below that if other params
         // replace these.
-        LayoutParameters = new LayoutParams(ViewGroup.LayoutParams.MatchParent, ((int)80).DpToPx());
-        SetMinimumHeight(((int)80).DpToPx());
+        LayoutParameters = new LayoutParams(ViewGroup.LayoutParams.MatchParent, 80.DpToPx());
+        SetMinimumHeight(80.DpToPx());
         Orientation = Orientation.Horizontal;
         SetGravity(GravityFlags.Center);
         this.SetPadding(Dimensions.Padding, 0);
@@ -55,7 +55,7 @@ public class AnimatingFooter : LinearLayout
         labelHolder.AddView(_open);
         labelHolder.AddView(_amount);
 
-        Pay = ViewBuilder.CreateView<AppButton>(Context, ((int)140).DpToPx(), ViewBuilder.Wrap);
+        Pay = ViewBuilder.CreateView<AppButton>(Context, 140.DpToPx(), ViewBuilder.Wrap);
         // Keeps the button icon in its own colours.
         Pay.EnableIconTint = false;
 

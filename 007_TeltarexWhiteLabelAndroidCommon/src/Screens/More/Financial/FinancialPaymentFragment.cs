@@ -84,7 +84,7 @@ public abstract class FinancialPaymentFragment<T> : BaseTabFragment<T>
         // Added to the RelativeLayout after the content, so it draws over the bottom of the list.
         // The elevation keeps it above list rows.
         AnimatingFooter = ViewBuilder.CreateView<AnimatingFooter>(Context, ViewBuilder.Match, ViewBuilder.Wrap);
-        AnimatingFooter.Elevation = ((int)10).DpToPx();
+        AnimatingFooter.Elevation = 10.DpToPx();
         holder.AddView(AnimatingFooter);
         AnimatingFooter.AlignToParent(XAlign.Center, YAlign.Bottom);
 

@@ -19,13 +19,13 @@ public class FinancialSkeletonTabView : SkeletonTabView
     protected override void AddItems(Context context, LinearLayout content)
     {
         // The 64dp height of each row is meant to line up with the real rows it stands in for.
-        content.AddView(ViewBuilder.CreateView<SkeletonFinancialTitleHelperView>(context, ViewBuilder.Match, ((int)64).DpToPx()));
+        content.AddView(ViewBuilder.CreateView<SkeletonFinancialTitleHelperView>(context, ViewBuilder.Match, 64.DpToPx()));
         content.AddView(ViewBuilder.CreateView<AppHorizontalDivider>(context, ViewBuilder.Match, Dimensions.DividerHeight));
-        content.AddView(ViewBuilder.CreateView<SkeletonInvoiceView>(context, ViewBuilder.Match, ((int)64).DpToPx()));
+        content.AddView(ViewBuilder.CreateView<SkeletonInvoiceView>(context, ViewBuilder.Match, 64.DpToPx()));
         content.AddView(ViewBuilder.CreateView<AppHorizontalDivider>(context, ViewBuilder.Match, Dimensions.DividerHeight));
-        content.AddView(ViewBuilder.CreateView<SkeletonInvoiceView>(context, ViewBuilder.Match, ((int)64).DpToPx()));
+        content.AddView(ViewBuilder.CreateView<SkeletonInvoiceView>(context, ViewBuilder.Match, 64.DpToPx()));
         content.AddView(ViewBuilder.CreateView<AppHorizontalDivider>(context, ViewBuilder.Match, Dimensions.DividerHeight));
-        content.AddView(ViewBuilder.CreateView<SkeletonInvoiceView>(context, ViewBuilder.Match, ((int)64).DpToPx()));
+        content.AddView(ViewBuilder.CreateView<SkeletonInvoiceView>(context, ViewBuilder.Match, 64.DpToPx()));
         content.AddView(ViewBuilder.CreateView<AppHorizontalDivider>(context, ViewBuilder.Match, Dimensions.DividerHeight));
     }
 }
