@@ -25,18 +25,18 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
     
     public DialogItem(ViewGroup itemView, IMvxAndroidBindingContext context) : base(itemView, context)
     {
-      var item = itemView.Context;  
+      var ctx = itemView.Context;  
       
       ((LinearLayout)itemView).Orientation = Orientation.Vertical;
       // Fixed height from MenuItemHeight keeps all menu rows the same size.
-      _holder = ViewBuilder.CreateView<LinearLayout>(item, ViewBuilder.Match, Dimensions.MenuItemHeight);
+      _holder = ViewBuilder.CreateView<LinearLayout>(ctx, ViewBuilder.Match, Dimensions.MenuItemHeight);
       _holder.SetGravity(GravityFlags.CenterVertical | GravityFlags.Left);
       _holder.SetPadding(Dimensions.Padding, 0);
       itemView.AddView(_holder);
 
       // Width 0 with the weight set below lets the title take the space left beside the arrow, and
       // the single line with end ellipsis keeps long text out of the arrow.
-      _title = ViewBuilder.CreateView<TextView>(item, 0, ViewBuilder.Match);
+      _title = ViewBuilder.CreateView<TextView>(ctx, 0, ViewBuilder.Match);
       _title.SetTextColor(Colors.Text.ToColor());
       _title.SetMaxLines(1);
       _title.SetFont(Fonts.Regular);
@@ -48,11 +48,11 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
       _title.SetWeight(1f);
 
       // Square icon sized by ButtonIconSize.
-      _arrow = ViewBuilder.CreateView<ImageView>(item, Dimensions.ButtonIconSize);
+      _arrow = ViewBuilder.CreateView<ImageView>(ctx, Dimensions.ButtonIconSize);
       _arrow.SetImageDrawable(Images.IconArrowRight.ToDrawable());
       _holder.AddView(_arrow);
 
-      _divider = ViewBuilder.CreateView<AppHorizontalDivider>(item, ViewBuilder.Match, Dimensions.DividerHeight);
+      _divider = ViewBuilder.CreateView<AppHorizontalDivider>(ctx, ViewBuilder.Match, Dimensions.DividerHeight);
       itemView.AddView(_divider);
     }
 

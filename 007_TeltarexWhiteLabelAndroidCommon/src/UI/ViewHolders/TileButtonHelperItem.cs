@@ -36,13 +36,13 @@ namespace Teltarex.WhiteLabel.Android.Common.UI.ViewHolders
 
       // The image sits in its own fixed-height layer so the greeting and grid can overlap it; the
       // grid's height does not stretch the image.
-      var tmp = Context.CreateView<RelativeLayout>(Util.Match, Dimensions.ImageHeaderHeight);
-      _view.AddView(tmp);
+      var imageLayer = Context.CreateView<RelativeLayout>(Util.Match, Dimensions.ImageHeaderHeight);
+      _view.AddView(imageLayer);
 
       var img = Context.CreateView<AppImageHeader>(Util.Match, Util.Match);
       img.SetHeaderImage(Images.OverviewHeader.ToDrawable(), AppImageHeader.Size.Large);
       img.SetOverlayColor(Colors.Background.ToColor());
-      tmp.AddView(img);
+      imageLayer.AddView(img);
 
       var linear = Context.CreateView<LinearLayout>(Util.Match, Util.Wrap);
       linear.Orientation = Orientation.Vertical;

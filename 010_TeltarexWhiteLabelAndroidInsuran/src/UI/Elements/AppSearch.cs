@@ -28,7 +28,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
     {
         private Context _context;
         private LinearLayout _holder;
-        private RelativeLayout _th;
+        private RelativeLayout _textHolder;
         private EditText _text;
         private ImageView _clear;
         private ZaldeniaCommand _clickCommand;
@@ -85,9 +85,9 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
 
             // Zero width plus weight 1, set when it is added, makes the field fill the room beside
             // the 48dp button.
-            _th = ViewBuilder.CreateView<RelativeLayout>(_context, 0, ViewBuilder.Match);
-            _th.Background = holderBg;
-            _th.SetMarginRight(8.DpToPx());
+            _textHolder = ViewBuilder.CreateView<RelativeLayout>(_context, 0, ViewBuilder.Match);
+            _textHolder.Background = holderBg;
+            _textHolder.SetMarginRight(8.DpToPx());
 
             _text = ViewBuilder.CreateView<EditText>(_context, ViewBuilder.Match, ViewBuilder.Match);
             _text.SetPadding(Dimensions.Padding, 0);
@@ -99,7 +99,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             _text.Background = null;
             _text.SetSingleLine(true);
 
-            _th.AddView(_text);
+            _textHolder.AddView(_text);
 
             _clear = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize, Dimensions.ButtonIconSize);
             _clear.SetImageDrawable(IconClose.ToDrawable());
@@ -110,34 +110,34 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             _clear.Click -= OnClearClick;
             _clear.Click += OnClearClick;
             
-            _th.AddView(_clear);
+            _textHolder.AddView(_clear);
             // Set after AddView, since aligning needs RelativeLayout params from the parent.
             _clear.AlignToParent(XAlign.Right, YAlign.Center);
             
             _text.TextChanged -= OnTextChanged;
             _text.TextChanged += OnTextChanged;
    
-            var b = ViewBuilder.CreateView<LinearLayout>(_context, 48.DpToPx(), 48.DpToPx());
-            b.SetGravity(GravityFlags.Center);
-            var bBg = new GradientDrawable();
-            bBg.SetShape(Constants.FullyRoundedButtons ? ShapeType.Oval : ShapeType.Rectangle);
+            var searchButton = ViewBuilder.CreateView<LinearLayout>(_context, 48.DpToPx(), 48.DpToPx());
+            searchButton.SetGravity(GravityFlags.Center);
+            var searchButtonBg = new GradientDrawable();
+            searchButtonBg.SetShape(Constants.FullyRoundedButtons ? ShapeType.Oval : ShapeType.Rectangle);
             if (!Constants.FullyRoundedButtons)
             {
                 // Oval shapes ignore corner radius, so a radius is only set for the rectangle.
-                bBg.SetCornerRadius(Constants.ViewCornerRadius.DpToPx());
+                searchButtonBg.SetCornerRadius(Constants.ViewCornerRadius.DpToPx());
             }
 
-            bBg.SetColor(Colors.Secondary.ToColor());
-            b.Background = bBg;
+            searchButtonBg.SetColor(Colors.Secondary.ToColor());
+            searchButton.Background = searchButtonBg;
 
-            var i = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize, Dimensions.ButtonIconSize);
+            var searchIcon = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize, Dimensions.ButtonIconSize);
             // Null-conditional: the button shows no icon when IconSearch is null.
-            i.SetImageDrawable(IconSearch?.ToDrawable());
-            b.AddView(i);
+            searchIcon.SetImageDrawable(IconSearch?.ToDrawable());
+            searchButton.AddView(searchIcon);
 
-            _holder.AddView(_th);
-            _th.SetWeight(1);
-            _holder.AddView(b);
+            _holder.AddView(_textHolder);
+            _textHolder.SetWeight(1);
+            _holder.AddView(searchButton);
             AddView(_holder);
         }
         
@@ -194,18 +194,18 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.Elements
             {
                 // The same GradientDrawable is changed in place and reassigned to refresh the
                 // view.
-                var thBg = _th.Background as GradientDrawable;
+                var textHolderBg = _textHolder.Background as GradientDrawable;
                 if (!string.IsNullOrWhiteSpace(value))
                 {
-                    thBg.SetStroke(Constants.InputStrokeSizeActive.DpToPx(), Colors.Primary.ToColor());
+                    textHolderBg.SetStroke(Constants.InputStrokeSizeActive.DpToPx(), Colors.Primary.ToColor());
                     _clear.Visibility = ViewStates.Visible;
                 }
                 else
                 {
-                    thBg.SetStroke(Constants.InputStrokeSize.DpToPx(), Colors.SearchBorder.ToColor());
+                    textHolderBg.SetStroke(Constants.InputStrokeSize.DpToPx(), Colors.SearchBorder.ToColor());
                     _clear.Visibility = ViewStates.Gone;
                 }
-                _th.Background = thBg;
+                _textHolder.Background = textHolderBg;
             }
         }
     }

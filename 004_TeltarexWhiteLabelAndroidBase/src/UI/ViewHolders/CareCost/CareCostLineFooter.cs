@@ -39,40 +39,40 @@ public class CareCostLineFooter : LinearLayout
         
         Orientation = Orientation.Vertical;
         // Divider drawn white to stand out against the darker expanded background behind it.
-        var val = ViewBuilder.CreateView<AppHorizontalDivider>(_context);
-        val.SetBackgroundColor(Colors.White.ToColor());
-        AddView(val);
-        var val2 = ViewBuilder.CreateView<LinearLayout>(_context, ViewBuilder.Match, 64.DpToPx(), null);
-        val2.SetMinimumHeight(64.DpToPx());
-        val2.SetGravity(GravityFlags.CenterVertical);
+        var divider = ViewBuilder.CreateView<AppHorizontalDivider>(_context);
+        divider.SetBackgroundColor(Colors.White.ToColor());
+        AddView(divider);
+        var row = ViewBuilder.CreateView<LinearLayout>(_context, ViewBuilder.Match, 64.DpToPx(), null);
+        row.SetMinimumHeight(64.DpToPx());
+        row.SetGravity(GravityFlags.CenterVertical);
         
-        val2.Orientation = Orientation.Horizontal;
-        val2.SetPadding(Dimensions.Padding / 2, 0);
+        row.Orientation = Orientation.Horizontal;
+        row.SetPadding(Dimensions.Padding / 2, 0);
         
-        var val3 = ViewBuilder.CreateView<LinearLayout>(_context, 24.DpToPx(), 24.DpToPx(), null);
-        val3.SetGravity(GravityFlags.Center);
-        val3.SetMarginRight(Dimensions.Padding / 2);
+        var iconHolder = ViewBuilder.CreateView<LinearLayout>(_context, 24.DpToPx(), 24.DpToPx(), null);
+        iconHolder.SetGravity(GravityFlags.Center);
+        iconHolder.SetMarginRight(Dimensions.Padding / 2);
         _bg = new GradientDrawable();
         
         // Always uses the expanded badge colour, as the footer is only visible while the line is
         // expanded.
         _bg.SetColor(Colors.CollapseArrowBackground.ToColor().ToArgb());
         _bg.SetShape(ShapeType.Oval);
-        val3.Background = _bg;
+        iconHolder.Background = _bg;
         _icon = ViewBuilder.CreateView<ImageView>(_context, Dimensions.ButtonIconSize);
         _icon.SetImageDrawable(Images.IconArrowRight.ToDrawable());
         _icon.SetColorFilter(Colors.Text.ToColor());
         _icon.Rotation = -90f;
-        val3.AddView(_icon);
-        val2.AddView(val3);
+        iconHolder.AddView(_icon);
+        row.AddView(iconHolder);
         _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap, null);
         TextUtils.SetSize(_title, (float)Dimensions.ValueSize);
         TextUtils.SetFont(_title, Fonts.Regular);
         _title.SetTextColor(Colors.Text.ToColor());
         _title.SetMaxLines(1);
         _title.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
-        val2.AddView(_title);
-        AddView(val2);
+        row.AddView(_title);
+        AddView(row);
     }
     
     public string Title

@@ -70,8 +70,8 @@ public class CareCostLineHeaderView : LinearLayout
         
         // Width 0 with weight 1 lets the text column fill the space between the badge and the
         // amount, so long titles ellipsize instead of pushing the amount off screen.
-        var val = ViewBuilder.CreateView<LinearLayout>(_context, 0, ViewBuilder.Wrap, null);
-        val.Orientation = Orientation.Vertical;
+        var textColumn = ViewBuilder.CreateView<LinearLayout>(_context, 0, ViewBuilder.Wrap, null);
+        textColumn.Orientation = Orientation.Vertical;
         _title = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Match, ViewBuilder.Wrap, null);
         TextUtils.SetSize(_title, (float)Dimensions.ValueSize);
         TextUtils.SetFont(_title, Fonts.Bold);
@@ -85,10 +85,10 @@ public class CareCostLineHeaderView : LinearLayout
         _subTitle.SetMaxLines(1);
         _subTitle.Ellipsize = global::Android.Text.TextUtils.TruncateAt.End;
         _subTitle.Visibility = ViewStates.Gone;
-        val.AddView(_title);
-        val.AddView(_subTitle);
-        AddView(val);
-        val.SetWeight(1f);
+        textColumn.AddView(_title);
+        textColumn.AddView(_subTitle);
+        AddView(textColumn);
+        textColumn.SetWeight(1f);
         _value = ViewBuilder.CreateView<TextView>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap, null);
         _value.SetMinimumWidth(64.DpToPx());
         // A 64dp minimum width with right alignment keeps amounts lined up at the right edge

@@ -46,15 +46,15 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         _itemView = itemView;
         // itemView is cast to LinearLayout below, so the holder needs a LinearLayout (or subclass)
         // as its root or construction throws.
-        var context2 = _itemView.Context;
+        var ctx = _itemView.Context;
         ((LinearLayout)_itemView).Orientation = Orientation.Vertical;
-        _divider = ViewBuilder.CreateView<AppHorizontalDivider>(context2);
+        _divider = ViewBuilder.CreateView<AppHorizontalDivider>(ctx);
         itemView.AddView(_divider);
-        _header = ViewBuilder.CreateView<CareCostLineHeaderView>(context2, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        _header = ViewBuilder.CreateView<CareCostLineHeaderView>(ctx, ViewBuilder.Match, ViewBuilder.Wrap, null);
         _itemView.AddView(_header);
         // Height 0 with weight 1 lets the nested list take the space left after the header and
         // footer.
-        _list = ViewBuilder.CreateView<AppBaseRecyclerView>(context2, ViewBuilder.Match, 0, null);
+        _list = ViewBuilder.CreateView<AppBaseRecyclerView>(ctx, ViewBuilder.Match, 0, null);
         _list.AddSelector(typeof(BaseListItemViewNoDivider), typeof(BaseListItem));
         _list.AddSelector(typeof(CareCostCompensationHeaderItem), typeof(CareCostCompensationHeader));
         _list.AddSelector(typeof(CareCostCompensationHelperItem), typeof(CareCostCompensationHelper));
@@ -66,7 +66,7 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
         _itemView.AddView(_list);
         _list.SetWeight(1f);
         _list.Visibility = ViewStates.Gone;
-        _footer = ViewBuilder.CreateView<CareCostLineFooter>(context2, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        _footer = ViewBuilder.CreateView<CareCostLineFooter>(ctx, ViewBuilder.Match, ViewBuilder.Wrap, null);
         _footer.Visibility = ViewStates.Gone;
         _itemView.AddView(_footer);
     }
@@ -96,18 +96,18 @@ public class CareCostLineHelperItem : BaseViewHolder<CareCostLineHelper>
     
     protected override void Bind()
     {
-        var val = this.CreateBindingSet<CareCostLineHelperItem, CareCostLineHelper>();
-        val.Bind<CareCostLineHeaderView>(_header).For("Title").To((CareCostLineHelper x) => x.Title);
-        val.Bind<CareCostLineHeaderView>(_header).For("SubTitle").To((CareCostLineHelper x) => x.Status);
-        val.Bind<CareCostLineHeaderView>(_header).For("Value").To((CareCostLineHelper x) => x.Amount);
-        val.Bind<AppBaseRecyclerView>(_list).For("ItemsSource").To((CareCostLineHelper x) => x.InfoList);
+        var set = this.CreateBindingSet<CareCostLineHelperItem, CareCostLineHelper>();
+        set.Bind<CareCostLineHeaderView>(_header).For("Title").To((CareCostLineHelper x) => x.Title);
+        set.Bind<CareCostLineHeaderView>(_header).For("SubTitle").To((CareCostLineHelper x) => x.Status);
+        set.Bind<CareCostLineHeaderView>(_header).For("Value").To((CareCostLineHelper x) => x.Amount);
+        set.Bind<AppBaseRecyclerView>(_list).For("ItemsSource").To((CareCostLineHelper x) => x.InfoList);
         // CanCollapse is bound after IsCollapsed; its setter refreshes the footer itself.
-        val.Bind<CareCostLineHelperItem>(this).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
-        val.Bind<CareCostLineHelperItem>(this).For("CanCollapse").To((CareCostLineHelper x) => x.CanToggleCollapse);
-        val.Bind<CareCostLineHeaderView>(_header).For("Collapsable").To((CareCostLineHelper x) => x.CanToggleCollapse);
-        val.Bind<CareCostLineHeaderView>(_header).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
-        val.Bind<CareCostLineFooter>(_footer).For("Title").To((CareCostLineHelper x) => x.T_HideDetails);
-        val.Apply();
+        set.Bind<CareCostLineHelperItem>(this).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
+        set.Bind<CareCostLineHelperItem>(this).For("CanCollapse").To((CareCostLineHelper x) => x.CanToggleCollapse);
+        set.Bind<CareCostLineHeaderView>(_header).For("Collapsable").To((CareCostLineHelper x) => x.CanToggleCollapse);
+        set.Bind<CareCostLineHeaderView>(_header).For("IsCollapsed").To((CareCostLineHelper x) => x.Collapsed);
+        set.Bind<CareCostLineFooter>(_footer).For("Title").To((CareCostLineHelper x) => x.T_HideDetails);
+        set.Apply();
     }
     
     public override void Update(CareCostLineHelper data, int position, int total)

@@ -24,10 +24,10 @@ public class CompensationInformationItem : BaseViewHolder<CompensationInformatio
     {
         // Texts are wrapped in an inner padded layout instead of the holder root, so the padding
         // applies regardless of the root's own settings.
-        var val = ViewBuilder.CreateView<LinearLayout>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
-        val.Orientation = Orientation.Vertical;
+        var texts = ViewBuilder.CreateView<LinearLayout>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
+        texts.Orientation = Orientation.Vertical;
         
-        val.SetPadding(Dimensions.Padding);
+        texts.SetPadding(Dimensions.Padding);
         _title = ViewBuilder.CreateView<TextView>(Context, ViewBuilder.Match, ViewBuilder.Wrap, null);
         TextUtils.SetFont(_title, Fonts.Title);
         _title.SetTextColor(Colors.Text.ToColor());
@@ -38,9 +38,9 @@ public class CompensationInformationItem : BaseViewHolder<CompensationInformatio
         TextUtils.SetFont(_text, Fonts.Regular);
         _text.SetTextColor(Colors.Text.ToColor());
         TextUtils.SetSize(_text, (float)Dimensions.TextSize);
-        val.AddView(_title);
-        val.AddView(_text);
-        itemView.AddView(val);
+        texts.AddView(_title);
+        texts.AddView(_text);
+        itemView.AddView(texts);
     }
     
     /// <summary>
@@ -49,9 +49,9 @@ public class CompensationInformationItem : BaseViewHolder<CompensationInformatio
     /// </summary>
     protected override void Bind()
     {
-        var val = this.CreateBindingSet<CompensationInformationItem, CompensationInformation>();
-        val.Bind<TextView>(_title).For("Text").To((CompensationInformation x) => x.Title);
-        val.Bind<TextView>(_text).For("Text").To((CompensationInformation x) => x.Description);
-        val.Apply();
+        var set = this.CreateBindingSet<CompensationInformationItem, CompensationInformation>();
+        set.Bind<TextView>(_title).For("Text").To((CompensationInformation x) => x.Title);
+        set.Bind<TextView>(_text).For("Text").To((CompensationInformation x) => x.Description);
+        set.Apply();
     }
 }
