@@ -18,7 +18,7 @@ namespace Teltarex.WhiteLabel.Android.Base.Screens.File
         public SkeletonButton(Context context) : base(context)
         {
             // -1 is MatchParent for both width and height.
-            LayoutParameters = new LinearLayout.LayoutParams(-1, -1);
+            LayoutParameters = new LinearLayout.LayoutParams(ViewBuilder.Match, ViewBuilder.Match);
 
             var shimmer = ViewBuilder.CreateView<ShimmerFrameLayout>(context, ViewBuilder.Match, ViewBuilder.Match);
             shimmer.SetBackgroundColor(UI.Colors.White.ToColor());

@@ -297,8 +297,8 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 		private ValueAnimator _animator;
 
 		private static readonly Color ItemPatternBgColor = Color.White;
-		private static readonly Color CenterColor = Color.Argb(50, 170, 170, 170);
-		private static readonly Color EdgeColor = Color.Argb(12, 170, 170, 170);
+		private static readonly Color CenterColor = Color.Argb(CenterAlpha, ShaderColorR, ShaderColorG, ShaderColorB);
+		private static readonly Color EdgeColor = Color.Argb(EdgeAlpha, ShaderColorR, ShaderColorG, ShaderColorB);
 
 		private static int _animationDuration = 1500;
 		private static int _listItemLines = 3;

@@ -29,7 +29,7 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.ViewHolders
             _context = itemView.Context;
             // Minus two is the Android wrap-content value for both width and height, so the chip
             // row sizes to its content.
-            _itemView.LayoutParameters = new LinearLayout.LayoutParams(-2, -2);
+            _itemView.LayoutParameters = new LinearLayout.LayoutParams(ViewBuilder.Wrap, ViewBuilder.Wrap);
             ((LinearLayout)_itemView).Orientation = Orientation.Vertical;
             _filterItem = ViewBuilder.CreateView<FilterItem>(_context, ViewBuilder.Wrap, ViewBuilder.Wrap);
             // The right margin keeps neighbouring chips eight dp apart.

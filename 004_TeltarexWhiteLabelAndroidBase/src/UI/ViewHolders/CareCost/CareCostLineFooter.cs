@@ -35,7 +35,7 @@ public class CareCostLineFooter : LinearLayout
     {
         _context = context;
         
-        LayoutParameters = new LinearLayout.LayoutParams(-1, ViewBuilder.Wrap);
+        LayoutParameters = new LinearLayout.LayoutParams(ViewBuilder.Match, ViewBuilder.Wrap);
         
         Orientation = Orientation.Vertical;
         // Divider drawn white to stand out against the darker expanded background behind it.

@@ -42,7 +42,7 @@ public class CareCostLineHeaderView : LinearLayout
     {
         _context = context;
         
-        LayoutParameters = new LinearLayout.LayoutParams(-1, 64.DpToPx());
+        LayoutParameters = new LinearLayout.LayoutParams(ViewBuilder.Match, 64.DpToPx());
         SetMinimumHeight(64.DpToPx());
         // Centres the icon, texts and amount vertically within the fixed 64dp height.
         SetGravity(GravityFlags.CenterVertical);
