@@ -27,8 +27,7 @@ namespace Teltarex.WhiteLabel.Android.OnBoarding.Controllers
         {
             using var reader = new StreamReader(Application.Context.Assets.Open(filename));
             var json = await reader.ReadToEndAsync();
-            var mconfig = JsonConvert.DeserializeObject<MagConfig>(json);
-            return mconfig;
+            return JsonConvert.DeserializeObject<MagConfig>(json);
         }
 
         public Task OpenUrl(string url)
