@@ -434,9 +434,9 @@ namespace Teltarex.WhiteLabel.Android.Base.UI.Elements
 			canvas.DrawColor(ItemPatternBgColor, PorterDuff.Mode.SrcIn);
 		}
 
-		private void UpdateShader(float w, float f)
+		private void UpdateShader(float w, float fraction)
 		{
-			var startX = w * f;
+			var startX = w * fraction;
 			var shader = new LinearGradient(
 				startX,
 				0,

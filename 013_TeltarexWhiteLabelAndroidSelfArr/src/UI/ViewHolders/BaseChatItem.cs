@@ -40,14 +40,14 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
             SetAnimation(_itemView, position);
         }
         
-        private void SetAnimation(View itemView, int i)
+        private void SetAnimation(View itemView, int position)
         {
             // Position -1 is treated as a refresh. It gets a fixed 500ms delay and a 1000ms slide
             // instead of a delay based on position.
-            var isRefresh = i == -1;
+            var isRefresh = position == -1;
             // Shifted so position 0 also waits one step. For example, position 2 starts after
             // 1500ms.
-            i++;
+            position++;
             itemView.TranslationX = -400f;
             itemView.Alpha = 0;
             var animatorSet = new AnimatorSet();
@@ -56,7 +56,7 @@ namespace Teltarex.WhiteLabel.Android.SelfArrange.UI.ViewHolders
             // 0.
             var fadeAnim = ObjectAnimator.OfFloat(itemView, "alpha", 1f);
             ObjectAnimator.OfFloat(itemView, "alpha", 0f).Start();
-            animator.StartDelay = isRefresh ? DURATION : i * DURATION;
+            animator.StartDelay = isRefresh ? DURATION : position * DURATION;
             animator.SetDuration((isRefresh ? 2 : 1) * DURATION);
             animatorSet.PlayTogether(animator, fadeAnim);
             animatorSet.Start();
