@@ -14,9 +14,9 @@ public class SelfArrangeModule : BaseModule, IUserDataHandler
         Zaldenia.Core.Common.Debug.WriteLine("Loaded selfarrange");  
         // One instance backs both contracts, so the list screen and the flow screens share the
         // same conversation state.
-        var ar = new FlowController();
-        Mvx.IoCProvider.RegisterSingleton<ISelfArrangeController>(ar);
-        Mvx.IoCProvider.RegisterSingleton<ISelfArrangeFlowController>(ar);
+        var controller = new FlowController();
+        Mvx.IoCProvider.RegisterSingleton<ISelfArrangeController>(controller);
+        Mvx.IoCProvider.RegisterSingleton<ISelfArrangeFlowController>(controller);
         return Task.FromResult(true);
     }
 

@@ -68,16 +68,16 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             // is downloaded.
             if (localDataCache != null && localDataCache.EditDate > LastDownloadedFiles.ToLocalTime())
             {
-                var l = DataCache.GetItems<Teltarex.WhiteLabel.Core.BL.Cms.File>().ToArray();
+                var cachedFiles = DataCache.GetItems<Teltarex.WhiteLabel.Core.BL.Cms.File>().ToArray();
                 var result = true;
-                for (var i = 0; i < l.Length; i++)
+                for (var i = 0; i < cachedFiles.Length; i++)
                 {
-                    var @event = l[i];
-                    var a = await DownloadFile(@event);
+                    var file = cachedFiles[i];
+                    var downloaded = await DownloadFile(file);
                     // Every file is still attempted, but result stays false after the first
                     // failure.
                     if (result)
-                        result = a;
+                        result = downloaded;
                 }
                 // The timestamp only moves forward when all downloads succeeded, so a partial
                 // failure repeats the full download on the next call.

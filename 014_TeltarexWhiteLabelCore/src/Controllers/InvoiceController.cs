@@ -30,11 +30,11 @@ namespace Teltarex.WhiteLabel.Core.Controllers {
         private async Task<List<Invoice>> GetInvoicesImpl() => await Api.GetInvoices();
 
         public async Task<Invoice> GetInvoice(string code) {
-            var x = await GetInvoices();
+            var invoices = await GetInvoices();
 
             // Both a missing list and an unknown code surface as DataNotLoadedException rather
             // than null.
-            return x?.FirstOrDefault(d => d.InvoiceCode == code) ?? throw new DataNotLoadedException();
+            return invoices?.FirstOrDefault(d => d.InvoiceCode == code) ?? throw new DataNotLoadedException();
         }
 
         public Task<InvoicesInfo> GetInvoicesInfo() {

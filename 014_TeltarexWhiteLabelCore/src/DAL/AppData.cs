@@ -88,13 +88,13 @@ public static class AppData
         metadata.Add("EVENT_TYPE", "EXCEPTION");
         // The type checks below use the unwrapped exception, but the exception sent to Crashes is
         // the original one.
-        var exception2 = exception.GetException();
+        var unwrapped = exception.GetException();
 
-        if (exception2 is MagHttpInvokeException mag)
+        if (unwrapped is MagHttpInvokeException mag)
         {
             if (!string.IsNullOrWhiteSpace(mag.Endpoint)) metadata.Add("Endpoint", mag.Endpoint);
         }
-        else if (exception2 is MagApiNotSuccessException notSuccess)
+        else if (unwrapped is MagApiNotSuccessException notSuccess)
         {
             if (!string.IsNullOrWhiteSpace(notSuccess.Endpoint)) metadata.Add("Endpoint", notSuccess.Endpoint);
             if (notSuccess.StatusCode > 0) metadata.Add("HttpStatusCode", notSuccess.StatusCode.ToString());

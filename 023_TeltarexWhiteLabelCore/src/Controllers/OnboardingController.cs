@@ -201,14 +201,14 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             }
             catch (Exception ex)
             {
-                AuthorizeError error2 = AuthorizeError.AppAuthorizeFailed;
+                AuthorizeError authorizeError = AuthorizeError.AppAuthorizeFailed;
                 // Matched by exact message text against the exception thrown above; changing
                 // either string silently falls back to AppAuthorizeFailed.
-                if (ex.Message == $"{nameof(MagController.SamlArtAuthorizationProvider)} or {nameof(MagController.MagClient)} is null on Authorize") error2 = AuthorizeError.AppMagControllerItemsAreNull;
-                AppData.TrackInfo("[Mag] Authorize failed", new Dictionary<string, string?>{ { "AuthorizeError", ((int)error2).ToString() } });
+                if (ex.Message == $"{nameof(MagController.SamlArtAuthorizationProvider)} or {nameof(MagController.MagClient)} is null on Authorize") authorizeError = AuthorizeError.AppMagControllerItemsAreNull;
+                AppData.TrackInfo("[Mag] Authorize failed", new Dictionary<string, string?>{ { "AuthorizeError", ((int)authorizeError).ToString() } });
                 
                 AppData.TrackError(ex);
-                await HandleAuthorizeError(error2);
+                await HandleAuthorizeError(authorizeError);
             }
         }
 

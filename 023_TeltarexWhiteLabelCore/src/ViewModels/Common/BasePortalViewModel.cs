@@ -188,19 +188,19 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
 
                 // App-to-app login is chosen only outside Prod and only when the ID app is
                 // installed.
-                bool flag = AppEnvironmentController.Environment != Teltarex.WhiteLabel.Core.Environment.Prod && HasDigiDApp;
+                bool isApp2App = AppEnvironmentController.Environment != Teltarex.WhiteLabel.Core.Environment.Prod && HasDigiDApp;
                 #pragma warning disable CS8632
                 // StartAuthorization gets the choice made before ForceBrowser is applied. Only the
                 // URL path below honours ForceBrowser.
-                OnboardingController.StartAuthorization(flag);
+                OnboardingController.StartAuthorization(isApp2App);
                 #pragma warning restore CS8632
 
                 if (AppEnvironmentController.ForceBrowser)
-                    flag = false;
+                    isApp2App = false;
 
                 string url;
 
-                if (flag)
+                if (isApp2App)
                 {
                     DiResolver.LogService.Log(this, "Command", "Common_LoginApp2App_Start".Translate());
                     await OnboardingController.IdpSelection(true);

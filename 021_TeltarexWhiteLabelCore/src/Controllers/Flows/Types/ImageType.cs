@@ -57,7 +57,7 @@ public class ImageType : MessageType
             });
         }
 
-        var psiItems = new List<IMessageItem>();
+        var messages = new List<IMessageItem>();
 
         for (var i = 0; i < types.Count; i++)
         {
@@ -66,12 +66,12 @@ public class ImageType : MessageType
             // Only the first message is built against the existing Items and told it is first;
             // later ones see the items gathered so far, so profile details are not repeated on the
             // caption.
-            var items = await type.GetMessages(i == 0 ? Items : psiItems.ToAppObservableCollection(), i == 0);
-            psiItems.AddRange(items);
+            var items = await type.GetMessages(i == 0 ? Items : messages.ToAppObservableCollection(), i == 0);
+            messages.AddRange(items);
         }
 
         // Items are added in one batch after all are built, keeping image then caption in order.
-        await AddRange(psiItems);
+        await AddRange(messages);
 
         // Finish is reached only after the items are added; an exception before it leaves the flow
         // unfinished, since async void cannot report it to a caller.
