@@ -210,7 +210,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers {
             // The offset is read once and cached until the process ends. If the setting doesn't
             // parse, 2000 ms is used. Each timestamp is the current UTC Unix time in milliseconds
             // minus this offset.
-            _serverTimestampOffset ??= int.TryParse("AppSettings_Relay42_TimestampOffset".Translate(), out var offset) ? offset : 2000;
+            _serverTimestampOffset ??= int.TryParse("AppSettings_Relay42_TimestampOffset".Translate(), out var offset) ? offset : Common.Constants.DefaultRelay42TimestampOffset;
 
             return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - _serverTimestampOffset.Value;
         }

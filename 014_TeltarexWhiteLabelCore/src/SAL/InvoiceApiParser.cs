@@ -35,7 +35,7 @@ namespace Teltarex.WhiteLabel.Core.SAL
 
             // A 204 means the server sent no body. It is reported as a FinancialException instead
             // of an empty list, so callers must handle that exception and not expect null.
-            if (result.StatusCode == 204)
+            if (result.StatusCode == Common.Constants.FinancialStatusCode)
             {
                 throw new FinancialException();
             }
@@ -57,7 +57,7 @@ namespace Teltarex.WhiteLabel.Core.SAL
                 });
 
             // The totals call follows the same rule: no content leads to a FinancialException.
-            if (result.StatusCode == 204)
+            if (result.StatusCode == Common.Constants.FinancialStatusCode)
             {
                 throw new FinancialException();
             }
@@ -129,7 +129,7 @@ namespace Teltarex.WhiteLabel.Core.SAL
 
             // An invoice without lines, where the server answers with no content, also throws. It
             // does not return an empty list.
-            if (result.StatusCode == 204)
+            if (result.StatusCode == Common.Constants.FinancialStatusCode)
             {
                 throw new FinancialException();
             }

@@ -86,12 +86,12 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
 
                 // One-time upgrade: stored UpdateDevice items are removed and the saved version is
                 // raised to 3, so this block runs only once.
-                if (AppController.SavedDatabaseVersion < 3)
+                if (AppController.SavedDatabaseVersion < Constants.DatabaseVersion)
                 {
                     var updateDevices = DataCache.GetItems<UpdateDevice>();
                     DataCache.DeleteItems(updateDevices);
 
-                    AppController.SavedDatabaseVersion = 3;
+                    AppController.SavedDatabaseVersion = Constants.DatabaseVersion;
                 }
                 var syncCmsResult = await BaseCmsModule<CmsConfigurationAttribute>.SyncCms().ContinueWith(async (o) =>
                 {

@@ -221,7 +221,7 @@ public class ChatViewModel : BaseChatViewModel, IChatViewModel, IFlowContainer, 
             // Falls back to 10 days when the translated setting is not an integer.
             var timeOutInDays = int.TryParse("AppSettings_AppChat_DialogTimeOutInDays".Translate(), out var timeout)
                 ? timeout
-                : 10;
+                : AppChatConstants.DefaultDialogTimeOutInDays;
             // Rate-limits the dialog. With a timeout of 10, a dialog last shown 11 days ago is
             // shown again, while one shown 9 days ago is skipped and the chat starts.
             if ((DateTime.Now - Controller.LastShowedNotificationDialog).TotalDays > timeOutInDays)

@@ -109,7 +109,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
             LatestUserInput = null;
             // Started before the request so a reply takes at least 2 seconds in total, not 2
             // seconds on top.
-            var delay = Task.Delay(2000);
+            var delay = Task.Delay(ChatBotConstants.MinimumResponseDelay);
 
             var result = await Controller.Continue(ConversationId, sendInput)
                 .ContinueWith(t =>

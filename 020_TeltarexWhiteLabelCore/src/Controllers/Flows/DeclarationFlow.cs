@@ -130,7 +130,7 @@ public class DeclarationFlow : BaseFlow
         // Falls back to 14 days when the translated setting is missing or not an integer; the
         // wizard shows on the first attempt or once that many days have passed since it was last
         // shown.
-        int days = int.TryParse(Extensions.Translate("AppSettings_Declarations_WizardTimeOutInDays"), out int d) ? d : 14;
+        int days = int.TryParse(Extensions.Translate("AppSettings_Declarations_WizardTimeOutInDays"), out int d) ? d : DeclarationConstants.DefaultDeclareWizardTimeOutInDays;
         if (!DeclarationController.HasTriedToDeclare || (DateTime.Now - DeclarationController.LastShowedWizard).TotalDays > days)
         {
             await NavigationService.Navigate<DeclareWizardViewModel>();
@@ -223,7 +223,7 @@ public class DeclarationFlow : BaseFlow
         if (!hasPermission || !NotificationController.NotificationsEnabled || !NotificationController.DeclarationNotificationEnabled)
         {
             // Falls back to 10 days when the translated setting is missing or not an integer.
-            int days = int.TryParse(Extensions.Translate("AppSettings_Declarations_DialogTimeOutInDays"), out int d) ? d : 10;
+            int days = int.TryParse(Extensions.Translate("AppSettings_Declarations_DialogTimeOutInDays"), out int d) ? d : DeclarationConstants.DefaultDialogTimeOutInDays;
             if ((DateTime.Now - DeclarationController.LastShowedDeclarationNotificationDialog).TotalDays > days)
             {
                 // Stored before raising the dialog, so with the default of 10 days it is offered

@@ -220,9 +220,9 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows
             var errorCount = 0;
             // Defaults in milliseconds: excuse text after 10000, first poll after 5000, later
             // polls every 2000.
-            var excuseMessageDelay = int.TryParse(T_ExcuseMessageDelay, out var i) ? i : 10000;
-            var initialStatusDelay = int.TryParse(T_InitialStatusDelay, out var j) ? j : 5000;
-            var fetchStatusDelay = int.TryParse(T_FetchStatusDelay, out var k) ? k : 2000;
+            var excuseMessageDelay = int.TryParse(T_ExcuseMessageDelay, out var i) ? i : DeclarationConstants.ExcuseMessageDelay;
+            var initialStatusDelay = int.TryParse(T_InitialStatusDelay, out var j) ? j : DeclarationConstants.InitialStatusDelay;
+            var fetchStatusDelay = int.TryParse(T_FetchStatusDelay, out var k) ? k : DeclarationConstants.FetchStatusDelay;
 
             // Not awaited: after the delay it swaps in the excuse notice, unless polling has
             // already ended.

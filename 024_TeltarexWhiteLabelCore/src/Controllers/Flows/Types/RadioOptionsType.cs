@@ -74,7 +74,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types
                 // non-numeric value falls back to 30.
                 if (!int.TryParse("AppSettings_SelfArrange_MaxButtonLength".Translate(), out int displayLength))
                 {
-                    return 30;
+                    return SelfArrangeConstants.DefaultButtonTextLength;
                 }
 
                 return displayLength;

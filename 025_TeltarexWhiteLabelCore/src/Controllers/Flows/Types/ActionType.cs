@@ -27,7 +27,7 @@ public class ActionType : BaseSelfArrangeType
     protected int MaxButtonTextLength =>
         int.TryParse("AppSettings_SelfArrange_MaxButtonLength".Translate(), out var value)
             ? value
-            : 30;
+            : Common.SelfArrangeConstants.DefaultButtonTextLength;
 
     protected override async void Start()
     {
