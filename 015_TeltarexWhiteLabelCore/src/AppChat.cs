@@ -147,7 +147,7 @@ namespace Teltarex.WhiteLabel.Core
                 {
                     // Data and Message are parsed independently, so one event can reach both
                     // controller handlers.
-                    var notification = ((JToken)args.Data).ToObject<GenesysNotification>();
+                    var notification = args.Data.ToObject<GenesysNotification>();
                     if (notification != null)
                     {
                         AppChatController.OnEventReceived(notification);
@@ -155,7 +155,7 @@ namespace Teltarex.WhiteLabel.Core
                 }
 
                 // CometD connection related
-                var message = ((JToken)args.Message).ToObject<CometDMessage>();
+                var message = args.Message.ToObject<CometDMessage>();
                 if (message != null)
                 {
                     AppChatController.OnCometDEventReceived(message);

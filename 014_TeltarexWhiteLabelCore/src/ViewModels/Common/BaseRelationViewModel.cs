@@ -84,7 +84,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
 
         private void DoSwitchRelation(object obj)
         {
-            Navigate<SwitchRelationViewModel, IRelationHolder>((IRelationHolder)RelationHolder);
+            Navigate<SwitchRelationViewModel, IRelationHolder>(RelationHolder);
         }
 
         public override void ViewAppearing()

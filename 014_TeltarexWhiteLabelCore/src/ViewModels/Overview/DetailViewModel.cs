@@ -84,7 +84,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Overview
                 return Task.CompletedTask;
 
             helper.Collapsed = !helper.Collapsed;
-            var index = Items.IndexOf(helper as IListItem);
+            var index = Items.IndexOf(helper);
             if (!helper.Collapsed && helper.Body != null && index >= 0 && !Items.Contains(helper.Body))
                 Items.Insert(index + 1, helper.Body);
             else if (helper.Collapsed && helper.Body != null)

@@ -13,7 +13,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
             // C_Login may be absent, so the retry text is only set when the base created it.
             if (this.C_Login != null)
             {
-                ((ZaldeniaCommand)this.C_Login).Text = T_TryAgain;
+                this.C_Login.Text = T_TryAgain;
             }
         }
 
@@ -21,7 +21,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
         {
             if (this.C_Login != null)
             {
-                ((Command)this.C_Login).Icon = HasDigiDApp ? null : UI.Images.IconOpenExternal;
+                this.C_Login.Icon = HasDigiDApp ? null : UI.Images.IconOpenExternal;
             }
         }
     }

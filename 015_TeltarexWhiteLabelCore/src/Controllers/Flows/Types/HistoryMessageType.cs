@@ -64,7 +64,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers.Flows.Types
                 // The open session goes in at index 0 first. The history item is inserted at 0
                 // after it, which places it above.
                 if (openContainer.Items?.Any() == true)
-                    await ((ZaldeniaObservableCollection<IMessageItem>)Items).InsertRange(openContainer.Items, 0);
+                    await Items.InsertRange(openContainer.Items, 0);
 
                 if (historyContainer.Items?.Any() == true)
                     await MainThread.InvokeOnMainThreadAsync(() =>
