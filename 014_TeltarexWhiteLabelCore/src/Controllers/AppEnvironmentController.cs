@@ -266,8 +266,7 @@ namespace Teltarex.WhiteLabel.Core.Controllers
         {
             try
             {
-                var file = assembly.GetEmbeddedResourceFromPath(assembly.GetName().Name + ".Images." + name);
-                return file;
+                return assembly.GetEmbeddedResourceFromPath(assembly.GetName().Name + ".Images." + name);
             }
             catch (Exception)
             {

@@ -48,9 +48,7 @@ public class ViewController : BaseCmsController
     {
         try
         {
-            var screen = await GetScreen(viewModel.GetType());
-
-            return screen;
+            return await GetScreen(viewModel.GetType());
         }
         catch (Exception exc)
         {
@@ -67,9 +65,7 @@ public class ViewController : BaseCmsController
             // Code is the last namespace segment plus the type name without "ViewModel", e.g.
             // App.Views.HomeViewModel gives "Views_Home". A type with no namespace gives "_Home".
             var code = $"{type.GetTypeInfo().Namespace?.Split('.').LastOrDefault()}_{type.Name.Replace("ViewModel", string.Empty)}";
-            var screen = Screens.FirstOrDefault(d => d.Code == code);
-
-            return screen;
+            return Screens.FirstOrDefault(d => d.Code == code);
         }
         catch (Exception exc)
         {

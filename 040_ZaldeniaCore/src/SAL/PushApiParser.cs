@@ -107,9 +107,7 @@ namespace Zaldenia.Core.SAL
 
                 // All errors after validation yield a response with Success = false rather than an
                 // exception.
-                T response = new() { Success = false };
-
-                return response;
+                return new T { Success = false };
             }
         }
 

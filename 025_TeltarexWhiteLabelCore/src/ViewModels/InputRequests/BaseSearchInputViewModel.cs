@@ -84,9 +84,7 @@ public abstract class BaseSearchInputViewModel<TViewModel, TSearchItem> : BaseSe
 
         SelectedItem = null;
         // A failed search gives null, which shows the no-results message.
-        var vehicles = await SearchItems(searchTerm).ContinueWith(t => t.IsFaulted ? null : t.Result);
-
-        SearchResults = vehicles;
+        SearchResults = await SearchItems(searchTerm).ContinueWith(t => t.IsFaulted ? null : t.Result);
         // A newer term may have been typed during the search; then the stale sections are not
         // shown.
         if (Input != searchTerm)
