@@ -31,7 +31,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             // Card width is the screen width less the left and right padding.
             var windowWidth = ScreenUtils.GetScreenWidth() - Dimensions.Padding * 2;
             // Height is two thirds of the width, so a 1020 px wide card is 680 px tall.
-            var windowHeight = (int) (windowWidth * 0.6666666667d);
+            var windowHeight = (int) (windowWidth * Teltarex.WhiteLabel.Core.Constants.CareCardPdfRatio);
             
             var container =
                 ViewBuilder.CreateView<RelativeLayout>(Context, windowWidth, windowHeight);

@@ -43,7 +43,7 @@ namespace Teltarex.WhiteLabel.Android.Insurance.UI.ViewHolders
             // The card is screen width minus the side padding on each edge, in a 3:2 ratio. With a
             // 1080px screen and 48px padding, 984 × 656.
             var viewWidth = ScreenUtils.GetScreenWidth() - (Resources.Dimensions.Padding * 2);
-            var viewHeight = (int) (viewWidth * 0.6666666667);
+            var viewHeight = (int) (viewWidth * Teltarex.WhiteLabel.Core.Constants.CareCardPdfRatio);
 
             var linear = ViewBuilder.CreateView<LinearLayout>(itemView.Context, viewWidth, viewHeight);
             linear.SetGravity(GravityFlags.Center);
