@@ -14,7 +14,7 @@ namespace WhiteLabel.Stubs.Gateway;
 
 public static class InsuranceEndpoints
 {
-    private const string Demo = "021_TeltarexWhiteLabelCore/src/Resources/JsonResponses/";
+    private const string Demo = "Teltarex.WhiteLabel.Core.Insurance/src/Resources/JsonResponses/";
 
     public static void Map(WebApplication app, GatewayData data)
     {

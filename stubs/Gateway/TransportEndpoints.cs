@@ -20,7 +20,7 @@ namespace WhiteLabel.Stubs.Gateway;
 
 public static class TransportEndpoints
 {
-    private const string Places = "024_TeltarexWhiteLabelCore/src/Resources/JsonResponses/Json_PointOfInterest.json";
+    private const string Places = "Teltarex.WhiteLabel.Core.PatientTransport/src/Resources/JsonResponses/Json_PointOfInterest.json";
     private const string Requests = "/verwerkingen/v2/api/MachtigingenVervoer";
     private const string Authorisations = "/zorgverbruik/v2/api/Zorgmachtigingen";
 

@@ -366,6 +366,6 @@ namespace WhiteLabel.Tests
 
         /// <summary>The gateway the app talks to (its mag_config.json's ServerEndpoint), for a test's own /_stub/ calls.</summary>
         public static string Gateway { get; } = (string)System.Text.Json.Nodes.JsonNode.Parse(
-            File.ReadAllText(Path.Combine(RepoRoot, "002_TeltarexWhiteLabelAndroid", "Assets", "mag_config.json")))["ServerEndpoint"];
+            File.ReadAllText(Path.Combine(RepoRoot, "Teltarex.WhiteLabel.Android", "Assets", "mag_config.json")))["ServerEndpoint"];
     }
 }
