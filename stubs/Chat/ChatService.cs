@@ -1,9 +1,9 @@
 // Stand-in for the contact centre's chat service (Genesys chat sessions; not served here): the chat
-// sessions and their transcripts. The app publishes its operations on its chat channel (015
+// sessions and their transcripts. The app publishes its operations on its chat channel (Core.AppChat's
 // BL/Genesys/Requests): requestChat opens a session with a fresh secure key, requestNotifications joins
 // an open session by its secure key from a transcript position on, sendMessage adds the user's message,
 // updateData keeps the session's user data. Each event added to a transcript goes as a notification
-// (015 BL/Genesys/Responses/GenesysNotification) to the Bayeux clients joined to the session, on its
+// (Core.AppChat's BL/Genesys/Responses/GenesysNotification) to the Bayeux clients joined to the session, on its
 // channel. The agent's side is the /_stub/ calls of Map: a message, typing, the end of the chat, a new
 // secure key; the transcripts are read there too (by the gateway stand-in's chat history as well).
 using System.IO;

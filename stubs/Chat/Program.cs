@@ -1,6 +1,6 @@
 // Stand-in for the contact centre's chat server (Genesys chat over Bayeux; not served here): a small
-// local HTTPS server on this machine that the app's live chat (015 AppChatController, through
-// Zaldenia's Bayeux add-on in 040 and the Genesys Bayeux client stand-in in stubs/Genesys) reaches at
+// local HTTPS server on this machine that the app's live chat (Core.AppChat's AppChatController, through
+// Zaldenia's Bayeux add-on in Zaldenia.Core and the Genesys Bayeux client stand-in in stubs/Genesys) reaches at
 // the address of the GenesysEnvironments entry in the app's Environment.json:
 //   GET  /            certificate probe (TLS from the local CA made by stubs/Cms/make-certs.sh)
 //   POST /cometd      Bayeux over long polling (BayeuxServer); what the app publishes on its chat

@@ -1,6 +1,6 @@
 // Stand-in for the maker's CMS server (not served here): a small local HTTPS server on this machine
-// that answers the calls the app's own CMS code makes (040 Zaldenia.Core SAL/Cms, ApiParser,
-// UpdateManager; 014 AppCore.FetchAppControl, FileController, CertificateController):
+// that answers the calls the app's own CMS code makes (Zaldenia.Core's SAL/Cms, ApiParser,
+// UpdateManager; Teltarex.WhiteLabel.Core's AppCore.FetchAppControl, FileController, CertificateController):
 //   GET  /                                      certificate probe (TLS from the local CA made by make-certs.sh)
 //   POST /Account/GetData/?ObjectId=<label>     body: JSON string of a table name -> {"Errorcode","Message","List"}
 //   POST /Account//GetAppControl?ObjectId=..    body: {"AppVersion","OSVersion","Platform"} -> {"AppControl","UpdateInfo"}

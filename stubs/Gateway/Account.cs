@@ -1,4 +1,4 @@
-// Stand-in for the insurer's account back end (not served here), what 014's TeltarexApiParser calls after the
+// Stand-in for the insurer's account back end (not served here), what Teltarex.WhiteLabel.Core's TeltarexApiParser calls after the
 // sign-in: the signed-in user's account (initialize), the policy of everyone on it (polis) and the hashed
 // relation number, all from data/account.json.
 using System.Text.Json.Nodes;

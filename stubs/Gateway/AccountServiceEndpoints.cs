@@ -1,5 +1,5 @@
 // Stand-in for the insurer's smaller account services behind the gateway (none served here): answers the
-// rest of 014's live calls for the one user, from data/accountservices.json; what the app sends is recorded
+// rest of Teltarex.WhiteLabel.Core's live calls for the one user, from data/accountservices.json; what the app sends is recorded
 // there and shows in later reads.
 //   GET  verwerkingen/v2/app/suggesties/retrieve?amount=N&lang=L   the first N suggestions not yet visited, in
 //                                                                   language L (English texts for "en")

@@ -1,5 +1,5 @@
 // Stand-in for the insurer's care-costs back end (not served here): the answers to the app's
-// CareCostApiParser (014) for the stand-in user, made from the claims in data/carecosts.json:
+// CareCostApiParser (Teltarex.WhiteLabel.Core) for the stand-in user, made from the claims in data/carecosts.json:
 //   POST zorgverbruik/v2/app/Zorgkosten/OphalenVerzekerden        the insured persons (a JSON list)
 //   POST zorgverbruik/v2/app/Zorgkosten/OphalenZorgkosten         {Year, Relatienummer}: that person's claims of that
 //                                                                 year with their total, their parts by what paid them and

@@ -1,4 +1,4 @@
-// Stand-in for the chatbot engine behind the gateway (Zoe; not served here): answers what 017's
+// Stand-in for the chatbot engine behind the gateway (Zoe; not served here): answers what Core.ChatBot's
 // ChatBotApiParser calls, from data/chatbot.json: a greeting, topics (each with the words that ask for it,
 // its answer and its answer buttons) and the fallback answer for a question no topic matches. A typed
 // question or a chosen button's response matches the first topic one of whose words it holds as whole

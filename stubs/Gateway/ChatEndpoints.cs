@@ -1,5 +1,5 @@
 // Stand-in for the insurer's chat records behind the gateway (chatods; not served here): the three calls
-// of 015 AppChatApiParser. CreateChatSession keeps a chat the app opened on the chat server stand-in
+// of Core.AppChat's AppChatApiParser. CreateChatSession keeps a chat the app opened on the chat server stand-in
 // (stubs/Chat, at the ChatServer setting) as one of the user's chat sessions (data/chat.json);
 // SecureKeyChange moves a kept session from its old secure key to the new one the chat server gave it;
 // GetChatHistory lists the kept sessions with their transcripts as the chat server holds them (as last
@@ -121,7 +121,7 @@ public sealed class ChatEndpoints(GatewayData data, IConfiguration config)
             });
     }
 
-    /// <summary>An event of the chat server's transcript as the records keep it (015 BL/API/ChatEvent).</summary>
+    /// <summary>An event of the chat server's transcript as the records keep it (Core.AppChat's BL/API/ChatEvent).</summary>
     private static JsonObject ChatEvent(JsonNode chatEvent, int sessionId, int id) => new()
     {
         ["Id"] = id,

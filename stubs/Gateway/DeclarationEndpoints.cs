@@ -1,5 +1,5 @@
 // Stand-in for the insurer's declaration back end (Robin, which takes a claim's files, and the submitted
-// declarations behind it; not served here): answers what 020's DeclarationApiParser calls, for the one
+// declarations behind it; not served here): answers what Core.Declarations' DeclarationApiParser calls, for the one
 // user, from data/declarations.json.
 //   declaratiebeheerrobin/v1/kdm/aanbieden_bestand/...  a claim (nota) is started, its files are uploaded
 //     (kept) and removed (gone), then processed or cancelled. Reading an invoice's content is the back

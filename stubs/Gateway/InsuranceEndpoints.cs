@@ -1,5 +1,5 @@
 // Stand-in for the insurer's insurance back end (care cards, reimbursement conditions and the quick check
-// of next year's changes; not served here): answers what 021's CareCardApiParser and ConditionApiParser
+// of next year's changes; not served here): answers what Core.Insurance's CareCardApiParser and ConditionApiParser
 // call, for the one user, from data/insurance.json (the insured persons, the insurance each holds this
 // year and next, their care cards) and the reimbursement conditions in the app's demo data, read in
 // place: each answer keeps the reimbursements of the insurance types that the insured person the request

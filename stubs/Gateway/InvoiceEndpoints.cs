@@ -1,5 +1,5 @@
 // Stand-in for the insurer's invoice and payment back end and for the bank's payment page, a billing
-// service (neither served here): the answers to the app's InvoiceApiParser (014) for the stand-in user,
+// service (neither served here): the answers to the app's InvoiceApiParser (Teltarex.WhiteLabel.Core) for the stand-in user,
 // from data/invoices.json:
 //   POST financieel/v2/api/notas/notas              {"Notas": [...]} (204 when there are none)
 //   POST financieel/v2/api/notas/totalen            the number of open invoices and their open balance

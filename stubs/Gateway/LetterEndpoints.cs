@@ -1,5 +1,5 @@
 // Stand-in for the insurer's letters back end (the correspondence archive; not served here): answers what
-// 018's MoreApiParser calls, for the one user, from data/letters.json.
+// Core.Common's MoreApiParser calls, for the one user, from data/letters.json.
 //   POST documenten/v2/api/correspondentie         the user's letters, newest first (Briefnummer, Datum, Titel,
 //                                                  Verzekerde, Geboortedatum)
 //   POST documenten/v2/api/correspondentie/brief   {Briefnummer}: that letter's PDF (404 for a letter the user

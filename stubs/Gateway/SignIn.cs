@@ -4,7 +4,7 @@
 // a state) and redirects to the redirect_uri with a fresh one-time code and the same state; the token
 // endpoint exchanges that code, once, for an access token. Every call without a valid access token gets
 // 401, except those marked AllowAnonymous and the tests' /_stub/ calls.
-// Also the anonymous onboarding calls of 023's OnboardingApiParser: connect/v1/idpselection (the identity
+// Also the anonymous onboarding calls of Core.Onboarding's OnboardingApiParser: connect/v1/idpselection (the identity
 // provider the acr_values header asks for) and connect/v1/startapp2app, whose address stands in for the
 // DigiD app (no such app here): it sends the app back to SignIn:App2AppReturnUri with a one-time SAML
 // artifact in its "app-app" answer, which the token endpoint exchanges like a code.

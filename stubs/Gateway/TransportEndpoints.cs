@@ -1,5 +1,5 @@
 // Stand-in for the insurer's patient-transport back end (authorisations for seated patient transport and the
-// questions that grant or change one; not served here): answers what 024's PatientTransportApiParser calls,
+// questions that grant or change one; not served here): answers what Core.PatientTransport's PatientTransportApiParser calls,
 // for the one user, from data/transport.json and the places (hospitals, treatment centres) in the app's demo
 // data, read in place.
 //   verwerkingen/v2/api/MachtigingenVervoer/Verzekerden, zorgverbruik/v2/api/Zorgmachtigingen/

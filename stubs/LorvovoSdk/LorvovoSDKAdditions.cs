@@ -1,6 +1,6 @@
 // Stand-in for the Lorvovo scanner SDK (not served here): LorvovoSDK.createDocumentQualityAnalyzer,
-// which the app's 020 LorvoVoController calls but 061's (sealed, not partial) LorvovoSDK binding
-// does not have. The analyzer itself is in stubs/Android/Mono.Android/Bindings/Scanner020.cs.
+// which the app's LorvoVoController (Core.Declarations) calls but IO.Lorvovo.Sdk's (sealed, not partial) LorvovoSDK binding
+// does not have. The analyzer itself is in stubs/Android/Mono.Android/Bindings/Scanner.Declarations.cs.
 using IO.Lorvovo.Sdk.Process;
 
 namespace IO.Lorvovo.Sdk

@@ -1,5 +1,5 @@
 // Stand-in for the CA MAS Foundation Android SDK binding (Com.CA.Mas.Foundation, not served here): the request builder, request and
-// response bodies, responses, and multipart forms, as 042 Zaldenia.MAS.Foundation builds and reads them.
+// response bodies, responses, and multipart forms, as Zaldenia.MAS.Foundation builds and reads them.
 using System.IO;
 using System;
 using System.Collections.Generic;

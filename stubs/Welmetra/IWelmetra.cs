@@ -1,6 +1,6 @@
 // Stand-in for the Teltarex.Welmetra.Bindings.Contracts package (not in the tree): the analytics
-// contract that 001's WelmetraAndroid implements and that Welmetra.Current hands out. Written from
-// its implementer (001 WelmetraAndroid) and its caller (018 DebugInfoViewModel.GetDebugInfo).
+// contract that Teltarex.Welmetra.Bindings' WelmetraAndroid implements and that Welmetra.Current hands out. Written from
+// its implementer (Teltarex.Welmetra.Bindings' WelmetraAndroid) and its caller (Core.Common's DebugInfoViewModel.GetDebugInfo).
 using System.Collections.Generic;
 
 namespace Teltarex.Welmetra.Bindings.Contracts

@@ -8,7 +8,7 @@ using Teltarex.WhiteLabel.Core.Controllers;
 namespace WhiteLabel.Tests
 {
     /// <summary>
-    /// App links (the app scheme) reach the URL controllers of 014–025 through AppUrlController:
+    /// App links (the app scheme) reach the URL controllers of Teltarex.WhiteLabel.Core and its Core parts through AppUrlController:
     /// Main/Common/Financial/ChatBot/AppChat/Declarations/Insurance/PatientTransport AppUrlController.
     /// </summary>
     public class DeepLinkTests

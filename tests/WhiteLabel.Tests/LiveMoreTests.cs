@@ -6,7 +6,7 @@ using Messages = Teltarex.WhiteLabel.Core.ViewModels.Messages;
 namespace WhiteLabel.Tests
 {
     /// <summary>
-    /// Live mode, signed in through the gateway stand-in: the letters (018) and the rest of 014 (the
+    /// Live mode, signed in through the gateway stand-in: the letters (Core.Common) and the rest of Teltarex.WhiteLabel.Core (the
     /// overview's suggestions) read the stand-in user's records (stubs/Gateway/data).
     /// </summary>
     public class LiveMoreTests

@@ -7,7 +7,7 @@ using Transport = Teltarex.WhiteLabel.Core.ViewModels.PatientTransport;
 namespace WhiteLabel.Tests
 {
     /// <summary>
-    /// Live mode, signed in through the gateway stand-in: patient transport (024) lists the stand-in user's
+    /// Live mode, signed in through the gateway stand-in: patient transport (Core.PatientTransport) lists the stand-in user's
     /// authorisations (stubs/Gateway/data/transport.json), and a request granted in its chat is listed afterwards.
     /// </summary>
     public class LiveTransportTests

@@ -47,7 +47,7 @@ namespace Teltarex.WhiteLabel.Core.Commands
         public Command(Action<object?> execute, bool trackThisCommand, string? trackingKey = null, string? key = null) : base(execute) =>
             SetupTracking(trackThisCommand, trackingKey ?? key);
 
-        // A command without an action (only its text is set, e.g. 018 FeedbackViewModel.C_Start); not tracked.
+        // A command without an action (only its text is set, e.g. Core.Common's FeedbackViewModel.C_Start); not tracked.
         public Command() { }
 
         // Shorter forms from another version; a given name or key turns tracking on.

@@ -3,7 +3,7 @@ using Zaldenia.Core.BL.Contracts;
 
 namespace Zaldenia.Core
 {
-    // Members the Android layer (folders 002-013, Zaldenia.Android) calls on the core's extensions.
+    // Members the Android layer (the Teltarex.WhiteLabel.Android parts, Zaldenia.Android) calls on the core's extensions.
     public static partial class Extensions
     {
         /// <summary>The object as a <typeparamref name="T"/>, or null when it is not one.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for the Xamarin.Android runtime / Android (not served here): the java.security types
-// the Mag bindings (043) pass around for the client certificate. Peers of their Java classes in
+// the Mag bindings pass around for the client certificate. Peers of their Java classes in
 // the generator's shape; with no JVM behind them, Java calls return defaults.
 using Android.Runtime;
 using Java.Interop;

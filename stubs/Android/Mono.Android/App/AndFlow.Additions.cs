@@ -1,5 +1,5 @@
 // Stand-in for Android's android.widget.DatePicker (Mono.Android, not served here): the members the
-// app's date picker dialog (013 DatePickerDialog) calls. The picked date is kept and shown as text so a
+// app's date picker dialog (Android.SelfArrange's DatePickerDialog) calls. The picked date is kept and shown as text so a
 // screen print shows it; UpdateDate keeps it within MinDate/MaxDate and raises DateChanged.
 using System;
 using Android.Content;

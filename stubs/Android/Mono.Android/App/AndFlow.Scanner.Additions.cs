@@ -1,5 +1,5 @@
 // Stand-in for the Lorvovo scanner SDK's camera screen parts (not served here): the members the app's
-// document camera (009 Declarations CameraActivity) calls that no binding folder binds: the camera view,
+// document camera (Android.Declarations' CameraActivity) calls that no binding folder binds: the camera view,
 // the polygon overlay, the contour detector's frame handler and its result handlers, auto-snapping and
 // the picture callback. There is no camera on this host: the camera view opens at once (its open
 // callback runs when it is attached) and a picture is what the host's camera delivers

@@ -1,5 +1,5 @@
 // Stand-in for the Xamarin.Android runtime / Android (not served here): what the binding folders
-// 001 and 026–039 name outside their own packages: org.json's JSONObject (Android framework),
+// Teltarex.Welmetra.Bindings, Com.Velrara.Android and IO.Lorvovo.* name outside their own packages: org.json's JSONObject (Android framework),
 // the Plugin.CurrentActivity facade over the activity host, and the Lorvovo SDK core types
 // (licensing status, contour-detection result) that no folder binds. Peers of Java types carry
 // only what the bindings call; with no JVM behind them, Java calls return defaults.
@@ -108,14 +108,14 @@ namespace IO.Lorvovo.Sap
 		internal SdkFeature (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
-	// Invoker: 032 ISDKLicenseErrorHandlerInvoker.
+	// Invoker: IO.Lorvovo.Sap's ISDKLicenseErrorHandlerInvoker.
 	[Register ("io/lorvovo/sap/SDKLicenseErrorHandler", "", "IO.Lorvovo.Sap.ISDKLicenseErrorHandlerInvoker")]
 	public partial interface ISDKLicenseErrorHandler : IJavaObject, IDisposable, IJavaPeerable {
 		[Register ("handle", "(IILjava/lang/String;)V", "GetHandle_IILjava_lang_String_Handler:IO.Lorvovo.Sap.ISDKLicenseErrorHandlerInvoker")]
 		void Handle (int status, int feature, string errorMessage);
 	}
 
-	// Declared in BindingsB.cs; invoker: 032 ILorvovoSDKLicenseErrorHandlerInvoker.
+	// Declared in BindingsB.cs; invoker: IO.Lorvovo.Sap's ILorvovoSDKLicenseErrorHandlerInvoker.
 	public partial interface ILorvovoSDKLicenseErrorHandler {
 		[Register ("handleLicenceStatusError", "(Lio/lorvovo/sap/Status;Lio/lorvovo/sap/SdkFeature;Ljava/lang/String;)V", "GetHandleLicenceStatusError_Lio_lorvovo_sap_Status_Lio_lorvovo_sap_SdkFeature_Ljava_lang_String_Handler:IO.Lorvovo.Sap.ILorvovoSDKLicenseErrorHandlerInvoker")]
 		void HandleLicenceStatusError (global::IO.Lorvovo.Sap.Status status, global::IO.Lorvovo.Sap.SdkFeature feature, string errorMessage);

@@ -1,5 +1,5 @@
 // Stand-in for the Xamarin.Android runtime / Android (not served here): the Java-binding peers that
-// the binding folders 043–063 name but that no folder binds: parts of the Lorvovo scanner SDK core
+// the Mag, Lansavan, Part, Peldavel and IO.Lorvovo binding folders name but that no folder binds: parts of the Lorvovo scanner SDK core
 // (camera, RTU base, persistence, licensing, entities), the Mag data classes, the Peldavel PDF
 // writer's base classes, Leptonica's Pix, and the Kotlin / kotlinx flow / OkHttp / AndroidX
 // (ActivityResultContract, ViewModelProvider) types they pass around. Each is a peer of its Java
@@ -895,7 +895,7 @@ namespace AndroidX.Lifecycle
 
 namespace IO.Lorvovo.Sdk.UI.View.Base
 {
-	// The RTU activities' common base. The real one sits under BaseActivity (060); here it only
+	// The RTU activities' common base. The real one sits under IO.Lorvovo.Sdk.UI.View.Base's BaseActivity; here it only
 	// carries the two members its subclasses and their invokers override.
 	[Register ("io/lorvovo/sdk/ui/view/base/NFBaseActivity", DoNotGenerateAcw=true)]
 	public abstract partial class NFBaseActivity : global::AndroidX.AppCompat.App.AppCompatActivity {

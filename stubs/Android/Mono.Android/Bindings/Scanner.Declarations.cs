@@ -1,12 +1,12 @@
 // Stand-in for the Lorvovo scanner SDK (not served here): the members the app's declaration scanner
-// (020 LorvoVoController, ViewModels/Lorvovo/CameraViewModel) calls that no binding folder binds.
+// (Core.Declarations' LorvoVoController, ViewModels/Lorvovo/CameraViewModel) calls that no binding folder binds.
 // The scanner is a device: the picture comes from whoever drives the camera screen (a test or the
 // host), and these parts work on that picture as a plain stand-in: the contour detector takes the
 // whole picture as the document, the quality analyzer grades it by its resolution, the image
 // processor crops it by the polygon. The licence is the SDK's own Java check: with no SDK here no
 // licence is valid, so the app keeps its non-scanner path (no key, no bypass).
 // Also the Android build's generated resource designer base (_Microsoft.Android.Resource.Designer),
-// which the 020 Declarations part's Resource.Designer.cs derives from.
+// which the Core.Declarations part's Resource.Designer.cs derives from.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for Android (Mono.Android, not served here): the members the CA MAS SDK stand-in (stubs/MasSdk) and 042
+// Stand-in for Android (Mono.Android, not served here): the members the CA MAS SDK stand-in (stubs/MasSdk) and
 // Zaldenia.MAS.Foundation need beyond the rest of stubs/Android.
 using System;
 using Android.Runtime;
