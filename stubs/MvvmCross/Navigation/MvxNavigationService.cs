@@ -73,13 +73,22 @@ namespace MvvmCross.Navigation
             viewModel.InitializeTask = RunInitialize(viewModel);
 
             var presenter = ViewPresenter;
-            var shown = presenter != null && await presenter.Show(new MvxViewModelInstanceRequest(viewModel)
+            var shown = presenter != null && await OnMainThread(() => presenter.Show(new MvxViewModelInstanceRequest(viewModel)
             {
                 PresentationValues = presentationBundle?.Data
-            });
+            }));
 
             DidNavigate?.Invoke(this, args);
             return shown;
+        }
+
+        // As MvvmCross's view dispatcher does, the presenter runs on the UI thread whichever thread navigates,
+        // so a view model that navigates from a background task never changes views beside the UI thread.
+        private static async Task<bool> OnMainThread(Func<Task<bool>> present)
+        {
+            var result = false;
+            await MvvmCross.Base.MvxMainThread.Dispatcher.ExecuteOnMainThreadAsync(async () => result = await present(), false);
+            return result;
         }
 
         private static Task RunInitialize(IMvxViewModel viewModel)
@@ -130,7 +139,7 @@ namespace MvvmCross.Navigation
                 return false;
 
             var presenter = ViewPresenter;
-            var result = presenter != null && await presenter.ChangePresentation(hint);
+            var result = presenter != null && await OnMainThread(() => presenter.ChangePresentation(hint));
             args.Result = result;
             DidChangePresentation?.Invoke(this, args);
             return result;
@@ -145,7 +154,7 @@ namespace MvvmCross.Navigation
                 return false;
 
             var presenter = ViewPresenter;
-            var closed = presenter != null && await presenter.Close(viewModel);
+            var closed = presenter != null && await OnMainThread(() => presenter.Close(viewModel));
             DidClose?.Invoke(this, args);
             return closed;
         }
