@@ -71,12 +71,11 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Onboarding
             else
                 SetDutch(true);
         }
-        private void SetEnglish(object arg)
+        private async void SetEnglish(object arg)
         {
             AppController.SetLanguage("en");
-            // Reuses SetDutch only for its navigation, so English is applied first and then
-            // replaced by "nl" inside SetDutch.
-            SetDutch(true);
+            // As SetDutch does: a fresh WizardViewModel picks up the new language.
+            await NavigationService.ClearStackAndContinueWith(() => NavigationService.Navigate<WizardViewModel>());
         }
 
         private async void SetDutch(object arg)
