@@ -86,7 +86,7 @@ namespace Teltarex.WhiteLabel.Core.ViewModels.Common
                 ShowToast(new ToastHelper(T_ChangedLogRelation, NoticeType.Success));
         }
         
-        public string T_InfoTitle { get => _T_InfoTitle; set => _T_InfoTitle = value; }
-        public string T_Body { get => _T_Body; private set => _T_Body = value; }
+        [Translate("Common_LogSettings_InfoTitle")] public string T_InfoTitle { get => _T_InfoTitle; set => _T_InfoTitle = value; }
+        [Translate("Common_LogSettings_Body")] public string T_Body { get => _T_Body; private set => _T_Body = value; }
     }
 }
