@@ -354,7 +354,8 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 
 		/// <summary>
 		/// Returns an empty array when account data is not cached yet. A tag is added only when the
-		/// account supports the category, the user switch is on and the translated tag is present.
+		/// user switch is on and the translated tag is present, and for declarations and app chat
+		/// only when the account supports the category.
 		/// </summary>
 		public override string[] GetTags()
 		{
@@ -364,8 +365,6 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 				return list.ToArray();
 			}
 
-			// T_NotificationTag_RePayment and RepaymentNotificationEnabled do not feed the tag
-			// list.
 			if (_cachedAccountData.SupportedPushCategories?.Contains("declaratie") == true
 				&& DeclarationNotificationEnabled
 				&& !string.IsNullOrWhiteSpace(T_NotificationTag_Declaration))
@@ -377,6 +376,11 @@ namespace Teltarex.WhiteLabel.Core.Controllers
 				&& !string.IsNullOrWhiteSpace(T_NotificationTag_AppChat))
 			{
 				list.Add(T_NotificationTag_AppChat);
+			}
+			if (RepaymentNotificationEnabled
+				&& !string.IsNullOrWhiteSpace(T_NotificationTag_RePayment))
+			{
+				list.Add(T_NotificationTag_RePayment);
 			}
 
 			return list.ToArray();
