@@ -18,12 +18,11 @@ namespace Teltarex.WhiteLabel.Core.Controllers
             {
                 await Navigate(args, async () =>
                 {
-                    // When a chat screen already exists it is closed, and this link opens no new
-                    // one.
+                    // A chat screen that already exists is closed, so the new one opens for this
+                    // chatbot.
                     if (NavigationService.GetViewModel<ChatViewModel>() != null)
                     {
                         await NavigationService.Close<ChatViewModel>();
-                        return;
                     }
                     // The chat view model receives the id as a single "key=value" string.
                     await NavigationService.Navigate<ChatViewModel, string>(Constants.APP_LINK_ACTION_APPCHAT_CHATBOT_ID + "=" + parameter);
