@@ -210,8 +210,8 @@ namespace Zaldenia.Core.SAL
         private void ParseListResponseResult<T>(CmsListResponse<T> response)
             where T : IEntity, new()
         {
-            // Only error codes "1000" and "1010" replace local data; any other code leaves the
-            // table untouched.
+            // Only error codes "1000" and "1010" replace local data; any other code (or no answer)
+            // leaves the table untouched and forgets the date GetUpdateYesNo recorded for it.
             if (response?.Errorcode == "1000" || response?.Errorcode == "1010")
             {
                 if (Modules.IsDebug)
@@ -246,6 +246,11 @@ namespace Zaldenia.Core.SAL
                 }
 
                 Modules.DataCache.SaveItems(items, true);
+            }
+            else
+            {
+                // The oldest date makes the next sync download the table again.
+                Cms.UpdateManager.CreateNewUpdateDeviceEntity(GetRedefinedTableName<T>() ?? typeof(T).Name.ToLower()).Save();
             }
         }
 
@@ -298,7 +303,7 @@ namespace Zaldenia.Core.SAL
             }
 
             // This records the new edit date as a side effect, so it runs once per table and
-            // before the download.
+            // before the download; a failed download forgets it again (ParseListResponseResult).
             var update = Cms.UpdateManager.GetUpdateYesNo<T>();
 
 

@@ -342,8 +342,8 @@ namespace Zaldenia.Core.SAL
                 Debug(tableName + " [UpdateTable = null] " + tableName);
             }
 
-            // The local date is saved before the download; a failed download still marks the table
-            // as current.
+            // The local date is saved before the download; a failed download sets it back to the
+            // oldest date (ApiParser.ParseListResponseResult).
             data.Save();
 
             // Returns true also when the server has no entry for the table, so such tables
