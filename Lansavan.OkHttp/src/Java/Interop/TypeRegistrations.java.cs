@@ -25,7 +25,7 @@ namespace Java.Interop {
 			// name.
 			if (package_lansavan_okhttp_mappings == null) {
 				package_lansavan_okhttp_mappings = new String[] {
-					"lansavan/okhttp/LoggerInterceptor:Lansavan.OkHttp.LoggerInterceptor", 
+					"lansavan/okhttp/Logger:Lansavan.OkHttp.ILoggerInvoker", 
 					"lansavan/okhttp/LoggerInterceptor:Lansavan.OkHttp.LoggerInterceptor", 
 				};
 			}
