@@ -56,6 +56,22 @@ namespace WhiteLabel.Tests
             Assert.NotNull(opened);
         }
 
+        [Fact]
+        public async Task A_chatbot_link_to_the_live_chat_while_one_is_open_opens_a_new_one()
+        {
+            await AppHost.ShownDemo();
+            await Close(typeof(Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel));
+            await Open("appchat");
+            var open = await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel>());
+
+            await Open("appchat?" + Constants.APP_LINK_ACTION_APPCHAT_CHATBOT_ID + "=42");
+            var chat = await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel>(), c => c != null && c != open);
+
+            await Close(typeof(Teltarex.WhiteLabel.Core.ViewModels.AppChat.ChatViewModel));
+            Assert.NotNull(open);
+            Assert.NotNull(chat);
+        }
+
         [Theory]
         [InlineData("zorgkosten", typeof(Teltarex.WhiteLabel.Core.ViewModels.Costs.OverviewViewModel))]
         [InlineData("overzicht", typeof(Teltarex.WhiteLabel.Core.ViewModels.Overview.DetailViewModel))]

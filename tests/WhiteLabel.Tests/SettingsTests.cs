@@ -67,6 +67,31 @@ namespace WhiteLabel.Tests
         }
 
         [Fact]
+        public async Task A_new_user_on_an_english_device_who_picks_english_in_the_wizard_keeps_it()
+        {
+            await AppHost.Demo();
+            var app = (AppController)Mvx.IoCProvider.Resolve<IAppController>();
+            var prefs = Mvx.IoCProvider.Resolve<Microsoft.Maui.Storage.IPreferences>();
+            try
+            {
+                // No language chosen yet, the device in English: the wizard asks which one.
+                await AppHost.OnMain(() => { prefs.Set(Teltarex.WhiteLabel.Core.Common.Constants.LanguageSetting, (string)null); app.CultureInfo = new CultureInfo("en-GB"); });
+                await AppHost.Open<WizardViewModel>();
+                var wizard = await AppHost.Screen<WizardViewModel>();
+                await AppHost.Screen<DialogViewModel>();
+                Assert.True(await AppHost.TapView(wizard.T_English));
+
+                await AppHost.WaitFor(() => AppHost.Navigation.GetViewModel<WizardViewModel>(), w => w != null && w != wizard);
+                Assert.Equal("en", Language);
+                Assert.Equal("en", prefs.Get(Teltarex.WhiteLabel.Core.Common.Constants.LanguageSetting, (string)null));
+            }
+            finally
+            {
+                await AppHost.OnMain(() => app.SetLanguage("nl"));
+            }
+        }
+
+        [Fact]
         public async Task Leaving_demo_mode_goes_back_to_the_wizard_and_preview_enters_it_again()
         {
             var main = await AppHost.Demo();
@@ -90,6 +115,10 @@ namespace WhiteLabel.Tests
             {
                 var screen = await FromSettings<More.LogSettingsViewModel>(l => l.Sections?.OfType<RadioSectionItem>().Count() == 2);
                 var radios = screen.Sections.OfType<RadioSectionItem>().ToList();
+                // The info text above the choice, its title and body translated.
+                var texts = await AppHost.WaitFor(AppHost.ScreenTexts, t => t.Contains(screen.T_DontLogRelationNumber));
+                Assert.Contains(screen.T_InfoTitle, texts);
+                Assert.DoesNotContain("LogSettings_", texts);
 
                 await AppHost.OnMain(() => radios[consent ? 1 : 0].Value = true);
 
@@ -137,6 +166,23 @@ namespace WhiteLabel.Tests
                 Assert.Equal(on ? 3 : 1, await AppHost.WaitFor(() => screen.Items.OfType<Teltarex.WhiteLabel.Core.BL.Sections.SwitchSectionItem>().Count(), n => n == (on ? 3 : 1)));
             }
             await AppHost.Shut<More.NotificationsViewModel>();
+        }
+
+        [Fact]
+        public async Task The_repayment_push_switch_adds_and_removes_its_tag()
+        {
+            await AppHost.Demo();
+            var push = (NotificationController)Mvx.IoCProvider.Resolve<Teltarex.WhiteLabel.Core.Controllers.Contracts.ITeltarexNotificationController>();
+            try
+            {
+                await push.SetRepaymentsEnabled(true);
+                Assert.Contains(push.T_NotificationTag_RePayment, push.GetTags());
+            }
+            finally
+            {
+                await push.SetRepaymentsEnabled(false);
+            }
+            Assert.DoesNotContain(push.T_NotificationTag_RePayment, push.GetTags());
         }
         [Fact]
         public async Task Profile_lists_the_cms_pages_and_the_faq_opens_its_questions_folded()
